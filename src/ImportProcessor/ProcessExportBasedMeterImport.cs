@@ -11,39 +11,20 @@ using System;
 
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Core.Data.Log;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
-using Welririx.Core.Diagnostics;
-using Welririx.Core.Filters;
-using Welririx.Core.Security;
-using Welririx.Core.Utility;
 
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
-using Welririx.Core.IO;
-using Welririx.Core.MCS;
-using Welririx.Core.MCS.Result;
 
-using Welririx.Core.CostCenters;
 
-using Welririx.Core.IO;
-using Welririx.Core.WFService;
 
-using Welririx.Core.BatchManager;
-using Welririx.Core.Batches;
-using Welririx.Core.Data.HBI;
 
 using Welririx.AssetManagement;
 using Welririx.AssetManagement.Water;
 
-using Welririx.CustomerManagement;
-using Welririx.CustomerManagement.Water;
 
-using Welririx.ServiceManagement;
-using Welririx.ServiceManagement.Water;
 
 using Welririx.WorkManagement;
-using Welririx.WorkManagement.Water;
 
 #endregion
 

@@ -7,7 +7,6 @@ using Welririx.Core.BatchManager.Logging;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Resources;
 using System.Text;
 
 namespace Welririx.MeterManagement.Water

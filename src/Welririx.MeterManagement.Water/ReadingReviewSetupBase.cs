@@ -2,13 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Resources;
 using Welririx.Core.Data;
-using Welririx.Authorization;
 using Welririx.Core.Business;
-using Welririx.Core.Common;
-using Welririx.Core.Common.Security;
-using Welririx.Core.Exceptions;
-using Welririx.Logging;
-using Welririx.Utility;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -2,13 +2,10 @@ using System;
 using System.Runtime.Serialization;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
-using System.Web.Services;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Business.Intrinsics;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Logging;
 namespace Welririx.MeterManagement.Water
 {
 #region WaterMeterReadingBatchBase

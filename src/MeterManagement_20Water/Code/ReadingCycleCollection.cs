@@ -8,6 +8,7 @@ namespace Welririx.MeterManagement.Water
     using Welririx.Core.Data;
     using System.Collections;
     using System.ComponentModel;
+    using IComponent = Welririx.Core.Business.IComponent;
     using System.Runtime.Serialization;
 	/// <summary>
 	/// Strong-typed collection of <see cref="ReadingCycle"></see> objects

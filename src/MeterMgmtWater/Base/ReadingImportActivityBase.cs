@@ -7,8 +7,6 @@ namespace Welririx.MeterManagement.Water {
     using Welririx.Core.Business;
     using Welririx.Core.Data;
     using Welririx.Core.Logging;
-    using Welririx.Foundation;
-    using Welririx.Foundation.Business;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]

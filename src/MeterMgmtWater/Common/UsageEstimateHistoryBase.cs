@@ -7,9 +7,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Common.Navigation;
-using Welririx.Security;
-using Welririx.Security.Authentication;
 using Welririx.MeterManagement.Water;
 
 namespace Welririx.MeterManagement.Water

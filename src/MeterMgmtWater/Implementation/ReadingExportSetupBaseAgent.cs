@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 	
-using Welririx.ThirdParty;
 using Welririx.Core;
 using Welririx.Core.Logging;
 using Logger = Welririx.Core.Logging.StandardLogger;

@@ -4,20 +4,14 @@ using Welririx.AssetManagement;
 using Welririx.AssetManagement.Water;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
-using Welririx.Core.BatchManager;
 using Welririx.Core.Business;
-using Welririx.Core.DataAdapter;
-using Welririx.Core.DataAccess;
 
 namespace Welririx.MeterManagement.Water
 {
-    internal class ProcessExportBasedMeterImport
+    internal partial class ProcessExportBasedMeterImport
     {
         #region Private member variables
 
-        private IReadingImportSchedule m_ReadingImportSchedule;
-        private IAccessUser m_objDBUser;
-        private DataTable m_dtCurrentActivity_RouteDetailsKeys;
 
         #endregion
 

@@ -1,7 +1,6 @@
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Logging;
 
 namespace Welririx.MeterManagement.Water
 {

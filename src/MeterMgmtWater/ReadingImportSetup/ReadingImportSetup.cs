@@ -8,9 +8,7 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.ConfigurationNew.Derived.MeterManagement;
 using Welririx.Core.Data;
-using Welririx.Core.Data.Collections;
 using Welririx.Core.Logging;
-using Welririx.Core.ServerApplication;
 
 #nullable disable
 

@@ -2,15 +2,11 @@ using System;
 using System.Data;
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Utilities;
-using Welririx.Core.Actions;
 using Welririx.Core.Business;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.BatchManager.BatchTasks;
 using Welririx.Core.BatchManager.Logging;
 using MI = Welririx.Multilex;
-using Welririx.Core.State;
-using Welririx.Billing.BillingCommon;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.BatchProcessing;
-using Welririx.Multilex;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -16,7 +16,6 @@ namespace Welririx.MeterManagement.Water
 	using Welririx.Core.Business;
 	using Welririx.Core.BatchManager.Logging;
 	using Welririx.Billing;
-	using Welririx.Billing.BillingCommon;
 	using Welririx.AssetManagement.Water;
 	using Welririx.AssetManagement;
 	using Welririx.Core.ConfigurationNew.Derived.MeterManagement;

@@ -2,10 +2,8 @@ namespace Welririx.MeterManagement.Water {
     using System;
     using System.Runtime.Serialization;
     using Welririx.Core.Business;
-    using Welririx.Core.Search;
     using Welririx.Core.Data;
     using Welririx.Core;
-    using Welririx.Search.Data;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
     public abstract class UsageEstimateRuleBase : Welririx.Core.Business.Component , IUsageEstimateRuleBase {

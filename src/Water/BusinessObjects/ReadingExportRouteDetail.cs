@@ -5,7 +5,6 @@ using System.Text;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Drawing;
 
 namespace Welririx.MeterManagement.Water
 {

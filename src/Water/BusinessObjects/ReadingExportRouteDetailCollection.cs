@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Welririx.Core.Business;
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Core.Drawing;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data.Paging;
 

@@ -5,14 +5,12 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Security.Permissions;
 using System.ComponentModel;
-using System.Web.UI;
 
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.MeterManagement;
 using System.Web;
 
 namespace Welririx.MeterManagement.Water

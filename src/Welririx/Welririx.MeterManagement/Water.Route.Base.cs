@@ -1,7 +1,6 @@
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Utilities;
 using System;
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;

@@ -11,7 +11,7 @@ namespace Welririx.MeterManagement.Water
     {
         [Serializable]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
-        public class InstructionCodeBaseData : ComponentCodeData<InstructionCodeBaseData>
+        public class InstructionCodeBaseData : ComponentCodeData<InstructionCodeBaseData>, IComponentCodeData
         {
             public System.String CHANGEMETERIDENTIFIERFLAG;
             public System.String DUALREGIDENTIFIERFLAG;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Helper;
 using Welririx.Core.Data;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
 using Welririx.AssetManagement.Water;

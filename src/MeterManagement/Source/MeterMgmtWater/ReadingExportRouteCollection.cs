@@ -2,10 +2,8 @@ using System;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
-using Welririx.Core.Interface;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Cis.Component.Service;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -5,17 +5,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
-using Welririx.Core.Interface;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
-using Welririx.Cis.Client;
-using Welririx.Cis.Component.Service;
-using Welririx.Core.Security.IntegratedAuthentication;
-using Welririx.Framework.Toolbox;
-using Welririx.Cis.Component.ValueDictionary;
-using Welririx.Cis.Billing;
-using Welririx.Cis.Water;
     
 namespace Welririx.MeterManagement.Water
 {

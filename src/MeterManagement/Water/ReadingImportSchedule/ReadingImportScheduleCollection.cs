@@ -4,14 +4,12 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Security.Permissions;
-using System.Web.UI;
 
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.MeterManagement;
 
 namespace Welririx.MeterManagement.Water
 {

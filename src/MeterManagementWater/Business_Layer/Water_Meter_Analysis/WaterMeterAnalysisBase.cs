@@ -6,12 +6,8 @@ namespace Welririx.MeterManagement.Water
 	using System.CodeDom.Compiler;
 
 	using Welririx.Core;
-	using Welririx.Core.ExceptionManagement;
-	using Welririx.Core.DataAccess;
-	using Welririx.Core.IdentityGeneration;
 	using ExceptionCategory = Welririx.Core.ExceptionManagement.ExceptionCategory;
 	using Welririx.CRM;
-	using Welririx.WelririxUtility;
 	using Welririx.WorkManagement;
 	using Welririx.Core.Business;
 	

@@ -5,6 +5,7 @@ namespace Welririx.MeterManagement.Water
 	using System;
 	using System.Collections;
 	using System.ComponentModel;
+	using IComponent = Welririx.Core.Business.IComponent;
     using System.Runtime.Serialization;
 	
 

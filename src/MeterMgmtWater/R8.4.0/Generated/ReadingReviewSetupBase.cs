@@ -5,14 +5,12 @@ using Welririx.Core;
 using Core = Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Utilities;
 
 namespace Welririx.MeterManagement.Water
 {
 	/// <summary>
 	/// Provides the base object definition for business object ReadingReviewSetup
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCode("Contoso Civic Systems - Contoso Public Works Rev 8.4.0.0", "8.4.0.0")]
 	public abstract partial class ReadingReviewSetupBase : Core.Business.Component,  IReadingReviewSetupBase 
 	{
 

@@ -7,19 +7,14 @@ using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
-using Welririx.Core.DataOutput;
-using Welririx.Core.ConfigurationNew;
 using Welririx.Core.ConfigurationNew.Derived.MeterManagement;
 using Welririx.Core.Logging;
-using Welririx.Core.Logging.LoggingService;
 using Welririx.Core.AccessControl;
 using Welririx.AssetManagement.Water;
-using Welririx.Core.BatchManager;
 using Welririx.Property;
 
 using System.Xml;
 using System.Diagnostics;
-using Welririx.BatchManager;
 using System.Data;
 
 namespace Welririx.MeterManagement.Water

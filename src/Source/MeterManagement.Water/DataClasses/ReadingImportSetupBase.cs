@@ -3,11 +3,8 @@ using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Common;
 
 using Welririx.Core.Business;
-using Welririx.Core.Data.Exceptions;
-using Welririx.Common.Business;
 using Welririx.Core.Attributes;
 
 

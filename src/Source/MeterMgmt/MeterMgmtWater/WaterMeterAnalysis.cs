@@ -9,7 +9,6 @@ using Welririx.Core.Data.StmtHandler.SqlBuilder;
 using System.Data.SqlClient;
 using Welririx.WorkManagement;
 using Welririx.Billing;
-using Welririx.Billing.BillingCommon;
 using Welririx.CRM;
 using Welririx.AssetManagement.Water;
 using System.Collections;

@@ -3,13 +3,9 @@ using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Attributes;
-using Welririx.Core.Settings;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Reporting;
-using Welririx.BillingEngine.Common;
-using Welririx.Water.BillingEngine;
 
 namespace Welririx.MeterManagement.Water
 {

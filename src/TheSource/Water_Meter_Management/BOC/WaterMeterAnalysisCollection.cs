@@ -5,14 +5,9 @@ using System.Runtime.Serialization;
 using System.Security.Principal;
 using System.Xml.Serialization;
 using Welririx.Core;
-using Welririx.Utility.Filter;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Logging;
-using Welririx.Core.Security;
-using Welririx.Core.Transactions;
-using Welririx.Core.UserSessionManager;
-using UnderlyingDataDotNet;
 
 	[Serializable()]
 	public class WaterMeterAnalysisCollection : WaterMeterAnalysisCollectionBase, IWaterMeterAnalysisCollection

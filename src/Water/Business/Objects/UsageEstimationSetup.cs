@@ -4,11 +4,9 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Management;
 
 using Welririx.MeterManagement.Water;
 using Welririx.AssetManagement.Water;
-using Welririx.MeterManagement.Water.Business;
 
 namespace  Welririx.MeterManagement.Water
 {

@@ -5,9 +5,7 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Management;
 using Welririx.MeterManagement.Water;
-using Welririx.MeterManagement.Water.Business;
 
 namespace  Welririx.MeterManagement.Water
 {

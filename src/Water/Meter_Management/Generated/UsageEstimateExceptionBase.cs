@@ -3,9 +3,7 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
-using Welririx.Core.Exceptions;
 using Welririx.AssetManagement.Water;
 
 namespace Welririx.MeterManagement.Water

@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Data.SqlTypes;
-using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
@@ -11,7 +10,6 @@ using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data.Paging;
 
-using Welririx.Core.Business.ServiceInterface;
 
 namespace Welririx.MeterManagement.Water
 {

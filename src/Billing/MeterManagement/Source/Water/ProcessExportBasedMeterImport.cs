@@ -5,11 +5,9 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Logging;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
-using Welririx.Core.ImportEngine;
 using Welririx.AssetManagement;
 using Welririx.AssetManagement.Water;
 

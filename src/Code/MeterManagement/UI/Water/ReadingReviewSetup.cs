@@ -1,21 +1,15 @@
 using System;
 using System.Drawing;
 using System.Web;
-using System.Web.UI;
 using System.Web.UI.WebControls;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Reflection;
-using Welririx.Core.UserInterface.WebForm;
 using Welririx.Core.Data;
-using Welririx.MeterManagement.Base;
-using Welririx.AppCaching;
-using Welririx.DocumentLinks;
 
 namespace Welririx.MeterManagement.Water
 {
     [Serializable]
-    public class ReadingReviewSetup : ReadingReviewSetupBase, IReadingReviewSetup
+    public partial class ReadingReviewSetup : ReadingReviewSetupBase, IReadingReviewSetup
     {
         public ReadingReviewSetup() : base(){}
         

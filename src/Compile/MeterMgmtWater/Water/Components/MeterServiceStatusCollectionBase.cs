@@ -1,14 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using System.Security.Principal;
 using Welririx.Core;
-using Welririx.Core.Context;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
-using Welririx.Core.Exceptions;
-using Welririx.Core.Modules;
 using Welririx.Core.Business;
 using Welririx.Core.Logging;
 using Welririx.Core.Data.Paging;

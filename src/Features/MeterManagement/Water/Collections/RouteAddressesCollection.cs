@@ -7,18 +7,8 @@ using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.DebugSupport;
-using Welririx.Core.Misc;
-using Welririx.Core.Classes.Data;
-using Welririx.Core.Expressions;
-using Welririx.MeterManagement;
-using Welririx.MeterManagement.Business;
-using Welririx.MeterManagement.Business.Interfaces;
-using Welririx.Core.FormBundles;
-using Welririx.Core.Values;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Attributes;
-using Welririx.Core.Services;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -10,21 +10,13 @@ namespace Welririx.MeterManagement.Water
 	using System.Diagnostics.CodeAnalysis;
 	using System.Xml.Serialization;
 	using Welririx.Core;
-    using Welririx.CSEF;
-    using Welririx.CSEF.Utilities;
-	using Welririx.Core.Utils;
 	using Welririx.Core.Data;
 	using Welririx.Core.Logging;
-	using Welririx.Core.Schema;
 	using Welririx.Core.Business;
-	using Welririx.Common.Cache;
-	using Welririx.Exception;
-	using Welririx.TransactionInterface;
 	
 	/// <summary>
 	/// An object representation of the 'READINGREVIEWSETUP' table [Owner: MeterManagement_Water].
 	/// </summary>
-    [GeneratedCode("Example Solutions - Example Public Sector Rev 8.4.0.0", "8.4.0.0")]
 	public abstract partial class ReadingReviewSetupBase : Welririx.Core.Business.Component, IReadingReviewSetupBase
 	{
 		

@@ -8,7 +8,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Logging;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -4,16 +4,8 @@ namespace Welririx.MeterManagement.Water
     using System.CodeDom.Compiler;
 
     using Welririx.Core;
-    using Welririx.Common;
-    using Welririx.Common.Utilities;
     using Welririx.Core.Logging;
-    using Welririx.Core.Configuration;
-    using Welririx.Core.Security;
-    using Welririx.Core.Security.Common;
     using Welririx.Core.Business;
-    using Welririx.Core.Utilities.Data;
-    using Welririx.Core.Localization;
-    using Welririx.Core.Localization.Common;
 
     /// <summary>
     /// Base component for water meter analysis records.

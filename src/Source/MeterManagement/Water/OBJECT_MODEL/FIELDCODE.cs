@@ -6,14 +6,8 @@ using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.ComponentCode;
-using Welririx.Core.Context;
 using Welririx.Core.Data;
 using Welririx.Core.Logging;
-using Welririx.Core.Security;
-using Welririx.Core.Type;
-using Welririx.Core.User.Server;
-using Welririx.Core.Utility;
 namespace Welririx.MeterManagement.Water
 
 {

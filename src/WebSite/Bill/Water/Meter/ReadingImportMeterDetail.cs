@@ -3,8 +3,6 @@ namespace Welririx.MeterManagement.Water
 	using System;
 	using Welririx.Core;
 	using Welririx.Core.Business;
-	using Welririx.Core.Persistency;
-	using Welririx.Core.Authority;
 	using Welririx.Core.Logging;
 	using System.Runtime.Serialization;
 	using System.Xml.Serialization;

@@ -4,20 +4,13 @@ using System.Data;
 using System.Linq;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
-using Welririx.Core.BatchManager.Schedules;
 using Welririx.Core.Data;
-using Welririx.Core.Data.StmtHandler;
 using System.Collections.Generic;
 using System.Text;
 using Welririx.AssetManagement.Water;
-using Welririx.Billing.BillingCommon;
-using Welririx.Core.ConfigurationNew;
-using Welririx.Core.Data.QueryHandler;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
 using MRWaterUpdateBase=Welririx.AssetManagement.Water.MeterReading_Water;
 using ImportMeterUpdateBase=Welririx.AssetManagement.Water.MeterImportUpdate_Water;
-using Welririx.Core.ServerApplication;
-using Welririx.Core.Data.Service;
 
 namespace Welririx.MeterManagement.Water
 {

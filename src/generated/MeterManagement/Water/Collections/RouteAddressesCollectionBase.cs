@@ -6,13 +6,10 @@ using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Classes.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Attributes;
 using Welririx.Core.AccessControl;
 
-using Welririx.MeterManagement.Business;
-using Welririx.MeterManagement.Business.Interfaces;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -9,16 +9,8 @@ using Welririx.AssetManagement.Water;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
-using Welririx.Core.Processing;
-using Welririx.Core.BatchManager;
-using Welririx.Core.Configuration;
-using Welririx.Core.ImportEngine;
 
 using Welririx.Core.Logging;
-using Welririx.Core.Messaging;
-using Welririx.Core.Processing.ProcExport;
-using Welririx.Core.Processing.Run;
-using Welririx.Data;
 using Welririx.Core.Data;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
 using Welririx.MeterManagement.Water;

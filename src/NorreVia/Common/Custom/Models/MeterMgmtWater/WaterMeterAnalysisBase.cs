@@ -1,10 +1,6 @@
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Platform;
-using Welririx.Core.Utility;
-using Welririx.Logging;
-using Welririx.MeterManagement.Common;
 
 
 namespace Welririx.MeterManagement.Water

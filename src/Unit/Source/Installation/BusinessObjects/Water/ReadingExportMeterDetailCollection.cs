@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Xml.Schema;
 using System.ComponentModel;
 using Welririx.Core;
-using Welririx.Common;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;

@@ -8,8 +8,6 @@ namespace Welririx.MeterManagement.Water {
     using Welririx.Core;
     using Welririx.Core.Attributes;
     using Welririx.Core.Data;
-    using Welririx.Core.Framework;
-    using Welririx.Core.Resources;
     using Welririx.Core.Business;
     
     /// <summary>

@@ -13,8 +13,6 @@ namespace Welririx.MeterManagement.Water {
     using Welririx.Core.Attributes;
     using Welririx.Core.Data;
     using Welririx.Core.Data.Paging;
-    using Welririx.Core.Framework;
-    using Welririx.Core.Resources;
     using Welririx.Core.Business;
     
     /// <summary>

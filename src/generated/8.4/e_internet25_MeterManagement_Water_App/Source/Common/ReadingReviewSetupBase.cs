@@ -4,24 +4,18 @@ namespace Welririx.MeterManagement.Water
     using System.Xml.Serialization;
     using Welririx.Core;
     using Welririx.Core.Data;
-    using Welririx.Core.Validation;
-    using Welririx.Core.Boundary;
     using Welririx.Core.Business;
     using Welririx.AssetManagement.Water;
     using Welririx.CRM;
-    using Welririx.CRM.Water;
-    using Welririx.Core.Logic;
     
     /// <summary>
     /// Common Base Class for ReadingReviewSetups
     /// </summary>
     public abstract partial class ReadingReviewSetupBase : Component, IReadingReviewSetupBase
     {
-        private ReadingReviewSetupBaseData _readingReviewSetupBaseData;
         
         #region Data Accessors
 
-        public virtual Welririx.Core.IEventHandler UponAdditionalReadApproval { get; set; }
         #endregion
 
         

@@ -7,15 +7,7 @@ using System.Xml.Schema;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
-using Welririx.Core.Configuration;
 using Welririx.Core.Data;
-using Welririx.Core.DataAccess;
-using Welririx.Core.DataAccess.Base;
-using Welririx.Core.DataAccess.UpdateStatement;
-using Welririx.Core.DataAccess.SelectStatement;
-using Welririx.Core.Security;
-using Welririx.Core.Settings;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -25,7 +25,6 @@ namespace Welririx.MeterManagement.Water
     /// <B>_MeterType     - class   Welririx.AssetManagement.Water.WaterMeterType</B>
     /// <p/>
 	/// </summary>
-    [GeneratedCode("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
 	public abstract partial class ReadingReviewSetupBase : Component, Welririx.MeterManagement.Water.IReadingReviewSetupBase
 	{
 		public virtual int Low2Background

@@ -8,9 +8,6 @@ namespace Welririx.MeterManagement.Water
 	using Welririx.Core.Data;
 	using Welririx.Core.Attributes;
 	using Welririx.Core;
-	using Welririx.Core.MessageHandling;
-	using Welririx.Logging;
-	using Welririx.Configuration;
 
 	[GeneratedCode("Dorveren Global Solutions - Dorveren Public Sector Rev 8.4.0.0", "8.4.0.0")]
 	public abstract class ReadingExportRouteBase : Component, IReadingExportRouteBase

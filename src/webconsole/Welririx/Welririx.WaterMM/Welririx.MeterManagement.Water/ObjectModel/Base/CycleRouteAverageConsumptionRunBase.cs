@@ -5,13 +5,8 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Services;
-using Welririx.Core.Contracts;
-using Welririx.Common.Interfaces;
 using Welririx.Core.Attributes;
 using Welririx.Core.BatchProcessing;
-using Welririx.Core.BatchProcessing.Transactions;
-using Welririx.AccessControl;
 using Welririx.Billing;
 
 /// <summary>

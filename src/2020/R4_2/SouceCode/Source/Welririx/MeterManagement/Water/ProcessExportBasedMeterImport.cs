@@ -10,11 +10,7 @@ using System.Diagnostics;
 using Welririx.Core;
 using Welririx.Core.Logging;
 using System.Resources;
-using Welririx.Core.Effects;
-using Welririx.Core.ImportEngine;
 using Welririx.CRM;
-using Welririx.Core.Criteria;
-using Welririx.Resources;
 using Welririx.Core.Business;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
 

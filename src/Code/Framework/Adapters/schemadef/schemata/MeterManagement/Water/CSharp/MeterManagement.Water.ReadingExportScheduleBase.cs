@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Welririx.Core;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
-using Logging;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 

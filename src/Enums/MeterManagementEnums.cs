@@ -1,0 +1,69 @@
+namespace Welririx.MeterManagement.Water
+{
+	/// <summary>
+	/// How the sequence numbers of the meters in a route are updated (ROUTESETUP.UPDSEQNOOPT, stored as its character).
+	/// </summary>
+	public enum UpdSeqNumbersInRoute
+	{
+		/// <summary>R - Reset Sequence Number: the route is resequenced from the start number by the interval.</summary>
+		Automatically = 'R'
+	}
+
+	/// <summary>
+	/// The identifier flags of an instruction code.
+	/// </summary>
+	/// <remarks>The import asks for three of them under a second name: those share the value.</remarks>
+	public enum MeterInstructionTypes
+	{
+		ChangeOutMeter,
+		ChangedMeter = ChangeOutMeter,
+		DualRegister,
+		HighRegister,
+		HighRegistration = HighRegister,
+		LowRegister,
+		NewMeter,
+		SkipRecord,
+		SkipReading = SkipRecord
+	}
+}
+
+namespace Welririx.MeterManagement.Water
+{
+	/// <summary>
+	/// The readings a reading review compares a current reading with (MeterManagement configuration
+	/// enum "Welririx.MeterManagement.Water.ReadingReviewComparisonOptions").
+	/// </summary>
+	public enum ReadingReviewComparisonOptions
+	{
+		Option1 = 1,
+		Option2 = 2,
+		Option3 = 3,
+		Option4 = 4,
+		Option5 = 5,
+		Option6 = 6,
+		Option7 = 7
+	}
+
+	/// <summary>
+	/// What a reading review looks at: the reading type of an analysis (cycle, conditional, on demand) and
+	/// the selection the review query is built for (a route, a review batch, meters).
+	/// </summary>
+	public enum ReadingType
+	{
+		Cycle = 1,
+		Conditional = 2,
+		OnDemand = 3,
+		Route = 4,
+		ReadingReviewBatch = 5,
+		Meter = 6
+	}
+
+	/// <summary>
+	/// The import state of a route.
+	/// </summary>
+	public enum RouteStatus
+	{
+		Imported = 1,
+		PartialForce = 2
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+
+namespace Welririx.MeterManagement.Water
+{
+	#region Route
+
+	/// <summary>
+	/// Interface for the generated properties of Route.
+	/// </summary>
+	public interface IRouteBase : IComponent
+	{
+		int RouteKey { get; set; }
+		string RouteId { get; set; }
+	}
+
+	/// <summary>
+	/// Interface for Route.
+	/// </summary>
+	public interface IRoute : IRouteBase
+	{
+		Result CalculateAverageConsumption(DateTime p_dtPeriodFrom, DateTime p_dtPeriodTo, string p_sAccountClass, out double p_dRouteTotal, out int p_iCount, bool p_bSaveResult);
+	}
+
+	/// <summary>
+	/// Interface for the generated properties of RouteCollection.
+	/// </summary>
+	public interface IRouteCollectionBase : IComponentCollection
+	{
+		string ReadingCycle { get; set; }
+		int RouteKey { get; set; }
+	}
+
+	/// <summary>
+	/// Interface for RouteCollection.
+	/// </summary>
+	public interface IRouteCollection : IRouteCollectionBase
+	{
+	}
+
+	#endregion
+}

@@ -1,0 +1,42 @@
+// Stand-in for Welririx.Core.AccessControl (framework): the signed-in user, the connection it works on and
+// its licences. The licence server is not rebuilt: HasLicense always answers no.
+using System;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.AccessControl
+{
+	/// <summary>A user of the system.</summary>
+	public interface IAccessUser
+	{
+		string UserName { get; set; }
+		CDBProvider UsersDefaultProvider { get; }
+		CDBProvider GetProvider();
+		bool HasLicense(string p_sLicense);
+		Result Load();
+		Result Login(System.Security.Principal.WindowsIdentity p_oIdentity);
+	}
+
+	/// <summary>A user with one connection to the database.</summary>
+	public class AccessUser : IAccessUser
+	{
+		private CDBProvider m_oProvider;
+
+		public AccessUser(string p_sUserName) { UserName = p_sUserName; }
+
+		public string UserName { get; set; }
+		public CDBProvider UsersDefaultProvider { get { return GetProvider(); } }
+		public CDBProvider GetProvider() { return m_oProvider ?? (m_oProvider = new CDBProvider()); }
+
+		/// <summary>The licence server stand-in refuses every licence.</summary>
+		public bool HasLicense(string p_sLicense) { return false; }
+
+		public Result Load() { return Result.Success; }
+
+		public Result Login(System.Security.Principal.WindowsIdentity p_oIdentity)
+		{
+			if (p_oIdentity != null)
+				UserName = p_oIdentity.Name;
+			return Result.Success;
+		}
+	}
+}

@@ -1,0 +1,186 @@
+// Stand-in for Welririx.Core.BatchProcessing (Batch Manager): batch processes, their tasks (the process
+// moniker and its condition, kept as XML), time schedules and schedules, in the framework's tables
+// WELRIRIX.TASK, WELRIRIX.TIMESCHEDULE and WELRIRIX.SCHEDULE.
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using Welririx.Core.BatchManager.BatchTasks;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.BatchProcessing
+{
+	/// <summary>A process the Batch Manager runs.</summary>
+	public interface IBatchProcess
+	{
+		Result Run(IWelririxBatchTask p_oTask);
+		Result TimeExpired(IWelririxBatchTask p_oTask);
+		Result Halt(IWelririxBatchTask p_oTask);
+	}
+
+	/// <summary>What the process runs with: its moniker, its condition and the number of the run.</summary>
+	public interface ITask : IComponent
+	{
+		int TaskKey { get; set; }
+		string Moniker { get; set; }
+		string Description { get; set; }
+		int RunNumber { get; set; }
+		T GetCondition<T>();
+		void SetCondition<T>(T p_oCondition);
+	}
+
+	/// <summary>When a schedule runs.</summary>
+	public interface ITimeSchedule : IComponent
+	{
+		int TimeScheduleKey { get; set; }
+		DateTime StartDateTime { get; set; }
+		int Interval { get; set; }
+		TimeUnit IntervalUnit { get; set; }
+	}
+
+	public interface IScheduleBase : IComponent
+	{
+		int ScheduleKey { get; set; }
+	}
+
+	/// <summary>A task on a time schedule.</summary>
+	public interface ISchedule : IScheduleBase
+	{
+		string Description { get; set; }
+		ITask Task { get; }
+		ITimeSchedule TimeSchedule { get; }
+	}
+
+	/// <summary>WELRIRIX.TASK.</summary>
+	[Serializable]
+	public class Task : TableComponent, ITask
+	{
+		private static readonly SchemaTable s_oTable = Define("Welririx", "TASK", "Task", "Welririx.Core.BatchProcessing.Task",
+			"TASKKEY:TaskKey:I", "MONIKER:Moniker:V:200", "DESCRIPT:Description:V:300", "CONDITIONXML:Condition:L", "RUNNUMBER:RunNumber:I",
+			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+
+		public Task() : base(s_oTable) { }
+		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
+
+		public int TaskKey { get { return Get<int>("TASKKEY"); } set { Set("TASKKEY", value); } }
+		public string Moniker { get { return Get<string>("MONIKER"); } set { Set("MONIKER", value); } }
+		public string Description { get { return Get<string>("DESCRIPT"); } set { Set("DESCRIPT", value); } }
+		public int RunNumber { get { return Get<int>("RUNNUMBER"); } set { Set("RUNNUMBER", value); } }
+
+		/// <summary>The condition, read back from its XML; a new condition when none was stored.</summary>
+		public T GetCondition<T>()
+		{
+			string xml = Get<string>("CONDITIONXML");
+			if (string.IsNullOrEmpty(xml))
+				return Activator.CreateInstance<T>();
+			using (StringReader reader = new StringReader(xml))
+				return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+		}
+
+		/// <summary>Stores the condition as XML.</summary>
+		public void SetCondition<T>(T p_oCondition)
+		{
+			using (StringWriter writer = new StringWriter())
+			{
+				new XmlSerializer(typeof(T)).Serialize(writer, p_oCondition);
+				Set("CONDITIONXML", writer.ToString());
+			}
+		}
+	}
+
+	/// <summary>WELRIRIX.TIMESCHEDULE.</summary>
+	[Serializable]
+	public class TimeSchedule : TableComponent, ITimeSchedule
+	{
+		private static readonly SchemaTable s_oTable = Define("Welririx", "TIMESCHEDULE", "TimeSchedule", "Welririx.Core.BatchProcessing.TimeSchedule",
+			"TIMESCHEDULEKEY:TimeScheduleKey:I", "STARTDTTM:StartDateTime:T", "TIMEINTERVAL:Interval:I", "INTERVALUNIT:IntervalUnit:V:1",
+			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+
+		public TimeSchedule() : base(s_oTable) { }
+		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
+
+		public int TimeScheduleKey { get { return Get<int>("TIMESCHEDULEKEY"); } set { Set("TIMESCHEDULEKEY", value); } }
+		public DateTime StartDateTime { get { return Get<DateTime>("STARTDTTM"); } set { Set("STARTDTTM", value); } }
+		public int Interval { get { return Get<int>("TIMEINTERVAL"); } set { Set("TIMEINTERVAL", value); } }
+
+		public TimeUnit IntervalUnit
+		{
+			get { string unit = Get<string>("INTERVALUNIT"); return unit.Length == 0 ? TimeUnit.None : (TimeUnit)unit[0]; }
+			set { Set("INTERVALUNIT", value == TimeUnit.None ? "" : ((char)value).ToString()); }
+		}
+	}
+
+	/// <summary>WELRIRIX.SCHEDULE: a task on a time schedule.</summary>
+	[Serializable]
+	public class Schedule : TableComponent, ISchedule
+	{
+		private static readonly SchemaTable s_oTable = Define("Welririx", "SCHEDULE", "Schedule", "Welririx.Core.BatchProcessing.Schedule",
+			"SCHEDULEKEY:ScheduleKey:I", "DESCRIPT:Description:V:300", "TASKKEY:Task:I", "TIMESCHEDULEKEY:TimeSchedule:I",
+			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+
+		private Task m_oTask;
+		private TimeSchedule m_oTimeSchedule;
+
+		public Schedule() : base(s_oTable) { }
+		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
+
+		public int ScheduleKey { get { return Get<int>("SCHEDULEKEY"); } set { Set("SCHEDULEKEY", value); } }
+		public string Description { get { return Get<string>("DESCRIPT"); } set { Set("DESCRIPT", value); } }
+
+		/// <summary>The schedule's task (a new one when the schedule has none).</summary>
+		public ITask Task
+		{
+			get
+			{
+				int key = Get<int>("TASKKEY");
+				if (m_oTask == null || (key > 0 && m_oTask.TaskKey != key))
+					m_oTask = new Task { UserInfo = UserInfo, TaskKey = key };
+				return m_oTask;
+			}
+		}
+
+		/// <summary>The schedule's time schedule (a new one when the schedule has none).</summary>
+		public ITimeSchedule TimeSchedule
+		{
+			get
+			{
+				int key = Get<int>("TIMESCHEDULEKEY");
+				if (m_oTimeSchedule == null || (key > 0 && m_oTimeSchedule.TimeScheduleKey != key))
+					m_oTimeSchedule = new TimeSchedule { UserInfo = UserInfo, TimeScheduleKey = key };
+				return m_oTimeSchedule;
+			}
+		}
+
+		/// <summary>Links the task and time schedule (added before the schedule) and adds the schedule.</summary>
+		protected override Result AddInternal()
+		{
+			if (m_oTask != null && m_oTask.TaskKey > 0) Set("TASKKEY", m_oTask.TaskKey);
+			if (m_oTimeSchedule != null && m_oTimeSchedule.TimeScheduleKey > 0) Set("TIMESCHEDULEKEY", m_oTimeSchedule.TimeScheduleKey);
+			return base.AddInternal();
+		}
+
+		protected override Result UpdateInternal()
+		{
+			if (m_oTask != null && m_oTask.TaskKey > 0) Set("TASKKEY", m_oTask.TaskKey);
+			if (m_oTimeSchedule != null && m_oTimeSchedule.TimeScheduleKey > 0) Set("TIMESCHEDULEKEY", m_oTimeSchedule.TimeScheduleKey);
+			return base.UpdateInternal();
+		}
+	}
+}
+
+namespace Welririx.Core.BatchManager.BatchTasks
+{
+	using Welririx.Core.BatchProcessing;
+
+	/// <summary>One run of a schedule's task, as the Batch Manager hands it to the process.</summary>
+	public interface IWelririxBatchTask
+	{
+		ISchedule Schedule { get; }
+	}
+
+	public class WelririxBatchTask : IWelririxBatchTask
+	{
+		public WelririxBatchTask(ISchedule p_oSchedule) { Schedule = p_oSchedule; }
+		public ISchedule Schedule { get; private set; }
+	}
+}

@@ -1,0 +1,603 @@
+// Stand-in for Welririx.Core.Business.Component (framework): a business component over one table.
+// From the generated GetTheSchemaTable metadata it adds, updates, deletes and loads its row in the
+// database, stamps ADDBY/ADDDTTM and MODBY/MODDTTM, takes new keys from the table's ZEQ_ sequence,
+// holds its child components, and runs named transactions on its user's connection.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Xml;
+using System.Xml.Schema;
+using Welririx.Core.AccessControl;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.Business
+{
+	/// <summary>What every component offers.</summary>
+	public interface IReadOnlyComponent
+	{
+		Result Load();
+		Result LoadByKey();
+		Result Clear();
+		bool IsLoaded { get; }
+	}
+
+	public interface INonValidateComponent { }
+	public interface IStateManager { }
+	public interface ITransactable
+	{
+		Result BeginTransaction(string name);
+		Result CommitTransaction(string name);
+		Result RollBackTransaction(string name);
+	}
+
+	public interface IComponent : IReadOnlyComponent, ITransactable
+	{
+		Result Add();
+		Result Update();
+		Result Delete();
+		Result CheckRequiredIDs();
+		Result CheckInDatabase();
+		bool IsNullRec { get; }
+		bool IsEffective { get; }
+		IAccessUser UserInfo { get; set; }
+		object GetDataValue(string name);
+		Result SetDataValue(string name, object value);
+		Result Load(DBOperativeCollection criteria);
+		IComponentData UnderlyingDataStore { get; }
+		Welririx.Core.Data.SchemaTable GetTheSchemaTable();
+		Result Clone(CloningRule rule, ref IComponent clone);
+	}
+
+	/// <summary>Replacement values for a clone, by property name.</summary>
+	public class CloningRule
+	{
+		public CloningRule(string p_sName) { Name = p_sName; m_oReplacementRules = new ReplacementRules(); }
+		public string Name { get; private set; }
+		public ReplacementRules m_oReplacementRules;
+
+		public class ReplacementRules : Dictionary<string, object>
+		{
+			public new Result Add(string p_sProperty, object p_oValue) { this[p_sProperty] = p_oValue; return Result.Success; }
+		}
+	}
+
+	/// <summary>A business component over one table.</summary>
+	[Serializable]
+	public abstract class Component : IComponent, INonValidateComponent, IStateManager, IDisposable, System.Xml.Serialization.IXmlSerializable
+	{
+		/// <summary>Code of the GetChild result when the child was created now (its key still to be set).</summary>
+		public const long ChildCreated = 30;
+
+		/// <summary>Code of a value of the wrong type handed to SetDataValue.</summary>
+		protected const long msgDataTypeException = 28011;
+
+		protected string m_sTableName;
+		private readonly List<DBRef> m_lKeyColumns = new List<DBRef>();
+		private readonly List<DBRef> m_lIDColumns = new List<DBRef>();
+		private readonly List<DBParentLinkage> m_lParentLinkages = new List<DBParentLinkage>();
+		private readonly Dictionary<string, IComponent> m_dChildren = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
+		private bool m_bIsLoaded;
+		private bool m_bLoadAttempted;
+		private bool m_bLoading;
+		private IAccessUser m_oUser;
+
+		protected Component() { }
+		protected Component(SerializationInfo info, StreamingContext context) { }
+
+		#region Properties
+
+		public List<DBRef> KeyColumns { get { return m_lKeyColumns; } }
+		public List<DBRef> IDColumns { get { return m_lIDColumns; } }
+		public List<DBParentLinkage> ParentLinkages { get { return m_lParentLinkages; } }
+
+		/// <summary>The user the component works for; the framework's default user when none was given.</summary>
+		public IAccessUser UserInfo
+		{
+			get { return m_oUser ?? (m_oUser = ServerApplication.DefaultUser); }
+			set { m_oUser = value; }
+		}
+
+		public virtual string TablesProductFamily { get { return "MeterManagement.Water"; } }
+		public virtual string SystemLicense { get { return ""; } }
+		public abstract IComponentData UnderlyingDataStore { get; }
+		public virtual bool IsEffective { get { return true; } }
+		public bool IsValid { get; set; }
+		public bool ProcessCollectionsRecursively { get; set; }
+		public Welririx.Core.ConfigurationNew.ConfigContext ConfigContext { get { return ServerApplication.ConfigContext; } }
+		public MessageIndex MI { get { return MessageIndex.Instance; } }
+
+		public bool IsLoaded
+		{
+			get { return m_bIsLoaded; }
+			set { m_bIsLoaded = value; if (!value) m_bLoadAttempted = false; }
+		}
+
+		/// <summary>A component whose key is empty or names the null record (key 1, blank code).</summary>
+		public virtual bool IsNullRec
+		{
+			get
+			{
+				foreach (DBRef key in KeyColumns)
+				{
+					object value = UnderlyingDataStore.GetValue(key.Column);
+					if (value is string s) { if (s.Trim().Length > 0) return false; }
+					else if (value != null && Convert.ToInt64(value) > 1) return false;
+				}
+				return true;
+			}
+		}
+
+		#endregion
+
+		#region Schema
+
+		protected abstract Result GetTheSchemaTable(out SchemaTable oTable);
+
+		/// <summary>The component's table metadata.</summary>
+		public SchemaTable GetTheSchemaTable()
+		{
+			SchemaTable table; GetTheSchemaTable(out table); return table;
+		}
+
+		protected virtual Result AppendParentClassColumnsToSchema(ref SchemaTable oTable) { return Result.Success; }
+
+		#endregion
+
+		#region Values
+
+		public static bool IsEmptyValue(object p_oValue)
+		{
+			if (p_oValue == null || p_oValue == DBNull.Value) return true;
+			if (p_oValue is string s) return s.Length == 0;
+			if (p_oValue is DateTime d) return d == NullDefault.DateTimeDefault;
+			if (p_oValue is bool b) return !b;
+			if (p_oValue is Enum) return Convert.ToInt64(p_oValue) == 0;
+			if (p_oValue is IConvertible && !(p_oValue is char)) { try { return Convert.ToDouble(p_oValue) == 0; } catch { return false; } }
+			return false;
+		}
+
+		public virtual object GetDataValue(string name) { return UnderlyingDataStore.GetValue(name); }
+
+		public virtual Result SetDataValue(string name, object value)
+		{
+			if (!UnderlyingDataStore.HasColumn(name))
+				return new Result(this, 28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "", Convert.ToString(value)));
+			UnderlyingDataStore.SetValue(name, value);
+			UnderlyingDataStore.SetDirty(name);
+			if (IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
+			return Result.Success;
+		}
+
+		/// <summary>Sets a public property by name.</summary>
+		public virtual Result SetProperty(string p_sProperty, object p_oValue)
+		{
+			System.Reflection.PropertyInfo property = GetType().GetProperty(p_sProperty);
+			if (property == null || !property.CanWrite)
+				return new Result(this, 28011, ResultSeverity.Error, "No property " + p_sProperty);
+			property.SetValue(this, p_oValue);
+			return Result.Success;
+		}
+
+		public virtual void SetDefaultValues() { }
+
+		public bool IsDirty(string name) { return UnderlyingDataStore.IsDirty(name); }
+		public bool IsNull(string name) { return UnderlyingDataStore.IsNull(name); }
+
+		/// <summary>True when reading the column should first load the row: the key is set and the row was not yet read.</summary>
+		public virtual bool CanAutoLoad(string name)
+		{
+			if (m_bIsLoaded || m_bLoadAttempted || m_bLoading || KeyColumns.Count == 0)
+				return false;
+			if (UnderlyingDataStore.IsDirty(name))
+				return false;
+			return KeyColumns.All(k => !IsEmptyValue(UnderlyingDataStore.GetValue(k.Column)));
+		}
+
+		protected void InternalOnPropertyChanged(string p_sColumn, object p_oValue) { }
+		protected void NotifyParent() { }
+
+		#endregion
+
+		#region Messages
+
+		public string LoadLocalString(string p_sKey, params string[] p_aArgs) { return LocalStrings.Format(p_sKey, p_aArgs); }
+
+		protected Result LoadErrorResult(string p_sKey, params string[] p_aArgs)
+		{
+			return new Result(this, 28011, ResultSeverity.Error, LoadLocalString(p_sKey, p_aArgs));
+		}
+
+		#endregion
+
+		#region Checks
+
+		protected virtual Result CheckAllRequired() { return Result.Success; }
+		protected virtual Result CheckChildrenInDatabase() { return Result.Success; }
+
+		/// <summary>Succeeds when the key is set.</summary>
+		public virtual Result CheckRequiredIDs()
+		{
+			foreach (DBRef key in KeyColumns)
+				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Column)))
+					return new Result(this, ResultCodes.IS_REQUIRED, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", key.Column, GetType().Name));
+			return Result.Success;
+		}
+
+		/// <summary>Loads the row by key; fails when it is not in the database.</summary>
+		public virtual Result CheckInDatabase()
+		{
+			if (IsNullRec)
+				return Result.Success;
+			Result result = IsLoaded ? Result.Success : LoadByKey();
+			if (result.IsSuccess && !IsLoaded)
+				result += new Result(this, 2030, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+			return result;
+		}
+
+		private string KeyText() { return string.Join(",", KeyColumns.Select(k => Convert.ToString(UnderlyingDataStore.GetValue(k.Column)))); }
+
+		#endregion
+
+		#region Provider and transactions
+
+		public CDBProvider GetProvider() { return UserInfo.GetProvider(); }
+		public virtual Result BeginTransaction(string name) { return GetProvider().BeginTransaction(name); }
+		public virtual Result CommitTransaction(string name) { return GetProvider().CommitTransaction(name); }
+		public virtual Result RollBackTransaction(string name) { return GetProvider().RollBackTransaction(name); }
+
+		#endregion
+
+		#region Add, Update, Delete
+
+		public virtual Result Add() { return InTransaction("Add" + GetType().Name, AddInternal, ResultCodes.ADD_FAILED); }
+		public virtual Result Update() { return InTransaction("Update" + GetType().Name, UpdateInternal, ResultCodes.UPDATE_FAILED); }
+		public virtual Result Delete() { return InTransaction("Delete" + GetType().Name, DeleteInternal, ResultCodes.DELETE_FAILED); }
+
+		private Result InTransaction(string p_sName, Func<Result> p_oWork, long p_lFailCode)
+		{
+			Result result = BeginTransaction(p_sName);
+			if (!result.IsSuccess)
+				return result;
+			try
+			{
+				result += p_oWork();
+				result += result.IsSuccess ? CommitTransaction(p_sName) : RollBackTransaction(p_sName);
+			}
+			catch (Exception ex)
+			{
+				result += RollBackTransaction(p_sName);
+				result += new Result(this, p_lFailCode, ResultSeverity.Error, ex);
+			}
+			return result;
+		}
+
+		private void Stamp(SchemaTable p_oTable, string p_sByColumn, string p_sDateColumn)
+		{
+			if (p_oTable.Columns.ContainsKey(p_sByColumn))
+				Put(p_sByColumn, UserInfo.UserName);
+			if (p_oTable.Columns.ContainsKey(p_sDateColumn))
+				Put(p_sDateColumn, ServerApplication.GetDateNow());
+		}
+
+		private void Put(string p_sColumn, object p_oValue)
+		{
+			UnderlyingDataStore.SetValue(p_sColumn, p_oValue);
+			UnderlyingDataStore.SetDirty(p_sColumn);
+			UnderlyingDataStore.SetNotNull(p_sColumn);
+		}
+
+		/// <summary>The value a column is written with: NULL for a null, empty column.</summary>
+		private object DbValue(SchemaColumn p_oColumn)
+		{
+			object value = UnderlyingDataStore.GetValue(p_oColumn.Name);
+			if (UnderlyingDataStore.IsNull(p_oColumn.Name) && IsEmptyValue(value))
+				return DBNull.Value;
+			if (value is DateTime d && d == NullDefault.DateTimeDefault)
+				return DBNull.Value;
+			return SelectBuilder.ToDbValue(value, p_oColumn);
+		}
+
+		/// <summary>Inserts the row: new key from the sequence, stamps, required-field and child checks.</summary>
+		protected virtual Result AddInternal()
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			foreach (SchemaColumn key in table.Columns.Where(c => c.isSelfIncrementingKey))
+			{
+				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Name)))
+					Put(key.Name, GetProvider().ExecuteScalarAsInt("SELECT " + table.Owner.ToUpperInvariant() + "." + key.RefTable + ".NEXTVAL FROM DUAL"));
+			}
+			Stamp(table, "ADDBY", "ADDDTTM");
+			result += CheckAllRequired();
+			if (result.IsSuccess)
+				result += CheckChildrenInDatabase();
+			if (!result.IsSuccess)
+				return result;
+
+			DBParameterCollection parameters = new DBParameterCollection();
+			List<string> names = new List<string>();
+			foreach (SchemaColumn column in table.Columns)
+			{
+				if (!UnderlyingDataStore.HasColumn(column.Name))
+					continue;
+				names.Add(column.Name);
+				parameters.Add(new DBParameter("@P" + parameters.Count, DbValue(column)));
+			}
+			string sql = "INSERT INTO " + table.QualifiedName + " (" + string.Join(", ", names) + ") VALUES ("
+				+ string.Join(", ", parameters.Select(p => p.Name)) + ")";
+			GetProvider().NonQuery(sql, parameters);
+			UnderlyingDataStore.ClearDirty();
+			m_bIsLoaded = true;
+			return result;
+		}
+
+		/// <summary>Writes the changed columns of the row.</summary>
+		protected virtual Result UpdateInternal()
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			Stamp(table, "MODBY", "MODDTTM");
+			result += CheckAllRequired();
+			if (result.IsSuccess)
+				result += CheckChildrenInDatabase();
+			if (!result.IsSuccess)
+				return result;
+
+			DBParameterCollection parameters = new DBParameterCollection();
+			List<string> sets = new List<string>();
+			foreach (SchemaColumn column in table.Columns)
+			{
+				if (!UnderlyingDataStore.HasColumn(column.Name) || !UnderlyingDataStore.IsDirty(column.Name) || KeyColumns.Any(k => string.Equals(k.Column, column.Name, StringComparison.OrdinalIgnoreCase)))
+					continue;
+				sets.Add(column.Name + " = @P" + parameters.Count);
+				parameters.Add(new DBParameter("@P" + parameters.Count, DbValue(column)));
+			}
+			if (sets.Count > 0)
+			{
+				string sql = "UPDATE " + table.QualifiedName + " SET " + string.Join(", ", sets) + " WHERE " + KeyCondition(parameters);
+				if (GetProvider().NonQuery(sql, parameters) == 0)
+					return result + new Result(this, ResultCodes.UPDATE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+			}
+			UnderlyingDataStore.ClearDirty();
+			return result;
+		}
+
+		/// <summary>Deletes the row.</summary>
+		protected virtual Result DeleteInternal()
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			DBParameterCollection parameters = new DBParameterCollection();
+			string sql = "DELETE FROM " + table.QualifiedName + " WHERE " + KeyCondition(parameters);
+			if (GetProvider().NonQuery(sql, parameters) == 0)
+				result += new Result(this, (long)DBOperativeMessages.SQL_E_DELETE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+			m_bIsLoaded = false;
+			return result;
+		}
+
+		private string KeyCondition(DBParameterCollection p_oParameters)
+		{
+			List<string> parts = new List<string>();
+			foreach (DBRef key in KeyColumns)
+			{
+				parts.Add(key.Column + " = @P" + p_oParameters.Count);
+				p_oParameters.Add(new DBParameter("@P" + p_oParameters.Count, UnderlyingDataStore.GetValue(key.Column)));
+			}
+			return string.Join(" AND ", parts);
+		}
+
+		#endregion
+
+		#region Load
+
+		/// <summary>Fills the data from a row of the component's table; columns the caller changed stay as they are.</summary>
+		public void Fill(DataRow p_oRow, bool p_bKeepDirty)
+		{
+			foreach (DataColumn column in p_oRow.Table.Columns)
+			{
+				string name = column.ColumnName;
+				if (!UnderlyingDataStore.HasColumn(name) || (p_bKeepDirty && UnderlyingDataStore.IsDirty(name)))
+					continue;
+				object value = p_oRow[column];
+				UnderlyingDataStore.SetValue(name, value);
+				if (value == DBNull.Value || IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
+			}
+			if (!p_bKeepDirty)
+				UnderlyingDataStore.ClearDirty();
+			m_bIsLoaded = true;
+			m_bLoadAttempted = true;
+		}
+
+		public virtual Result Load() { return LoadByKey(); }
+
+		/// <summary>Reads the row with the component's key.</summary>
+		public virtual Result LoadByKey()
+		{
+			m_bLoadAttempted = true;
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			try
+			{
+				m_bLoading = true;
+				DBParameterCollection parameters = new DBParameterCollection();
+				string sql = "SELECT * FROM " + table.QualifiedName + " WHERE " + KeyCondition(parameters);
+				DataTable rows = GetProvider().Query(sql, parameters, 1);
+				if (rows.Rows.Count == 0)
+					return result + Result.NoDataFound;
+				Fill(rows.Rows[0], true);
+			}
+			catch (Exception ex)
+			{
+				result += new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
+			}
+			finally
+			{
+				m_bLoading = false;
+			}
+			return result;
+		}
+
+		/// <summary>Reads the first row the operatives select.</summary>
+		public virtual Result Load(params DBOperativeCollection[] p_aOperatives)
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			try
+			{
+				SelectBuilder builder = new SelectBuilder(table);
+				builder.AddOperatives(p_aOperatives);
+				DataTable rows = GetProvider().Query(builder.Build() + builder.OrderBy, builder.Parameters, 1);
+				if (rows.Rows.Count == 0)
+					return result + Result.NoDataFound;
+				Fill(rows.Rows[0], false);
+			}
+			catch (Exception ex)
+			{
+				result += new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
+			}
+			return result;
+		}
+
+		public Result Load(DBOperativeCollection criteria) { return Load(new[] { criteria }); }
+
+		/// <summary>Empties the component: default values, no flags, not loaded, no children.</summary>
+		public virtual Result Clear()
+		{
+			SetDefaultValues();
+			if (UnderlyingDataStore != null)
+			{
+				UnderlyingDataStore.ClearDirty();
+				foreach (System.Reflection.FieldInfo f in UnderlyingDataStore.GetType().GetFields())
+					UnderlyingDataStore.SetNull(f.Name);
+			}
+			m_dChildren.Clear();
+			IsLoaded = false;
+			return Result.Success;
+		}
+
+		#endregion
+
+		#region Children
+
+		/// <summary>The child component held under a property name; created (code 30) when not held yet.</summary>
+		protected Result GetChild(string p_sMoniker, string p_sProperty, ref IComponent p_oChild, bool p_bLoad)
+		{
+			IComponent child;
+			if (m_dChildren.TryGetValue(p_sProperty, out child) && child != null)
+			{
+				p_oChild = child;
+				return new Result(this, 0, ResultSeverity.Success, "");
+			}
+			p_oChild = ServerApplication.NewComponent(p_sMoniker, UserInfo) as IComponent;
+			if (p_oChild == null)
+				return new Result(this, 2043, ResultSeverity.Error, "Cannot create " + p_sMoniker);
+			m_dChildren[p_sProperty] = p_oChild;
+			return new Result(this, ChildCreated, ResultSeverity.Success, "");
+		}
+
+		protected Result GetChild(string p_sMoniker, string p_sProperty, out IComponent p_oChild)
+		{
+			p_oChild = null;
+			return GetChild(p_sMoniker, p_sProperty, ref p_oChild, true);
+		}
+
+		protected Result GetChild(string p_sMoniker, string p_sProperty, out IComponent p_oChild, bool? p_bLoad)
+		{
+			p_oChild = null;
+			return GetChild(p_sMoniker, p_sProperty, ref p_oChild, p_bLoad ?? true);
+		}
+
+		protected Result SetChild(string p_sMoniker, string p_sProperty, object p_oChild)
+		{
+			m_dChildren[p_sProperty] = p_oChild as IComponent;
+			return Result.Success;
+		}
+
+		protected Result RemoveChild(string p_sMoniker, string p_sProperty)
+		{
+			m_dChildren.Remove(p_sProperty);
+			return Result.Success;
+		}
+
+		#endregion
+
+		#region Clone
+
+		/// <summary>A new component of the same kind with the same values, less its key, with the rule's replacements.</summary>
+		public virtual Result Clone(CloningRule rule, ref IComponent clone)
+		{
+			Component copy = (Component)ServerApplication.NewComponent(GetType().FullName, UserInfo);
+			SchemaTable table;
+			GetTheSchemaTable(out table);
+			foreach (SchemaColumn column in table.Columns)
+			{
+				if (column.isSelfIncrementingKey || !UnderlyingDataStore.HasColumn(column.Name))
+					continue;
+				copy.UnderlyingDataStore.SetValue(column.Name, UnderlyingDataStore.GetValue(column.Name));
+				copy.UnderlyingDataStore.SetDirty(column.Name);
+				if (UnderlyingDataStore.IsNull(column.Name)) copy.UnderlyingDataStore.SetNull(column.Name); else copy.UnderlyingDataStore.SetNotNull(column.Name);
+			}
+			Result result = Result.Success;
+			if (rule != null)
+				foreach (KeyValuePair<string, object> replacement in rule.m_oReplacementRules)
+					result += copy.SetProperty(replacement.Key, replacement.Value);
+			clone = copy;
+			return result;
+		}
+
+		#endregion
+
+		#region IDisposable, IXmlSerializable
+
+		public virtual void Dispose() { m_dChildren.Clear(); }
+
+		public XmlSchema GetSchema() { return null; }
+		public void ReadXml(XmlReader reader) { }
+
+		/// <summary>Writes the columns as elements.</summary>
+		public void WriteXml(XmlWriter writer)
+		{
+			SchemaTable table;
+			GetTheSchemaTable(out table);
+			foreach (SchemaColumn column in table.Columns)
+				writer.WriteElementString(column.Name, Convert.ToString(UnderlyingDataStore.GetValue(column.Name), System.Globalization.CultureInfo.InvariantCulture));
+		}
+
+		#endregion
+	}
+
+	/// <summary>A component that links two others (a row of a link table).</summary>
+	[Serializable]
+	public abstract class LinkComponent : Component
+	{
+		protected LinkComponent() { }
+		protected LinkComponent(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	/// <summary>Message codes reached through Component.MI.</summary>
+	public class MessageIndex
+	{
+		public static readonly MessageIndex Instance = new MessageIndex();
+		public WaterMessages MIWaterMessages { get; } = new WaterMessages();
+
+		public class WaterMessages
+		{
+			public long FAILEDADD { get { return ResultCodes.ADD_FAILED; } }
+			public long FAILEDUPDATE { get { return ResultCodes.UPDATE_FAILED; } }
+			public long FAILEDDELETE { get { return ResultCodes.DELETE_FAILED; } }
+		}
+	}
+}

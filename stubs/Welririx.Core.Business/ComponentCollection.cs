@@ -1,0 +1,230 @@
+// Stand-in for Welririx.Core.Business.ComponentCollection (framework): a list of components of one table,
+// loaded by the filter properties the generated collection sets (every non-null column) or by operatives;
+// each member is created by the collection's ChildMoniker through ServerApplication.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Runtime.Serialization;
+using Welririx.Core.Data;
+using Welririx.Core.Data.Paging;
+
+namespace Welririx.Core.Business
+{
+	/// <summary>What every collection offers.</summary>
+	public interface IComponentCollection : IComponent, IEnumerable
+	{
+		int Count { get; }
+		IComponent this[int index] { get; }
+		int MaxRecords { get; set; }
+		Result Add(IComponent component);
+		Result Load(params DBOperativeCollection[] operatives);
+	}
+
+	public interface IComponentCodeCollection : IComponentCollection { }
+	public interface ICollectionInitialize { }
+
+	/// <summary>A collection of the components of one table.</summary>
+	[Serializable]
+	public abstract class ComponentCollection : Component, IComponentCollection, ICollection, IListSource, IPager
+	{
+		private readonly List<IComponent> m_lItems = new List<IComponent>();
+
+		protected ComponentCollection() { }
+		protected ComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+		/// <summary>The moniker of the members.</summary>
+		protected abstract string ChildMoniker { get; }
+
+		public int Count { get { return m_lItems.Count; } }
+		public IComponent this[int index] { get { return m_lItems[index]; } }
+		public int MaxRecords { get; set; }
+		public bool IsSynchronized { get { return false; } }
+		public object SyncRoot { get { return m_lItems; } }
+		public bool ContainsListCollection { get { return false; } }
+		public IList GetList() { return m_lItems; }
+		public void CopyTo(Array array, int index) { ((ICollection)m_lItems).CopyTo(array, index); }
+		public IEnumerator GetEnumerator() { return m_lItems.GetEnumerator(); }
+
+		/// <summary>A collection never loads itself from a key.</summary>
+		public override bool CanAutoLoad(string name) { return false; }
+
+		/// <summary>Adds a member to the list (not to the database).</summary>
+		public virtual Result Add(IComponent component)
+		{
+			if (component != null)
+				m_lItems.Add(component);
+			return Result.Success;
+		}
+
+		public void Remove(IComponent component) { m_lItems.Remove(component); }
+
+		/// <summary>Loads the rows whose columns equal the collection's non-null filter properties.</summary>
+		public override Result Load()
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			SelectBuilder builder = new SelectBuilder(table);
+			foreach (SchemaColumn column in table.Columns)
+			{
+				if (!UnderlyingDataStore.HasColumn(column.Name) || UnderlyingDataStore.IsNull(column.Name))
+					continue;
+				builder.AddEquals(column.Name, SelectBuilder.ToDbValue(UnderlyingDataStore.GetValue(column.Name), column));
+			}
+			return result + Fetch(table, builder);
+		}
+
+		public override Result LoadByKey() { return Load(); }
+
+		/// <summary>Loads the rows the operatives select (tables, conditions, sorts in any of the lists).</summary>
+		public override Result Load(params DBOperativeCollection[] operatives)
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			SelectBuilder builder;
+			try
+			{
+				builder = new SelectBuilder(table);
+				builder.AddOperatives(operatives);
+			}
+			catch (Exception ex)
+			{
+				return result + new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
+			}
+			return result + Fetch(table, builder);
+		}
+
+		public Result Load(DBOperativeCollection p_oColumns, DBOperativeCollection p_oWhere, DBOperativeCollection p_oOrder, bool p_bDistinct, bool p_bRecursive)
+		{
+			return Load(new[] { p_oColumns, p_oWhere, p_oOrder });
+		}
+
+		protected Result Fetch(SchemaTable p_oTable, SelectBuilder p_oBuilder)
+		{
+			Result result = Result.Success;
+			m_lItems.Clear();
+			try
+			{
+				string order = p_oBuilder.OrderBy;
+				if (order.Length == 0 && p_oTable.PrimaryKeyColl.Count > 0)
+					order = " ORDER BY " + p_oTable.QualifiedName + "." + p_oTable.PrimaryKeyColl[0];
+				DataTable rows = GetProvider().Query(p_oBuilder.Build() + order, p_oBuilder.Parameters, MaxRecords);
+				foreach (DataRow row in rows.Rows)
+				{
+					Component child = ServerApplication.NewComponent(ChildMoniker, UserInfo) as Component;
+					if (child == null)
+						return result + new Result(this, 2043, ResultSeverity.Error, "Cannot create " + ChildMoniker);
+					child.Fill(row, false);
+					m_lItems.Add(child);
+				}
+				IsLoaded = true;
+				if (m_lItems.Count == 0)
+					result += Result.NoDataFound;
+			}
+			catch (Exception ex)
+			{
+				result += new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
+			}
+			return result;
+		}
+
+		/// <summary>Adds every member to the database.</summary>
+		public override Result Add()
+		{
+			Result result = Result.Success;
+			foreach (IComponent item in m_lItems)
+				result += item.Add();
+			return result;
+		}
+
+		/// <summary>Updates every member.</summary>
+		public override Result Update()
+		{
+			Result result = Result.Success;
+			foreach (IComponent item in m_lItems)
+				result += item.Update();
+			return result;
+		}
+
+		/// <summary>Deletes every member.</summary>
+		public override Result Delete()
+		{
+			Result result = Result.Success;
+			foreach (IComponent item in m_lItems.ToList())
+				result += item.Delete();
+			return result;
+		}
+
+		/// <summary>Empties the list and the filter.</summary>
+		public override Result Clear()
+		{
+			m_lItems.Clear();
+			return base.Clear();
+		}
+	}
+
+	/// <summary>A collection of code-table rows.</summary>
+	[Serializable]
+	public abstract class ComponentCodeCollection : ComponentCollection, IComponentCodeCollection
+	{
+		protected ComponentCodeCollection() { }
+		protected ComponentCodeCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+		/// <summary>Loads by the filter properties; with p_bEffectiveOnly only the codes effective today.</summary>
+		public Result Load(bool p_bEffectiveOnly)
+		{
+			if (!p_bEffectiveOnly)
+				return Load();
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			SelectBuilder builder = new SelectBuilder(table);
+			foreach (SchemaColumn column in table.Columns)
+				if (UnderlyingDataStore.HasColumn(column.Name) && !UnderlyingDataStore.IsNull(column.Name))
+					builder.AddEquals(column.Name, SelectBuilder.ToDbValue(UnderlyingDataStore.GetValue(column.Name), column));
+			string name = table.QualifiedName;
+			builder.AddCondition(name + ".EFFDATE IS NULL OR " + name + ".EFFDATE <= " + builder.Parameter(ServerApplication.GetDateToday()), "AND");
+			builder.AddCondition(name + ".EXPDATE IS NULL OR " + name + ".EXPDATE >= " + builder.Parameter(ServerApplication.GetDateToday()), "AND");
+			return result + Fetch(table, builder);
+		}
+	}
+
+	/// <summary>A collection of link-table rows.</summary>
+	[Serializable]
+	public abstract class LinkComponentCollection : ComponentCollection
+	{
+		protected LinkComponentCollection() { }
+		protected LinkComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+}
+
+namespace Welririx.Core.Data.Paging
+{
+	/// <summary>A list read in pages.</summary>
+	public interface IPager { int MaxRecords { get; set; } }
+
+	/// <summary>Cuts a list into batches of at most MaxRecords.</summary>
+	public class ListPager<T>
+	{
+		private readonly List<T> m_lItems;
+		public ListPager(List<T> p_lItems) { m_lItems = p_lItems ?? new List<T>(); MaxRecords = 1000; }
+		public int MaxRecords { get; set; }
+
+		public IEnumerable<ICollection> Batches
+		{
+			get
+			{
+				int size = MaxRecords > 0 ? MaxRecords : Math.Max(1, m_lItems.Count);
+				for (int i = 0; i < m_lItems.Count; i += size)
+					yield return m_lItems.Skip(i).Take(size).ToList();
+			}
+		}
+	}
+}

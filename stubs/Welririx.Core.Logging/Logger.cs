@@ -1,0 +1,8 @@
+// Stand-in for Welririx.Core.Logging (framework): the error levels results are raised with.
+namespace Welririx.Core.Logging
+{
+	public static class Logger
+	{
+		public const ResultSeverity cErrorLevel_High = ResultSeverity.Error;
+	}
+}

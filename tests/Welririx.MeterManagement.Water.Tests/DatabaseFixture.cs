@@ -1,0 +1,62 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Welririx.Core;
+using Welririx.Core.AccessControl;
+using Xunit;
+
+namespace Welririx.MeterManagement.Water.Tests
+{
+	/// <summary>
+	/// Recreates the schemas once for the test run (stubs/db/start --reload) and hands out the user the
+	/// components work for.
+	/// </summary>
+	public class DatabaseFixture
+	{
+		public DatabaseFixture()
+		{
+			string root = AppContext.BaseDirectory;
+			while (root != null && !File.Exists(Path.Combine(root, "Welririx.MeterManagement.Water.sln")))
+				root = Path.GetDirectoryName(root);
+			ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(root, "stubs", "db", "start") + " --reload")
+			{
+				WorkingDirectory = root,
+				RedirectStandardOutput = true,
+				RedirectStandardError = true,
+			};
+			using (Process process = Process.Start(start))
+			{
+				string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
+				process.WaitForExit();
+				if (process.ExitCode != 0)
+					throw new InvalidOperationException("stubs/db/start --reload failed: " + output);
+			}
+			User = new AccessUser("TESTER");
+			ServerApplication.DefaultUser = User;
+		}
+
+		public IAccessUser User { get; private set; }
+
+		/// <summary>A component created by moniker the way the product's screens create it.</summary>
+		public T New<T>(string p_sName) where T : class
+		{
+			return (T)ServerApplication.NewComponent("Welririx.MeterManagement.Water." + p_sName, User);
+		}
+
+		/// <summary>Runs a statement on the test user's connection.</summary>
+		public void Sql(string p_sSql)
+		{
+			Result result = DataServices.ExecSQLNonSelect(User, p_sSql);
+			Assert.True(result.IsSuccess, result.ToString());
+		}
+
+		/// <summary>The first value a query returns.</summary>
+		public object Scalar(string p_sSql)
+		{
+			return User.GetProvider().Scalar(p_sSql, null);
+		}
+	}
+
+	[CollectionDefinition("Database")]
+	public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
+}
