@@ -67,3 +67,29 @@ namespace Welririx.MeterManagement.Water
 		PartialForce = 2
 	}
 }
+
+namespace Welririx.MeterManagement.Water
+{
+	/// <summary>
+	/// How a reading review classifies the usage of a reading.
+	/// </summary>
+	public enum ReadingReviewExceptionType
+	{
+		None = 0,
+		Normal,
+		High1,
+		High2,
+		High3,
+		Low1,
+		Low2,
+		Low3,
+		ZeroUsage,
+		NegativeUsage,
+		NoReading,
+		NoAccount,
+		NoUnitType,
+		ManualReview,
+		Unknown,
+		ReadingReviewSPFailed
+	}
+}

@@ -40,4 +40,44 @@ namespace Welririx.MeterManagement.Water
 	}
 
 	#endregion
+
+	#region RouteAddresses
+
+	/// <summary>
+	/// Interface for the generated properties of RouteAddresses.
+	/// </summary>
+	public interface IRouteAddressesBase : IComponent
+	{
+		Welririx.Property.IAddress Address { get; set; }
+		int Position { get; set; }
+		IRoute Route { get; set; }
+		int SequenceNumber { get; set; }
+	}
+
+	/// <summary>
+	/// Interface for RouteAddresses.
+	/// </summary>
+	public interface IRouteAddresses : IRouteAddressesBase
+	{
+		Result AddRouteAddress();
+		Result GetRouteAddressInformation(int p_iAddressKey, int p_iPosition);
+	}
+
+	/// <summary>
+	/// Interface for the generated properties of RouteAddressesCollection.
+	/// </summary>
+	public interface IRouteAddressesCollectionBase : IComponentCollection
+	{
+		int Route { get; set; }
+	}
+
+	/// <summary>
+	/// Interface for RouteAddressesCollection.
+	/// </summary>
+	public interface IRouteAddressesCollection : IRouteAddressesCollectionBase
+	{
+		Result Resequence(int p_StartIndexNumber, int p_EndIndexNumber, int p_StartSeqNo, int p_IncrementBy);
+	}
+
+	#endregion
 }

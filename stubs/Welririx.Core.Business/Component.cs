@@ -203,9 +203,9 @@ namespace Welririx.Core.Business
 
 		#region Messages
 
-		public string LoadLocalString(string p_sKey, params string[] p_aArgs) { return LocalStrings.Format(p_sKey, p_aArgs); }
+		public string LoadLocalString(string p_sKey, params object[] p_aArgs) { return LocalStrings.Format(p_sKey, p_aArgs); }
 
-		protected Result LoadErrorResult(string p_sKey, params string[] p_aArgs)
+		protected Result LoadErrorResult(string p_sKey, params object[] p_aArgs)
 		{
 			return new Result(this, 28011, ResultSeverity.Error, LoadLocalString(p_sKey, p_aArgs));
 		}
@@ -311,6 +311,7 @@ namespace Welririx.Core.Business
 			{
 				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Name)))
 					Put(key.Name, GetProvider().ExecuteScalarAsInt("SELECT " + table.Owner.ToUpperInvariant() + "." + key.RefTable + ".NEXTVAL FROM DUAL"));
+				m_bLoadAttempted = true;
 			}
 			Stamp(table, "ADDBY", "ADDDTTM");
 			result += CheckAllRequired();

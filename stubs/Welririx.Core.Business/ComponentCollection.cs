@@ -17,7 +17,7 @@ namespace Welririx.Core.Business
 	public interface IComponentCollection : IComponent, IEnumerable
 	{
 		int Count { get; }
-		IComponent this[int index] { get; }
+		dynamic this[int index] { get; }
 		int MaxRecords { get; set; }
 		Result Add(IComponent component);
 		Result Load(params DBOperativeCollection[] operatives);
@@ -39,7 +39,7 @@ namespace Welririx.Core.Business
 		protected abstract string ChildMoniker { get; }
 
 		public int Count { get { return m_lItems.Count; } }
-		public IComponent this[int index] { get { return m_lItems[index]; } }
+		public dynamic this[int index] { get { return m_lItems[index]; } }
 		public int MaxRecords { get; set; }
 		public bool IsSynchronized { get { return false; } }
 		public object SyncRoot { get { return m_lItems; } }
@@ -83,6 +83,8 @@ namespace Welririx.Core.Business
 		/// <summary>Loads the rows the operatives select (tables, conditions, sorts in any of the lists).</summary>
 		public override Result Load(params DBOperativeCollection[] operatives)
 		{
+			if (operatives == null || operatives.All(o => o == null || o.Count == 0))
+				return Load();
 			SchemaTable table;
 			Result result = GetTheSchemaTable(out table);
 			if (!result.IsSuccess)

@@ -172,6 +172,8 @@ namespace Welririx.Core.Data
 		private MySqlCommand Command(string p_sSql, DBParameterCollection p_oParameters)
 		{
 			MySqlCommand cmd = new MySqlCommand(Rewrite(p_sSql), Connection, m_oTransaction);
+			if (Environment.GetEnvironmentVariable("WELRIRIX_SQL_TRACE") == "1")
+				Console.Error.WriteLine("SQL: " + cmd.CommandText);
 			cmd.CommandTimeout = CommandTimeout;
 			if (p_oParameters != null)
 			{
@@ -256,13 +258,27 @@ namespace Welririx.Core.Data
 
 		#region Rewrites
 
+		private static readonly Regex s_oMergeByRowid = new Regex(
+			@"^\s*MERGE\s+INTO\s+([\w\.]+)\s+USING\s+\(\s*SELECT\s+rowid\s+(\w+)\s*,(.*)\)\s*(\w+)\s+on\s+\(\s*\1\.rowid\s*=\s*\4\.\2\s*\)\s+when\s+matched\s+then\s+update\s+set\s+(.*)$",
+			RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
 		/// <summary>
 		/// The generic rewrites that let MariaDB (sql_mode=ORACLE) run the module's Oracle SQL:
-		/// DELETE without FROM, SYSDATE minus a number of days, the reserved word USAGE.
+		/// DELETE without FROM, SYSDATE minus a number of days, the reserved word USAGE, and the
+		/// MERGE over ROWID (MariaDB has neither) as an UPDATE joined on the table's primary key.
 		/// </summary>
 		public static string Rewrite(string p_sSql)
 		{
 			string sql = p_sSql;
+			Match merge = s_oMergeByRowid.Match(sql);
+			if (merge.Success)
+			{
+				SchemaTable table = SchemaRegistry.FindByName(merge.Groups[1].Value);
+				string key = table == null ? "ROWID" : table.PrimaryKeyColl[0];
+				sql = "UPDATE " + merge.Groups[1].Value + " JOIN (SELECT " + key + " " + merge.Groups[2].Value + "," + merge.Groups[3].Value + ") "
+					+ merge.Groups[4].Value + " ON " + merge.Groups[1].Value + "." + key + " = " + merge.Groups[4].Value + "." + merge.Groups[2].Value
+					+ " SET " + merge.Groups[5].Value;
+			}
 			sql = Regex.Replace(sql, @"^(\s*)DELETE\s+(?!FROM\b)", "$1DELETE FROM ", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"\bSYSDATE\s*-\s*(?!INTERVAL\b)([\w\.]+)", "SYSDATE - INTERVAL $1 DAY", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"(?<![\w\.`""@])USAGE(?![\w`""])", "`$0`", RegexOptions.IgnoreCase);

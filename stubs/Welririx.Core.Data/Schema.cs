@@ -66,6 +66,12 @@ namespace Welririx.Core.Data
 		}
 
 		public bool ContainsKey(string p_sName) { return m_dColumns.ContainsKey(p_sName); }
+
+		/// <summary>The column with a common ID, or null.</summary>
+		public SchemaColumn GetByCommonId(string p_sCommonID)
+		{
+			return m_lColumns.FirstOrDefault(c => string.Equals(c.CommonID, p_sCommonID, StringComparison.OrdinalIgnoreCase));
+		}
 		public SchemaColumn this[string p_sName] { get { SchemaColumn c; return m_dColumns.TryGetValue(p_sName, out c) ? c : null; } }
 		public int Count { get { return m_lColumns.Count; } }
 		public IEnumerator<SchemaColumn> GetEnumerator() { return m_lColumns.GetEnumerator(); }
@@ -120,6 +126,17 @@ namespace Welririx.Core.Data
 					s_dByCommonID = Build();
 				SchemaTable table;
 				return s_dByCommonID.TryGetValue(p_sCommonID, out table) ? table : null;
+			}
+		}
+
+		/// <summary>The table of a name OWNER.TABLE, or null.</summary>
+		public static SchemaTable FindByName(string p_sQualifiedName)
+		{
+			lock (s_oSync)
+			{
+				if (s_dByCommonID == null)
+					s_dByCommonID = Build();
+				return s_dByCommonID.Values.FirstOrDefault(t => string.Equals(t.QualifiedName, p_sQualifiedName, StringComparison.OrdinalIgnoreCase));
 			}
 		}
 

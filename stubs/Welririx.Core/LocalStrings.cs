@@ -36,7 +36,7 @@ namespace Welririx.Core
 		}
 
 		/// <summary>The text of a key with its arguments; the key itself when there is no text.</summary>
-		public static string Format(string p_sKey, params string[] p_aArgs)
+		public static string Format(string p_sKey, params object[] p_aArgs)
 		{
 			string text;
 			if (!Texts.TryGetValue(p_sKey, out text))
@@ -47,6 +47,6 @@ namespace Welririx.Core
 			return string.Format(text, args);
 		}
 
-		public string LoadLocalString(string p_sKey, params string[] p_aArgs) { return Format(p_sKey, p_aArgs); }
+		public string LoadLocalString(string p_sKey, params object[] p_aArgs) { return Format(p_sKey, p_aArgs); }
 	}
 }

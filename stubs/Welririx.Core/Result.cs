@@ -42,6 +42,8 @@ namespace Welririx.Core
 		public Result(long p_lCode, ResultSeverity p_eSeverity, string p_sMessage) : this(null, p_lCode, p_eSeverity, p_sMessage, null) { }
 		public Result(long p_lCode, ResultSeverity p_eSeverity, Exception p_oException) : this(null, p_lCode, p_eSeverity, p_oException?.Message, p_oException) { }
 		public Result(long p_lCode, ResultSeverity p_eSeverity, string p_sMessage, Exception p_oException) : this(null, p_lCode, p_eSeverity, p_sMessage, p_oException) { }
+		public Result(long p_lCode, string p_sMessage, ResultSeverity p_eSeverity) : this(null, p_lCode, p_eSeverity, p_sMessage, null) { }
+		public Result(long p_lCode, ResultSeverity p_eSeverity, string p_sMessage, string p_sSource) : this(p_sSource, p_lCode, p_eSeverity, p_sMessage, null) { }
 		public Result(long p_lCode, ResultSeverity p_eSeverity, string p_sMessage, Exception p_oException, object p_oSource) : this(p_oSource, p_lCode, p_eSeverity, p_sMessage, p_oException) { }
 		public Result(object p_oSource, long p_lCode, ResultSeverity p_eSeverity, string p_sMessage) : this(p_oSource, p_lCode, p_eSeverity, p_sMessage, null) { }
 		public Result(object p_oSource, long p_lCode, ResultSeverity p_eSeverity, Exception p_oException) : this(p_oSource, p_lCode, p_eSeverity, p_oException?.Message, p_oException) { }

@@ -130,3 +130,19 @@ namespace Welririx.Core
 		public static bool IsNullOrWhitespace(this string p_sValue) { return string.IsNullOrWhiteSpace(p_sValue); }
 	}
 }
+
+namespace Welririx.Core
+{
+	/// <summary>Parsing helpers of the framework.</summary>
+	public static class HelperMethods
+	{
+		/// <summary>A date-time from a database or text value; the null default when it is none.</summary>
+		public static DateTime ParseDateTimeValue(object p_oValue)
+		{
+			if (p_oValue is DateTime d) return d;
+			DateTime parsed;
+			return p_oValue != null && p_oValue != DBNull.Value && DateTime.TryParse(Convert.ToString(p_oValue, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed)
+				? parsed : Welririx.Core.Business.NullDefault.DateTimeDefault;
+		}
+	}
+}

@@ -407,3 +407,20 @@ CREATE TABLE IF NOT EXISTS PROPERTY.ADDRESS (
   CONSTRAINT PK_ADDRESS PRIMARY KEY (ADDRKEY)
 );
 CREATE SEQUENCE IF NOT EXISTS PROPERTY.ZEQ_ADDRESS START WITH 1000;
+
+
+-- ===== Additions for the Billing, CRM, Work Management and Property stand-in components
+-- (stubs/Welririx.Billing, Welririx.CRM, Welririx.WorkManagement, Welririx.Property)
+
+-- standard work order (IWorkOrder.Add(standard work order key) takes its activity when none is given)
+CREATE TABLE IF NOT EXISTS WORKMANAGEMENT.STDWO (
+  STDWOKEY                   NUMBER(10) NOT NULL,
+  ACTKEY                     NUMBER(10),
+  DESCRIPT                   VARCHAR2(300),
+  ADDBY                      VARCHAR2(30),
+  ADDDTTM                    DATE,
+  MODBY                      VARCHAR2(30),
+  MODDTTM                    DATE,
+  CONSTRAINT PK_STDWO PRIMARY KEY (STDWOKEY)
+);
+CREATE SEQUENCE IF NOT EXISTS WORKMANAGEMENT.ZEQ_STDWO START WITH 1000;

@@ -38,9 +38,9 @@ namespace Welririx.MeterManagement.Water.Tests
 		public IAccessUser User { get; private set; }
 
 		/// <summary>A component created by moniker the way the product's screens create it.</summary>
-		public T New<T>(string p_sName) where T : class
+		public T New<T>(string p_sName, string p_sNamespace = "Welririx.MeterManagement.Water.") where T : class
 		{
-			return (T)ServerApplication.NewComponent("Welririx.MeterManagement.Water." + p_sName, User);
+			return (T)ServerApplication.NewComponent(p_sNamespace + p_sName, User);
 		}
 
 		/// <summary>Runs a statement on the test user's connection.</summary>

@@ -611,7 +611,7 @@ namespace Welririx.MeterManagement.Water
 				{
 					if (!p_bOverwritten)
 					{
-						IReadingExportRoute oReadingExportRoute = ServerApplication.NewComponent("Welririx.Metermanagement.Water.ReadingExportRoute", UserInfo) as IReadingExportRoute;
+						IReadingExportRoute oReadingExportRoute = ServerApplication.NewComponent("Welririx.MeterManagement.Water.ReadingExportRoute", UserInfo) as IReadingExportRoute;
 						if (oReadingExportRoute != null)
 						{
 							oResult += oReadingExportRoute.OverwriteScheduledRoute(RouteKey, NullDefault.IntDefault);

@@ -1,0 +1,99 @@
+// Stand-in for Welririx.Billing.Account / AccountCollection / Class (Billing module): customer accounts
+// of BILLING.ACCOUNT with their account class (code table BILLING.CLASS), and the active accounts by a key.
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.Property;
+
+namespace Welririx.Billing
+{
+	/// <summary>An account class (code table).</summary>
+	public interface IClass : IComponent
+	{
+		string Code { get; set; }
+	}
+
+	/// <summary>A customer account.</summary>
+	public interface IAccount : IComponent
+	{
+		int AccountKey { get; set; }
+		IClass Class { get; }
+	}
+
+	/// <summary>A list of accounts.</summary>
+	public interface IAccountCollection : IComponentCollection
+	{
+		new IAccount this[int index] { get; }
+
+		/// <summary>Loads the active accounts (status A) whose column with the given common ID ("Address", ...) has the key, oldest first.</summary>
+		Result LoadActiveAccountsByKey(string p_sKeyCommonID, int p_iKey);
+	}
+
+	/// <summary>A row of BILLING.CLASS.</summary>
+	[Serializable]
+	public class Class : TableComponent<Class.ClassData>, IClass
+	{
+		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "CLASS", "Class", "Welririx.Billing.Class",
+			"CODE V Code KEY", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
+
+		public Class() : base(Table) { }
+
+		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
+
+		public string Code { get { return Get<string>("CODE"); } set { Set("CODE", value); } }
+
+		/// <summary>The columns of BILLING.CLASS.</summary>
+		[Serializable]
+		public class ClassData : TableData<ClassData>
+		{
+			public string CODE, DESCRIPT;
+			public DateTime EFFDATE, EXPDATE;
+		}
+	}
+
+	/// <summary>A row of BILLING.ACCOUNT.</summary>
+	[Serializable]
+	public class Account : TableComponent<Account.AccountData>, IAccount
+	{
+		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "ACCOUNT", "Account", "Welririx.Billing.Account",
+			"ACCOUNTKEY I AccountKey KEY", "ACCOUNTNUMBER V AccountNumber", "ADDRKEY I Address", "ACCOUNTSTATUS V AccountStatus",
+			"CLASS V Class", "OPENDATE T OpenDate", "PRESELECTEDFORBILLRUN V PreselectedForBillRun");
+
+		public Account() : base(Table) { }
+
+		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
+
+		public int AccountKey { get { return Get<int>("ACCOUNTKEY"); } set { Set("ACCOUNTKEY", value); } }
+
+		public IClass Class { get { return Child<IClass>("Welririx.Billing.Class", "Class", "CLASS"); } }
+
+		/// <summary>The columns of BILLING.ACCOUNT.</summary>
+		[Serializable]
+		public class AccountData : TableData<AccountData>
+		{
+			public int ACCOUNTKEY, ADDRKEY;
+			public string ACCOUNTNUMBER, ACCOUNTSTATUS, CLASS, PRESELECTEDFORBILLRUN;
+			public DateTime OPENDATE;
+		}
+	}
+
+	/// <summary>Accounts.</summary>
+	[Serializable]
+	public class AccountCollection : TableCollection<Account.AccountData>, IAccountCollection
+	{
+		public AccountCollection() : base(Account.Table) { }
+
+		IAccount IAccountCollection.this[int index] { get { return (IAccount)this[index]; } }
+
+		public Result LoadActiveAccountsByKey(string p_sKeyCommonID, int p_iKey)
+		{
+			SchemaColumn column = Account.Table.ColumnByCommonID(p_sKeyCommonID);
+			if (column == null)
+				return new Result(this, MessageCodes.ERROR_INVALID_PROPERTY_VALUE, ResultSeverity.Error, "LoadActiveAccountsByKey: no account column " + p_sKeyCommonID);
+			DBParameterCollection parameters = new DBParameterCollection { new DBParameter("@KEY", p_iKey) };
+			return LoadBySql("SELECT * FROM BILLING.ACCOUNT WHERE " + column.Name + " = @KEY AND UPPER(ACCOUNTSTATUS) = 'A'"
+				+ " ORDER BY OPENDATE, ACCOUNTKEY", parameters);
+		}
+	}
+}
