@@ -9,21 +9,21 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of FieldCode.
 	/// </summary>
-	public interface IFieldCodeBase : IComponentCode
+	public partial interface IFieldCodeBase : IComponentCode
 	{
 	}
 
 	/// <summary>
 	/// Interface for the generated properties of FieldCodeCollection.
 	/// </summary>
-	public interface IFieldCodeCollectionBase : IComponentCodeCollection
+	public partial interface IFieldCodeCollectionBase : IComponentCodeCollection
 	{
 	}
 
 	/// <summary>
 	/// Interface for FieldCodeCollection.
 	/// </summary>
-	public interface IFieldCodeCollection : IFieldCodeCollectionBase
+	public partial interface IFieldCodeCollection : IFieldCodeCollectionBase
 	{
 	}
 
@@ -34,28 +34,28 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of InstructionCode.
 	/// </summary>
-	public interface IInstructionCodeBase : IComponentCode
+	public partial interface IInstructionCodeBase : IComponentCode
 	{
 	}
 
 	/// <summary>
 	/// Interface for InstructionCode.
 	/// </summary>
-	public interface IInstructionCode : IInstructionCodeBase
+	public partial interface IInstructionCode : IInstructionCodeBase
 	{
 	}
 
 	/// <summary>
 	/// Interface for the generated properties of InstructionCodeCollection.
 	/// </summary>
-	public interface IInstructionCodeCollectionBase : IComponentCodeCollection
+	public partial interface IInstructionCodeCollectionBase : IComponentCodeCollection
 	{
 	}
 
 	/// <summary>
 	/// Interface for InstructionCodeCollection.
 	/// </summary>
-	public interface IInstructionCodeCollection : IInstructionCodeCollectionBase
+	public partial interface IInstructionCodeCollection : IInstructionCodeCollectionBase
 	{
 		Result LoadInstructionCodes(MeterInstructionTypes p_enMeterInstructionTypes);
 	}
@@ -67,7 +67,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingCycle.
 	/// </summary>
-	public interface IReadingCycleBase : IComponentCode
+	public partial interface IReadingCycleBase : IComponentCode
 	{
 		double AverageConsumption { get; set; }
 	}
@@ -75,7 +75,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for ReadingCycle.
 	/// </summary>
-	public interface IReadingCycle : IReadingCycleBase
+	public partial interface IReadingCycle : IReadingCycleBase
 	{
 		bool HasRouteChildren { get; }
 		Result CalculateAverageConsumption(DateTime periodFrom, DateTime periodTo, string accountClass, bool saveResult);
@@ -86,14 +86,14 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingCycleCollection.
 	/// </summary>
-	public interface IReadingCycleCollectionBase : IComponentCodeCollection
+	public partial interface IReadingCycleCollectionBase : IComponentCodeCollection
 	{
 	}
 
 	/// <summary>
 	/// Interface for ReadingCycleCollection.
 	/// </summary>
-	public interface IReadingCycleCollection : IReadingCycleCollectionBase
+	public partial interface IReadingCycleCollection : IReadingCycleCollectionBase
 	{
 		Result Load(bool p_bEffectiveOnly);
 	}
@@ -105,7 +105,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of MeterServiceStatus.
 	/// </summary>
-	public interface IMeterServiceStatusBase : IComponent
+	public partial interface IMeterServiceStatusBase : IComponent
 	{
 		int MeterServiceStatusKey { get; set; }
 		string ServiceStatus { get; set; }
@@ -115,14 +115,14 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for MeterServiceStatus.
 	/// </summary>
-	public interface IMeterServiceStatus : IMeterServiceStatusBase
+	public partial interface IMeterServiceStatus : IMeterServiceStatusBase
 	{
 	}
 
 	/// <summary>
 	/// Interface for the generated properties of MeterServiceStatusCollection.
 	/// </summary>
-	public interface IMeterServiceStatusCollectionBase : IComponentCollection
+	public partial interface IMeterServiceStatusCollectionBase : IComponentCollection
 	{
 		int MeterServiceStatusKey { get; set; }
 	}
@@ -130,7 +130,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for MeterServiceStatusCollection.
 	/// </summary>
-	public interface IMeterServiceStatusCollection : IMeterServiceStatusCollectionBase
+	public partial interface IMeterServiceStatusCollection : IMeterServiceStatusCollectionBase
 	{
 	}
 
@@ -141,7 +141,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of RouteSetup.
 	/// </summary>
-	public interface IRouteSetupBase : IComponent
+	public partial interface IRouteSetupBase : IComponent
 	{
 		int RouteSetupKey { get; set; }
 		int SequenceNumberInterval { get; set; }
@@ -152,7 +152,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for RouteSetup.
 	/// </summary>
-	public interface IRouteSetup : IRouteSetupBase
+	public partial interface IRouteSetup : IRouteSetupBase
 	{
 		Result LoadRouteSetup();
 	}
@@ -160,7 +160,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of RouteSetupCollection.
 	/// </summary>
-	public interface IRouteSetupCollectionBase : IComponentCollection
+	public partial interface IRouteSetupCollectionBase : IComponentCollection
 	{
 		int RouteSetupKey { get; set; }
 	}
@@ -168,7 +168,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for RouteSetupCollection.
 	/// </summary>
-	public interface IRouteSetupCollection : IRouteSetupCollectionBase
+	public partial interface IRouteSetupCollection : IRouteSetupCollectionBase
 	{
 	}
 

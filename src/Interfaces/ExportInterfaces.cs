@@ -9,7 +9,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingExportSchedule.
 	/// </summary>
-	public interface IReadingExportScheduleBase : IComponent
+	public partial interface IReadingExportScheduleBase : IComponent
 	{
 		int ReadingExportScheduleKey { get; set; }
 	}
@@ -17,7 +17,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for ReadingExportSchedule.
 	/// </summary>
-	public interface IReadingExportSchedule : IReadingExportScheduleBase
+	public partial interface IReadingExportSchedule : IReadingExportScheduleBase
 	{
 	}
 
@@ -28,14 +28,14 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingExportRoute.
 	/// </summary>
-	public interface IReadingExportRouteBase : IComponent
+	public partial interface IReadingExportRouteBase : IComponent
 	{
 	}
 
 	/// <summary>
 	/// Interface for ReadingExportRoute.
 	/// </summary>
-	public interface IReadingExportRoute : IReadingExportRouteBase
+	public partial interface IReadingExportRoute : IReadingExportRouteBase
 	{
 		Result CheckScheduledRouteOverwritten(int p_iRouteKey, bool p_bCheckOutStanding, out bool p_bOverwritten);
 		Result OverwriteScheduledRoute(int p_iRouteKey, int p_iReadingExportRouteKey);

@@ -9,7 +9,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingImportRouteCollection.
 	/// </summary>
-	public interface IReadingImportRouteCollectionBase : IComponentCollection
+	public partial interface IReadingImportRouteCollectionBase : IComponentCollection
 	{
 		int Route { get; set; }
 	}
@@ -17,7 +17,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for ReadingImportRouteCollection.
 	/// </summary>
-	public interface IReadingImportRouteCollection : IReadingImportRouteCollectionBase
+	public partial interface IReadingImportRouteCollection : IReadingImportRouteCollectionBase
 	{
 	}
 
@@ -28,7 +28,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of ReadingImportRouteDetailCollection.
 	/// </summary>
-	public interface IReadingImportRouteDetailCollectionBase : IComponentCollection
+	public partial interface IReadingImportRouteDetailCollectionBase : IComponentCollection
 	{
 		int Route { get; set; }
 	}
@@ -36,7 +36,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for ReadingImportRouteDetailCollection.
 	/// </summary>
-	public interface IReadingImportRouteDetailCollection : IReadingImportRouteDetailCollectionBase
+	public partial interface IReadingImportRouteDetailCollection : IReadingImportRouteDetailCollectionBase
 	{
 	}
 

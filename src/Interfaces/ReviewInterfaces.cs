@@ -9,7 +9,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of WaterMeterAnalysis.
 	/// </summary>
-	public interface IWaterMeterAnalysisBase : IComponent
+	public partial interface IWaterMeterAnalysisBase : IComponent
 	{
 		int AddressKey { get; set; }
 		int ParentKey { get; set; }
@@ -21,7 +21,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for WaterMeterAnalysis.
 	/// </summary>
-	public interface IWaterMeterAnalysis : IWaterMeterAnalysisBase
+	public partial interface IWaterMeterAnalysis : IWaterMeterAnalysisBase
 	{
 	}
 

@@ -9,7 +9,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of Route.
 	/// </summary>
-	public interface IRouteBase : IComponent
+	public partial interface IRouteBase : IComponent
 	{
 		int RouteKey { get; set; }
 		string RouteId { get; set; }
@@ -18,7 +18,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for Route.
 	/// </summary>
-	public interface IRoute : IRouteBase
+	public partial interface IRoute : IRouteBase
 	{
 		Result CalculateAverageConsumption(DateTime p_dtPeriodFrom, DateTime p_dtPeriodTo, string p_sAccountClass, out double p_dRouteTotal, out int p_iCount, bool p_bSaveResult);
 	}
@@ -26,7 +26,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of RouteCollection.
 	/// </summary>
-	public interface IRouteCollectionBase : IComponentCollection
+	public partial interface IRouteCollectionBase : IComponentCollection
 	{
 		string ReadingCycle { get; set; }
 		int RouteKey { get; set; }
@@ -35,7 +35,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for RouteCollection.
 	/// </summary>
-	public interface IRouteCollection : IRouteCollectionBase
+	public partial interface IRouteCollection : IRouteCollectionBase
 	{
 	}
 
@@ -46,7 +46,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of RouteAddresses.
 	/// </summary>
-	public interface IRouteAddressesBase : IComponent
+	public partial interface IRouteAddressesBase : IComponent
 	{
 		Welririx.Property.IAddress Address { get; set; }
 		int Position { get; set; }
@@ -57,7 +57,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for RouteAddresses.
 	/// </summary>
-	public interface IRouteAddresses : IRouteAddressesBase
+	public partial interface IRouteAddresses : IRouteAddressesBase
 	{
 		Result AddRouteAddress();
 		Result GetRouteAddressInformation(int p_iAddressKey, int p_iPosition);
@@ -66,7 +66,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for the generated properties of RouteAddressesCollection.
 	/// </summary>
-	public interface IRouteAddressesCollectionBase : IComponentCollection
+	public partial interface IRouteAddressesCollectionBase : IComponentCollection
 	{
 		int Route { get; set; }
 	}
@@ -74,7 +74,7 @@ namespace Welririx.MeterManagement.Water
 	/// <summary>
 	/// Interface for RouteAddressesCollection.
 	/// </summary>
-	public interface IRouteAddressesCollection : IRouteAddressesCollectionBase
+	public partial interface IRouteAddressesCollection : IRouteAddressesCollectionBase
 	{
 		Result Resequence(int p_StartIndexNumber, int p_EndIndexNumber, int p_StartSeqNo, int p_IncrementBy);
 	}

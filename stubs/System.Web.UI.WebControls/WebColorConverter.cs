@@ -6,7 +6,7 @@ using System.Drawing;
 namespace System.Web.UI.WebControls
 {
 	/// <summary>Converts text to a System.Drawing.Color: ConvertFrom(object) of ColorConverter.</summary>
-	public class WebColorConverter : ColorConverter
+	public partial class WebColorConverter : ColorConverter
 	{
 	}
 }

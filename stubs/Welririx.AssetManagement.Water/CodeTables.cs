@@ -10,7 +10,7 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A meter type: register configuration, multipliers, dials and unit of measure.</summary>
 	[Serializable]
-	public class WaterMeterType : AssetCodeComponent, IWaterMeterType
+	public partial class WaterMeterType : AssetCodeComponent, IWaterMeterType
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "WATERMETERTYPE", "WaterMeterType", "Welririx.AssetManagement.Water.WaterMeterType",
 			CodeColumns("CONFIGURATION:Configuration:V:10", "LOWREGMULTIPLIER:LowRegisterMultiplier:F", "HIGHREGMULTIPLIER:HighRegisterMultiplier:F",
@@ -23,7 +23,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A meter location code.</summary>
 	[Serializable]
-	public class WaterLocation : AssetCodeComponent, IWaterLocation
+	public partial class WaterLocation : AssetCodeComponent, IWaterLocation
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "WATERLOCATION", "WaterLocation", "Welririx.AssetManagement.Water.WaterLocation", CodeColumns());
 
@@ -34,7 +34,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A reading source code.</summary>
 	[Serializable]
-	public class MeterReadingSource : AssetCodeComponent, IMeterReadingSource
+	public partial class MeterReadingSource : AssetCodeComponent, IMeterReadingSource
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADINGSOURCE", "MeterReadingSource", "Welririx.AssetManagement.Water.MeterReadingSource", CodeColumns());
 
@@ -45,7 +45,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A reader or problem code: exception flag, the default service request type, work order activity and standard work order.</summary>
 	[Serializable]
-	public abstract class MeterCode : AssetCodeComponent
+	public abstract partial class MeterCode : AssetCodeComponent
 	{
 		/// <summary>The columns of METERREADERCODE and METERPROBLEMCODE.</summary>
 		protected static readonly string[] s_aColumns = CodeColumns("BKGCOLOR:BackgroundColor:I", "TXTCOLOR:TextColor:I", "EXCEPTFLAG:IsException:V:1",
@@ -63,7 +63,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A meter reader code.</summary>
 	[Serializable]
-	public class MeterReaderCode : MeterCode, IMeterReaderCode
+	public partial class MeterReaderCode : MeterCode, IMeterReaderCode
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADERCODE", "MeterReaderCode", "Welririx.AssetManagement.Water.MeterReaderCode", s_aColumns);
 
@@ -74,7 +74,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A meter problem code.</summary>
 	[Serializable]
-	public class MeterProblemCode : MeterCode, IMeterProblemCode
+	public partial class MeterProblemCode : MeterCode, IMeterProblemCode
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERPROBLEMCODE", "MeterProblemCode", "Welririx.AssetManagement.Water.MeterProblemCode", s_aColumns);
 

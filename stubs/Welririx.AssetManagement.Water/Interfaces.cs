@@ -26,7 +26,7 @@ namespace Welririx.AssetManagement.Water
 	}
 
 	/// <summary>A water meter (ASSETMANAGEMENT_WATER.COMPWMTR).</summary>
-	public interface IWaterMeter : IBaseAsset, IComponent
+	public partial interface IWaterMeter : IBaseAsset, IComponent
 	{
 		/// <summary>The meter's unit id.</summary>
 		string ID { get; set; }
@@ -51,20 +51,20 @@ namespace Welririx.AssetManagement.Water
 	}
 
 	/// <summary>Water meters.</summary>
-	public interface IWaterMeterCollection : IComponentCollection
+	public partial interface IWaterMeterCollection : IComponentCollection
 	{
 		/// <summary>Adds meters to the list.</summary>
 		Result Add(IEnumerable<IComponent> p_oMeters);
 	}
 
 	/// <summary>The key of a meter reading.</summary>
-	public interface IMeterReadingBase : IComponent
+	public partial interface IMeterReadingBase : IComponent
 	{
 		int ReadingKey { get; set; }
 	}
 
 	/// <summary>A reading of a water meter (ASSETMANAGEMENT_WATER.METERREADING).</summary>
-	public interface IMeterReading : IMeterReadingBase
+	public partial interface IMeterReading : IMeterReadingBase
 	{
 		IWaterMeter WaterMeter { get; }
 		DateTime ReadingDateTime { get; set; }
@@ -115,7 +115,7 @@ namespace Welririx.AssetManagement.Water
 	}
 
 	/// <summary>Meter readings.</summary>
-	public interface IMeterReadingCollection : IComponentCollection
+	public partial interface IMeterReadingCollection : IComponentCollection
 	{
 		/// <summary>
 		/// Approves readings (READYFLAG = 'Y'). Each array holds the reading key first (then address key, position,
@@ -132,22 +132,22 @@ namespace Welririx.AssetManagement.Water
 	}
 
 	/// <summary>A meter type (code table ASSETMANAGEMENT_WATER.WATERMETERTYPE).</summary>
-	public interface IWaterMeterType : IComponentCode { }
+	public partial interface IWaterMeterType : IComponentCode { }
 
 	/// <summary>A meter location code (code table ASSETMANAGEMENT_WATER.WATERLOCATION).</summary>
-	public interface IWaterLocation : IComponentCode { }
+	public partial interface IWaterLocation : IComponentCode { }
 
 	/// <summary>A reading source code (code table ASSETMANAGEMENT_WATER.METERREADINGSOURCE).</summary>
-	public interface IMeterReadingSource : IComponentCode { }
+	public partial interface IMeterReadingSource : IComponentCode { }
 
 	/// <summary>Whether a reader code makes the reading an exception.</summary>
-	public interface IMeterReaderCodeBase : IComponentCode
+	public partial interface IMeterReaderCodeBase : IComponentCode
 	{
 		bool IsException { get; set; }
 	}
 
 	/// <summary>A meter reader code (code table ASSETMANAGEMENT_WATER.METERREADERCODE).</summary>
-	public interface IMeterReaderCode : IMeterReaderCodeBase
+	public partial interface IMeterReaderCode : IMeterReaderCodeBase
 	{
 		ActivityLink WOActivity { get; }
 		StandardWorkOrderLink StandardWorkOrder { get; }
@@ -155,7 +155,7 @@ namespace Welririx.AssetManagement.Water
 	}
 
 	/// <summary>A meter problem code (code table ASSETMANAGEMENT_WATER.METERPROBLEMCODE).</summary>
-	public interface IMeterProblemCode : IComponentCode
+	public partial interface IMeterProblemCode : IComponentCode
 	{
 		bool IsException { get; set; }
 		ActivityLink WOActivity { get; }
@@ -165,7 +165,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A code an import file carries for a meter (instruction, skip, dual or high register code).</summary>
 	[Serializable]
-	public class ImportedCode
+	public partial class ImportedCode
 	{
 		private string m_sCode = "";
 		public string Code { get { return m_sCode; } set { m_sCode = value ?? ""; } }
@@ -173,7 +173,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>The route address values an import file carries for a meter.</summary>
 	[Serializable]
-	public class ImportedRouteAddress
+	public partial class ImportedRouteAddress
 	{
 		public int SequenceNumber { get; set; }
 	}

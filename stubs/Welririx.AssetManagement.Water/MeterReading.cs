@@ -16,7 +16,7 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A reading of a water meter.</summary>
 	[Serializable]
-	public class MeterReading : AssetComponent, IMeterReading
+	public partial class MeterReading : AssetComponent, IMeterReading
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADING", "MeterReading", "Welririx.AssetManagement.Water.MeterReading",
 			"READINGKEY:ReadingKey:I", "COMPKEY:WaterMeter:I", "READDTTM:ReadingDateTime:T", "READING:Reading:F", "HIGHREADING:HighReading:F",
@@ -257,7 +257,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>Meter readings.</summary>
 	[Serializable]
-	public class MeterReadingCollection : AssetCollection, IMeterReadingCollection
+	public partial class MeterReadingCollection : AssetCollection, IMeterReadingCollection
 	{
 		private const string MR = "ASSETMANAGEMENT_WATER.METERREADING";
 

@@ -13,7 +13,7 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A water meter.</summary>
 	[Serializable]
-	public class WaterMeter : AssetComponent, IWaterMeter
+	public partial class WaterMeter : AssetComponent, IWaterMeter
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "COMPWMTR", "WaterMeter", "Welririx.AssetManagement.Water.WaterMeter",
 			"COMPKEY:AssetKey:I", "UNITID:ID:V:20", "UNITTYPE:UnitType:V:10", "ADDRKEY:Address:I", "POSITION:Position:I", "LOC:Location:V:10",
@@ -120,7 +120,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>Water meters.</summary>
 	[Serializable]
-	public class WaterMeterCollection : AssetCollection, IWaterMeterCollection
+	public partial class WaterMeterCollection : AssetCollection, IWaterMeterCollection
 	{
 		public WaterMeterCollection() : base(WaterMeter.TheTable, "Welririx.AssetManagement.Water.WaterMeter") { }
 

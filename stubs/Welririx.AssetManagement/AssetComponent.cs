@@ -15,7 +15,7 @@ namespace Welririx.AssetManagement
 {
 	/// <summary>A component over one Asset Management table.</summary>
 	[Serializable]
-	public abstract class AssetComponent : TableComponent
+	public abstract partial class AssetComponent : TableComponent
 	{
 		private readonly Dictionary<string, IComponent> m_dLinked = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
@@ -208,7 +208,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>A row of an Asset Management code table (CODE, DESCRIPT, EFFDATE, EXPDATE), keyed by its code.</summary>
 	[Serializable]
-	public abstract class AssetCodeComponent : AssetComponent, IComponentCode
+	public abstract partial class AssetCodeComponent : AssetComponent, IComponentCode
 	{
 		protected AssetCodeComponent(SchemaTable p_oTable) : base(p_oTable) { }
 
@@ -247,7 +247,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>A collection of the rows of one Asset Management table.</summary>
 	[Serializable]
-	public abstract class AssetCollection : ComponentCollection
+	public abstract partial class AssetCollection : ComponentCollection
 	{
 		private readonly SchemaTable m_oTable;
 		private readonly RowData m_oFilter;

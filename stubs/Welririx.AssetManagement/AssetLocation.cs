@@ -10,7 +10,7 @@ using Welririx.Core.Data;
 namespace Welririx.AssetManagement
 {
 	/// <summary>A place for an asset: an address and position, the asset installed there and when.</summary>
-	public interface IAssetLocation : IComponent
+	public partial interface IAssetLocation : IComponent
 	{
 		int AssetLocationKey { get; set; }
 		AddressLink Address { get; }
@@ -22,7 +22,7 @@ namespace Welririx.AssetManagement
 	}
 
 	/// <summary>An installation of an asset at an address and position.</summary>
-	public interface ILocationHistory : IAssetLocation
+	public partial interface ILocationHistory : IAssetLocation
 	{
 		/// <summary>Reads the installation of the asset: the open one, else the latest. No data found when it never was installed.</summary>
 		Result GetInstalledAssetHistory(int p_iAssetKey);
@@ -32,7 +32,7 @@ namespace Welririx.AssetManagement
 	}
 
 	/// <summary>Installations, and usage summed over them.</summary>
-	public interface ILocationHistoryCollection : IComponentCollection
+	public partial interface ILocationHistoryCollection : IComponentCollection
 	{
 		/// <summary>
 		/// The billable usage (BLUSAGE + HIGHBLUSAGE) of the readings taken from p_dtFrom to p_dtTo by the water meters
@@ -43,7 +43,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>A row of ASSETMANAGEMENT.ASSLOC.</summary>
 	[Serializable]
-	public class AssetLocation : AssetComponent, IAssetLocation
+	public partial class AssetLocation : AssetComponent, IAssetLocation
 	{
 		/// <summary>The columns of ASSLOC.</summary>
 		protected static readonly string[] s_aColumns =
@@ -78,7 +78,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>A row of ASSETMANAGEMENT.ASSLOC read as the installation history of an asset or a location.</summary>
 	[Serializable]
-	public class LocationHistory : AssetLocation, ILocationHistory
+	public partial class LocationHistory : AssetLocation, ILocationHistory
 	{
 		private const string Select = "SELECT L.* FROM ASSETMANAGEMENT.ASSLOC L WHERE ";
 
@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>Rows of ASSETMANAGEMENT.ASSLOC as location history.</summary>
 	[Serializable]
-	public class LocationHistoryCollection : AssetCollection, ILocationHistoryCollection
+	public partial class LocationHistoryCollection : AssetCollection, ILocationHistoryCollection
 	{
 		public LocationHistoryCollection() : base(LocationHistory.TheTable, "Welririx.AssetManagement.LocationHistory") { }
 

@@ -8,14 +8,14 @@ using Welririx.Core.Business;
 namespace Welririx.AssetManagement
 {
 	/// <summary>An asset: a component of the asset register (ASSETMANAGEMENT.COMP) by its key.</summary>
-	public interface IBaseAsset
+	public partial interface IBaseAsset
 	{
 		int AssetKey { get; set; }
 	}
 
 	/// <summary>A record of another module named by a column of a component.</summary>
 	[Serializable]
-	public abstract class ColumnLink
+	public abstract partial class ColumnLink
 	{
 		private readonly AssetComponent m_oOwner;
 		private readonly string m_sColumn;
@@ -43,7 +43,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The address (PROPERTY.ADDRESS) a column names.</summary>
 	[Serializable]
-	public class AddressLink : ColumnLink
+	public partial class AddressLink : ColumnLink
 	{
 		internal AddressLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AddressKey { get { return Key; } set { Key = value; } }
@@ -51,7 +51,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The account (BILLING.ACCOUNT) a column names.</summary>
 	[Serializable]
-	public class AccountLink : ColumnLink
+	public partial class AccountLink : ColumnLink
 	{
 		internal AccountLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AccountKey { get { return Key; } set { Key = value; } }
@@ -59,7 +59,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The asset (ASSETMANAGEMENT.COMP) a column names.</summary>
 	[Serializable]
-	public class AssetLink : ColumnLink, IBaseAsset
+	public partial class AssetLink : ColumnLink, IBaseAsset
 	{
 		internal AssetLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AssetKey { get { return Key; } set { Key = value; } }
@@ -67,7 +67,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The asset type (42: water meter) a column holds.</summary>
 	[Serializable]
-	public class AssetTypeLink : ColumnLink
+	public partial class AssetTypeLink : ColumnLink
 	{
 		internal AssetTypeLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AssetType { get { return Key; } set { Key = value; } }
@@ -75,7 +75,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The work order (WORKMANAGEMENT.HISTORY) a column names.</summary>
 	[Serializable]
-	public class WorkOrderLink : ColumnLink
+	public partial class WorkOrderLink : ColumnLink
 	{
 		internal WorkOrderLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int WorkOrderNumber { get { return Key; } set { Key = value; } }
@@ -83,7 +83,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The standard work order a column names.</summary>
 	[Serializable]
-	public class StandardWorkOrderLink : ColumnLink
+	public partial class StandardWorkOrderLink : ColumnLink
 	{
 		internal StandardWorkOrderLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int StandardWorkOrderKey { get { return Key; } set { Key = value; } }
@@ -91,7 +91,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The work order activity (WORKMANAGEMENT.ACTIVITY) a column names, and its code.</summary>
 	[Serializable]
-	public class ActivityLink : ColumnLink
+	public partial class ActivityLink : ColumnLink
 	{
 		internal ActivityLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int ActivityKey { get { return Key; } set { Key = value; } }
@@ -100,7 +100,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>The service request type (CRM.PROBDEFN) a column names, and its name.</summary>
 	[Serializable]
-	public class RequestTypeLink : ColumnLink
+	public partial class RequestTypeLink : ColumnLink
 	{
 		internal RequestTypeLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int RequestTypeKey { get { return Key; } set { Key = value; } }

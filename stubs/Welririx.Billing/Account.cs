@@ -9,20 +9,20 @@ using Welririx.Property;
 namespace Welririx.Billing
 {
 	/// <summary>An account class (code table).</summary>
-	public interface IClass : IComponent
+	public partial interface IClass : IComponent
 	{
 		string Code { get; set; }
 	}
 
 	/// <summary>A customer account.</summary>
-	public interface IAccount : IComponent
+	public partial interface IAccount : IComponent
 	{
 		int AccountKey { get; set; }
 		IClass Class { get; }
 	}
 
 	/// <summary>A list of accounts.</summary>
-	public interface IAccountCollection : IComponentCollection
+	public partial interface IAccountCollection : IComponentCollection
 	{
 		new IAccount this[int index] { get; }
 
@@ -32,7 +32,7 @@ namespace Welririx.Billing
 
 	/// <summary>A row of BILLING.CLASS.</summary>
 	[Serializable]
-	public class Class : TableComponent<Class.ClassData>, IClass
+	public partial class Class : TableComponent<Class.ClassData>, IClass
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "CLASS", "Class", "Welririx.Billing.Class",
 			"CODE V Code KEY", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
@@ -54,7 +54,7 @@ namespace Welririx.Billing
 
 	/// <summary>A row of BILLING.ACCOUNT.</summary>
 	[Serializable]
-	public class Account : TableComponent<Account.AccountData>, IAccount
+	public partial class Account : TableComponent<Account.AccountData>, IAccount
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "ACCOUNT", "Account", "Welririx.Billing.Account",
 			"ACCOUNTKEY I AccountKey KEY", "ACCOUNTNUMBER V AccountNumber", "ADDRKEY I Address", "ACCOUNTSTATUS V AccountStatus",
@@ -80,7 +80,7 @@ namespace Welririx.Billing
 
 	/// <summary>Accounts.</summary>
 	[Serializable]
-	public class AccountCollection : TableCollection<Account.AccountData>, IAccountCollection
+	public partial class AccountCollection : TableCollection<Account.AccountData>, IAccountCollection
 	{
 		public AccountCollection() : base(Account.Table) { }
 

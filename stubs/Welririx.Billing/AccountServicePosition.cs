@@ -18,7 +18,7 @@ namespace Welririx.Billing
 	}
 
 	/// <summary>A position at an address that an account service covers.</summary>
-	public interface IAccountServicePosition : IComponent
+	public partial interface IAccountServicePosition : IComponent
 	{
 		IAddress Address { get; }
 		int Position { get; set; }
@@ -29,7 +29,7 @@ namespace Welririx.Billing
 	}
 
 	/// <summary>A list of account service positions.</summary>
-	public interface IAccountServicePositionCollection : IComponentCollection
+	public partial interface IAccountServicePositionCollection : IComponentCollection
 	{
 		new IAccountServicePosition this[int index] { get; }
 
@@ -42,7 +42,7 @@ namespace Welririx.Billing
 
 	/// <summary>A row of BILLING.ACCOUNTSERVICEPOSITION.</summary>
 	[Serializable]
-	public class AccountServicePosition : TableComponent<AccountServicePosition.AccountServicePositionData>, IAccountServicePosition
+	public partial class AccountServicePosition : TableComponent<AccountServicePosition.AccountServicePositionData>, IAccountServicePosition
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "ACCOUNTSERVICEPOSITION", "AccountServicePosition", "Welririx.Billing.AccountServicePosition",
 			"ACCOUNTSERVICEPOSITIONKEY I AccountServicePositionKey KEY", "ACCOUNTSERVICEKEY I AccountService", "ADDRKEY I Address",
@@ -70,7 +70,7 @@ namespace Welririx.Billing
 
 	/// <summary>Account service positions.</summary>
 	[Serializable]
-	public class AccountServicePositionCollection : TableCollection<AccountServicePosition.AccountServicePositionData>, IAccountServicePositionCollection
+	public partial class AccountServicePositionCollection : TableCollection<AccountServicePosition.AccountServicePositionData>, IAccountServicePositionCollection
 	{
 		public AccountServicePositionCollection() : base(AccountServicePosition.Table) { }
 

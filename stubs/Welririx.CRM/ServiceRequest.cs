@@ -10,25 +10,25 @@ using Welririx.Property;
 namespace Welririx.CRM
 {
 	/// <summary>The key of a service request type.</summary>
-	public interface IServiceRequestTypeBase : IComponent
+	public partial interface IServiceRequestTypeBase : IComponent
 	{
 		int RequestTypeKey { get; set; }
 	}
 
 	/// <summary>A service request type.</summary>
-	public interface IServiceRequestType : IServiceRequestTypeBase
+	public partial interface IServiceRequestType : IServiceRequestTypeBase
 	{
 		string RequestType { get; set; }
 	}
 
 	/// <summary>A resolution code of service requests.</summary>
-	public interface ICRMResolution : IComponent
+	public partial interface ICRMResolution : IComponent
 	{
 		string Code { get; set; }
 	}
 
 	/// <summary>A service request.</summary>
-	public interface IServiceRequest : IComponent
+	public partial interface IServiceRequest : IComponent
 	{
 		int ServiceRequestNumber { get; set; }
 		IServiceRequestType RequestType { get; }
@@ -42,7 +42,7 @@ namespace Welririx.CRM
 
 	/// <summary>A row of CRM.PROBDEFN.</summary>
 	[Serializable]
-	public class ServiceRequestType : TableComponent<ServiceRequestType.ServiceRequestTypeData>, IServiceRequestType
+	public partial class ServiceRequestType : TableComponent<ServiceRequestType.ServiceRequestTypeData>, IServiceRequestType
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "PROBDEFN", "ServiceRequestType", "Welririx.CRM.ServiceRequestType",
 			"PROBKEY I RequestTypeKey KEY", "REQUESTTYPE V RequestType", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
@@ -66,7 +66,7 @@ namespace Welririx.CRM
 
 	/// <summary>A row of CRM.CRMRESOLUTION.</summary>
 	[Serializable]
-	public class CRMResolution : TableComponent<CRMResolution.CRMResolutionData>, ICRMResolution
+	public partial class CRMResolution : TableComponent<CRMResolution.CRMResolutionData>, ICRMResolution
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "CRMRESOLUTION", "CRMResolution", "Welririx.CRM.CRMResolution",
 			"CODE V Code KEY", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
@@ -88,7 +88,7 @@ namespace Welririx.CRM
 
 	/// <summary>A row of CRM.CUSTPROB.</summary>
 	[Serializable]
-	public class ServiceRequest : TableComponent<ServiceRequest.ServiceRequestData>, IServiceRequest
+	public partial class ServiceRequest : TableComponent<ServiceRequest.ServiceRequestData>, IServiceRequest
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "CUSTPROB", "ServiceRequest", "Welririx.CRM.ServiceRequest",
 			"SERVNO I ServiceRequestNumber KEY", "PROBKEY I RequestType", "ADDRKEY I Address", "COMPKEY I Asset", "ACCOUNTKEY I Account",

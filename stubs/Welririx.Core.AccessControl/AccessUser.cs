@@ -6,7 +6,7 @@ using Welririx.Core.Data;
 namespace Welririx.Core.AccessControl
 {
 	/// <summary>A user of the system.</summary>
-	public interface IAccessUser
+	public partial interface IAccessUser
 	{
 		string UserName { get; set; }
 		CDBProvider UsersDefaultProvider { get; }
@@ -17,7 +17,7 @@ namespace Welririx.Core.AccessControl
 	}
 
 	/// <summary>A user with one connection to the database.</summary>
-	public class AccessUser : IAccessUser
+	public partial class AccessUser : IAccessUser
 	{
 		private CDBProvider m_oProvider;
 

@@ -5,14 +5,14 @@ using System;
 namespace Welririx.Core.Attributes
 {
 	/// <summary>The visibility levels; [ClientVisibility(ClientVisibility.VisibilityLevel.X)] names the attribute below.</summary>
-	public static class ClientVisibility
+	public static partial class ClientVisibility
 	{
 		public enum VisibilityLevel { Core, DataSource, DataStoreOnly, DeploymentOnly, DetailsClass, Developer, DeveloperVisible, DontShowAtTheClient, Extension, ForInternalUseOnly, Framework, HIDDEN, Hidden, Hide, Internal, LiveOnClient, Low, MethodBody, NoClientVisibility, None, OBJECT, Obfuscate, Override, Page, Private, PrivateScope, PublicOnly, PublicVisible, Published, READONLY, ReadOnly, Readonly, Remote, Restricted, Server, Shared, SoapProtocol, System, VisibleToAll, Workflow }
 	}
 
 	/// <summary>How far a member is shown to clients. Metadata only.</summary>
 	[AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-	public class ClientVisibilityAttribute : Attribute
+	public partial class ClientVisibilityAttribute : Attribute
 	{
 		public enum VisibilityLevel { Core, DataSource, DataStoreOnly, DeploymentOnly, DetailsClass, Developer, DeveloperVisible, DontShowAtTheClient, Extension, ForInternalUseOnly, Framework, HIDDEN, Hidden, Hide, Internal, LiveOnClient, Low, MethodBody, NoClientVisibility, None, OBJECT, Obfuscate, Override, Page, Private, PrivateScope, PublicOnly, PublicVisible, Published, READONLY, ReadOnly, Readonly, Remote, Restricted, Server, Shared, SoapProtocol, System, VisibleToAll, Workflow }
 
@@ -23,7 +23,7 @@ namespace Welririx.Core.Attributes
 	}
 
 	/// <summary>Marks an enum whose values are stored as the character codes of a code table.</summary>
-	public class GenericCSTableAttribute : Attribute
+	public partial class GenericCSTableAttribute : Attribute
 	{
 		/// <summary>The value an enum property returns when its column is empty.</summary>
 		public const int UnknownID = 0;

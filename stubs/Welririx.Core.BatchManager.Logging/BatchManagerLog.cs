@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Welririx.Core.BatchManager.Logging
 {
-	public static class BatchManagerLog
+	public static partial class BatchManagerLog
 	{
 		private static readonly List<string> s_lLines = new List<string>();
 

@@ -11,7 +11,7 @@ using Welririx.Core.Data;
 namespace Welririx.Core.BatchProcessing
 {
 	/// <summary>A process the Batch Manager runs.</summary>
-	public interface IBatchProcess
+	public partial interface IBatchProcess
 	{
 		Result Run(IWelririxBatchTask p_oTask);
 		Result TimeExpired(IWelririxBatchTask p_oTask);
@@ -19,7 +19,7 @@ namespace Welririx.Core.BatchProcessing
 	}
 
 	/// <summary>What the process runs with: its moniker, its condition and the number of the run.</summary>
-	public interface ITask : IComponent
+	public partial interface ITask : IComponent
 	{
 		int TaskKey { get; set; }
 		string Moniker { get; set; }
@@ -30,7 +30,7 @@ namespace Welririx.Core.BatchProcessing
 	}
 
 	/// <summary>When a schedule runs.</summary>
-	public interface ITimeSchedule : IComponent
+	public partial interface ITimeSchedule : IComponent
 	{
 		int TimeScheduleKey { get; set; }
 		DateTime StartDateTime { get; set; }
@@ -38,13 +38,13 @@ namespace Welririx.Core.BatchProcessing
 		TimeUnit IntervalUnit { get; set; }
 	}
 
-	public interface IScheduleBase : IComponent
+	public partial interface IScheduleBase : IComponent
 	{
 		int ScheduleKey { get; set; }
 	}
 
 	/// <summary>A task on a time schedule.</summary>
-	public interface ISchedule : IScheduleBase
+	public partial interface ISchedule : IScheduleBase
 	{
 		string Description { get; set; }
 		ITask Task { get; }
@@ -53,7 +53,7 @@ namespace Welririx.Core.BatchProcessing
 
 	/// <summary>WELRIRIX.TASK.</summary>
 	[Serializable]
-	public class Task : TableComponent, ITask
+	public partial class Task : TableComponent, ITask
 	{
 		private static readonly SchemaTable s_oTable = Define("Welririx", "TASK", "Task", "Welririx.Core.BatchProcessing.Task",
 			"TASKKEY:TaskKey:I", "MONIKER:Moniker:V:200", "DESCRIPT:Description:V:300", "CONDITIONXML:Condition:L", "RUNNUMBER:RunNumber:I",
@@ -90,7 +90,7 @@ namespace Welririx.Core.BatchProcessing
 
 	/// <summary>WELRIRIX.TIMESCHEDULE.</summary>
 	[Serializable]
-	public class TimeSchedule : TableComponent, ITimeSchedule
+	public partial class TimeSchedule : TableComponent, ITimeSchedule
 	{
 		private static readonly SchemaTable s_oTable = Define("Welririx", "TIMESCHEDULE", "TimeSchedule", "Welririx.Core.BatchProcessing.TimeSchedule",
 			"TIMESCHEDULEKEY:TimeScheduleKey:I", "STARTDTTM:StartDateTime:T", "TIMEINTERVAL:Interval:I", "INTERVALUNIT:IntervalUnit:V:1",
@@ -112,7 +112,7 @@ namespace Welririx.Core.BatchProcessing
 
 	/// <summary>WELRIRIX.SCHEDULE: a task on a time schedule.</summary>
 	[Serializable]
-	public class Schedule : TableComponent, ISchedule
+	public partial class Schedule : TableComponent, ISchedule
 	{
 		private static readonly SchemaTable s_oTable = Define("Welririx", "SCHEDULE", "Schedule", "Welririx.Core.BatchProcessing.Schedule",
 			"SCHEDULEKEY:ScheduleKey:I", "DESCRIPT:Description:V:300", "TASKKEY:Task:I", "TIMESCHEDULEKEY:TimeSchedule:I",
@@ -173,12 +173,12 @@ namespace Welririx.Core.BatchManager.BatchTasks
 	using Welririx.Core.BatchProcessing;
 
 	/// <summary>One run of a schedule's task, as the Batch Manager hands it to the process.</summary>
-	public interface IWelririxBatchTask
+	public partial interface IWelririxBatchTask
 	{
 		ISchedule Schedule { get; }
 	}
 
-	public class WelririxBatchTask : IWelririxBatchTask
+	public partial class WelririxBatchTask : IWelririxBatchTask
 	{
 		public WelririxBatchTask(ISchedule p_oSchedule) { Schedule = p_oSchedule; }
 		public ISchedule Schedule { get; private set; }

@@ -16,7 +16,7 @@ using Welririx.Core.Data;
 namespace Welririx.Core.Business
 {
 	/// <summary>What every component offers.</summary>
-	public interface IReadOnlyComponent
+	public partial interface IReadOnlyComponent
 	{
 		Result Load();
 		Result LoadByKey();
@@ -24,16 +24,16 @@ namespace Welririx.Core.Business
 		bool IsLoaded { get; }
 	}
 
-	public interface INonValidateComponent { }
-	public interface IStateManager { }
-	public interface ITransactable
+	public partial interface INonValidateComponent { }
+	public partial interface IStateManager { }
+	public partial interface ITransactable
 	{
 		Result BeginTransaction(string name);
 		Result CommitTransaction(string name);
 		Result RollBackTransaction(string name);
 	}
 
-	public interface IComponent : IReadOnlyComponent, ITransactable
+	public partial interface IComponent : IReadOnlyComponent, ITransactable
 	{
 		Result Add();
 		Result Update();
@@ -52,7 +52,7 @@ namespace Welririx.Core.Business
 	}
 
 	/// <summary>Replacement values for a clone, by property name.</summary>
-	public class CloningRule
+	public partial class CloningRule
 	{
 		public CloningRule(string p_sName) { Name = p_sName; m_oReplacementRules = new ReplacementRules(); }
 		public string Name { get; private set; }
@@ -66,7 +66,7 @@ namespace Welririx.Core.Business
 
 	/// <summary>A business component over one table.</summary>
 	[Serializable]
-	public abstract class Component : IComponent, INonValidateComponent, IStateManager, IDisposable, System.Xml.Serialization.IXmlSerializable
+	public abstract partial class Component : IComponent, INonValidateComponent, IStateManager, IDisposable, System.Xml.Serialization.IXmlSerializable
 	{
 		/// <summary>Code of the GetChild result when the child was created now (its key still to be set).</summary>
 		public const long ChildCreated = 30;
@@ -582,14 +582,14 @@ namespace Welririx.Core.Business
 
 	/// <summary>A component that links two others (a row of a link table).</summary>
 	[Serializable]
-	public abstract class LinkComponent : Component
+	public abstract partial class LinkComponent : Component
 	{
 		protected LinkComponent() { }
 		protected LinkComponent(SerializationInfo info, StreamingContext context) : base(info, context) { }
 	}
 
 	/// <summary>Message codes reached through Component.MI.</summary>
-	public class MessageIndex
+	public partial class MessageIndex
 	{
 		public static readonly MessageIndex Instance = new MessageIndex();
 		public WaterMessages MIWaterMessages { get; } = new WaterMessages();

@@ -14,7 +14,7 @@ using Welririx.Core.Data.Paging;
 namespace Welririx.Core.Business
 {
 	/// <summary>What every collection offers.</summary>
-	public interface IComponentCollection : IComponent, IEnumerable
+	public partial interface IComponentCollection : IComponent, IEnumerable
 	{
 		int Count { get; }
 		dynamic this[int index] { get; }
@@ -23,12 +23,12 @@ namespace Welririx.Core.Business
 		Result Load(params DBOperativeCollection[] operatives);
 	}
 
-	public interface IComponentCodeCollection : IComponentCollection { }
-	public interface ICollectionInitialize { }
+	public partial interface IComponentCodeCollection : IComponentCollection { }
+	public partial interface ICollectionInitialize { }
 
 	/// <summary>A collection of the components of one table.</summary>
 	[Serializable]
-	public abstract class ComponentCollection : Component, IComponentCollection, ICollection, IListSource, IPager
+	public abstract partial class ComponentCollection : Component, IComponentCollection, ICollection, IListSource, IPager
 	{
 		private readonly List<IComponent> m_lItems = new List<IComponent>();
 
@@ -173,7 +173,7 @@ namespace Welririx.Core.Business
 
 	/// <summary>A collection of code-table rows.</summary>
 	[Serializable]
-	public abstract class ComponentCodeCollection : ComponentCollection, IComponentCodeCollection
+	public abstract partial class ComponentCodeCollection : ComponentCollection, IComponentCodeCollection
 	{
 		protected ComponentCodeCollection() { }
 		protected ComponentCodeCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -200,7 +200,7 @@ namespace Welririx.Core.Business
 
 	/// <summary>A collection of link-table rows.</summary>
 	[Serializable]
-	public abstract class LinkComponentCollection : ComponentCollection
+	public abstract partial class LinkComponentCollection : ComponentCollection
 	{
 		protected LinkComponentCollection() { }
 		protected LinkComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -210,10 +210,10 @@ namespace Welririx.Core.Business
 namespace Welririx.Core.Data.Paging
 {
 	/// <summary>A list read in pages.</summary>
-	public interface IPager { int MaxRecords { get; set; } }
+	public partial interface IPager { int MaxRecords { get; set; } }
 
 	/// <summary>Cuts a list into batches of at most MaxRecords.</summary>
-	public class ListPager<T>
+	public partial class ListPager<T>
 	{
 		private readonly List<T> m_lItems;
 		public ListPager(List<T> p_lItems) { m_lItems = p_lItems ?? new List<T>(); MaxRecords = 1000; }

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace Welririx.Core.Business
 {
 	/// <summary>The column values of a component with a dirty and a null flag per column.</summary>
-	public interface IComponentData
+	public partial interface IComponentData
 	{
 		int GetColumnIndex(string name);
 		void SetDirty(string name);
@@ -23,13 +23,13 @@ namespace Welririx.Core.Business
 
 	/// <summary>A saved copy of a component's data.</summary>
 	[Serializable]
-	public class ComponentDataMemento
+	public partial class ComponentDataMemento
 	{
 		internal object State;
 	}
 
 	/// <summary>Something whose state can be saved and restored.</summary>
-	public interface IOriginator<T>
+	public partial interface IOriginator<T>
 	{
 		T CreateMemento();
 		void SetMemento(T memento);
@@ -40,7 +40,7 @@ namespace Welririx.Core.Business
 	/// A column is null until a value is set.
 	/// </summary>
 	[Serializable]
-	public abstract class ComponentData<T> : IComponentData, IOriginator<ComponentDataMemento> where T : ComponentData<T>
+	public abstract partial class ComponentData<T> : IComponentData, IOriginator<ComponentDataMemento> where T : ComponentData<T>
 	{
 		private readonly bool[] m_aDirty;
 		private readonly bool[] m_aNotNull;
@@ -120,7 +120,7 @@ namespace Welririx.Core.Business
 	}
 
 	/// <summary>The null values of the properties: what an empty column reads as.</summary>
-	public static class NullDefault
+	public static partial class NullDefault
 	{
 		public const int IntDefault = 0;
 		public const short ShortDefault = 0;
@@ -131,7 +131,7 @@ namespace Welririx.Core.Business
 	}
 
 	/// <summary>An exception that carries a Result.</summary>
-	public class ResultException : Exception
+	public partial class ResultException : Exception
 	{
 		public ResultException(Result p_oResult) : base(p_oResult == null ? "" : p_oResult.Description) { Result = p_oResult; }
 		public Result Result { get; private set; }

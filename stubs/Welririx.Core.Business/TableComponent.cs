@@ -9,7 +9,7 @@ namespace Welririx.Core.Business
 {
 	/// <summary>Column values by name with dirty and null flags.</summary>
 	[Serializable]
-	public class RowData : IComponentData
+	public partial class RowData : IComponentData
 	{
 		private readonly SchemaTable m_oTable;
 		private readonly Dictionary<string, object> m_dValues = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -37,7 +37,7 @@ namespace Welririx.Core.Business
 
 	/// <summary>A plain component over one table, described by its schema table.</summary>
 	[Serializable]
-	public abstract class TableComponent : Component
+	public abstract partial class TableComponent : Component
 	{
 		private readonly RowData m_oData;
 		private readonly SchemaTable m_oTable;

@@ -10,7 +10,7 @@ using System.Xml.Linq;
 namespace Welririx.Core.ConfigurationNew.Derived.MeterManagement
 {
 	/// <summary>One value of an enum element.</summary>
-	public class ValueConfigElement
+	public partial class ValueConfigElement
 	{
 		public string ID { get; set; }
 		public int Val { get; set; }
@@ -21,14 +21,14 @@ namespace Welririx.Core.ConfigurationNew.Derived.MeterManagement
 	}
 
 	/// <summary>A named list of values.</summary>
-	public class EnumConfigElement
+	public partial class EnumConfigElement
 	{
 		public string Name { get; set; }
 		public List<ValueConfigElement> Enums { get; } = new List<ValueConfigElement>();
 	}
 
 	/// <summary>The elements of the section.</summary>
-	public class MeterManagementElements
+	public partial class MeterManagementElements
 	{
 		internal readonly Dictionary<string, EnumConfigElement> m_dEnums = new Dictionary<string, EnumConfigElement>(StringComparer.OrdinalIgnoreCase);
 
@@ -41,7 +41,7 @@ namespace Welririx.Core.ConfigurationNew.Derived.MeterManagement
 	}
 
 	/// <summary>The MeterManagement configuration section.</summary>
-	public class MeterManagementConfig
+	public partial class MeterManagementConfig
 	{
 		public MeterManagementElements Config { get; } = new MeterManagementElements();
 

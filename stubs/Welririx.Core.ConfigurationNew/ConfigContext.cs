@@ -4,7 +4,7 @@ using System;
 
 namespace Welririx.Core.ConfigurationNew
 {
-	public class ConfigContext
+	public partial class ConfigContext
 	{
 		/// <summary>The configuration section of a name.</summary>
 		public object GetConfig(string p_sName)

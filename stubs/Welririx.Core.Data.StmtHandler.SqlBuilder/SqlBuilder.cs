@@ -9,14 +9,14 @@ using Welririx.Core.Business;
 namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 {
 	/// <summary>An associated object and what happened to its row.</summary>
-	public class AssociatedObjectResult<T>
+	public partial class AssociatedObjectResult<T>
 	{
 		public T AssociatedObject { get; set; }
 		public Result Result { get; set; }
 	}
 
 	/// <summary>The outcome of an Execute, row by row.</summary>
-	public class SqlBuilderExecutionResultArgs : EventArgs
+	public partial class SqlBuilderExecutionResultArgs : EventArgs
 	{
 		internal readonly List<KeyValuePair<object, Result>> m_lRows = new List<KeyValuePair<object, Result>>();
 
@@ -34,7 +34,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	public delegate void SqlBuilderExecutionHandler(object source, SqlBuilderExecutionResultArgs args);
 
 	/// <summary>A value or an SQL literal for a column.</summary>
-	public class ColumnValue
+	public partial class ColumnValue
 	{
 		public string Column;
 		public object Value;
@@ -44,7 +44,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>The column values of the current row.</summary>
-	public class RowData
+	public partial class RowData
 	{
 		internal readonly List<ColumnValue> m_lValues = new List<ColumnValue>();
 		public object Associated;
@@ -59,7 +59,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>The table a builder writes and its current row.</summary>
-	public class TableInfo
+	public partial class TableInfo
 	{
 		internal TableInfo(TableBuilder p_oBuilder) { m_oBuilder = p_oBuilder; }
 		private readonly TableBuilder m_oBuilder;
@@ -67,7 +67,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>What every builder offers.</summary>
-	public interface ITableInfoSqlBuilder
+	public partial interface ITableInfoSqlBuilder
 	{
 		string Schema { get; }
 		string Table { get; }
@@ -83,11 +83,11 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		IEnumerable<T> GetAssociatedObjects<T>();
 	}
 
-	public interface IInsertSqlBuilder : ITableInfoSqlBuilder { bool BindIdentity { get; set; } }
-	public interface IUpdateSqlBuilder : ITableInfoSqlBuilder { WhereBuilder Where { get; } }
+	public partial interface IInsertSqlBuilder : ITableInfoSqlBuilder { bool BindIdentity { get; set; } }
+	public partial interface IUpdateSqlBuilder : ITableInfoSqlBuilder { WhereBuilder Where { get; } }
 
 	/// <summary>The WHERE values of the current row of an update builder.</summary>
-	public class WhereBuilder
+	public partial class WhereBuilder
 	{
 		private readonly TableBuilder m_oBuilder;
 		internal WhereBuilder(TableBuilder p_oBuilder) { m_oBuilder = p_oBuilder; }
@@ -96,7 +96,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>Rows for one table, written by Execute.</summary>
-	public abstract class TableBuilder : ITableInfoSqlBuilder
+	public abstract partial class TableBuilder : ITableInfoSqlBuilder
 	{
 		protected readonly CDBProvider m_oProvider;
 		protected readonly SchemaTable m_oTable;
@@ -174,7 +174,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>INSERT rows; a missing sequence key is taken from the table's ZEQ_ sequence.</summary>
-	public class InsertSqlBuilder : TableBuilder, IInsertSqlBuilder
+	public partial class InsertSqlBuilder : TableBuilder, IInsertSqlBuilder
 	{
 		public InsertSqlBuilder(CDBProvider p_oProvider, SchemaTable p_oTable) : base(p_oProvider, p_oTable) { }
 
@@ -200,7 +200,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>UPDATE rows by their WHERE values, or by the table's key when no WHERE was set.</summary>
-	public class UpdateSqlBuilder : TableBuilder, IUpdateSqlBuilder
+	public partial class UpdateSqlBuilder : TableBuilder, IUpdateSqlBuilder
 	{
 		public UpdateSqlBuilder(CDBProvider p_oProvider, SchemaTable p_oTable) : base(p_oProvider, p_oTable) { Where = new WhereBuilder(this); }
 
@@ -226,7 +226,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>Creates builders for the table of a component interface (IX -> component X).</summary>
-	public class SqlBuilderFactory
+	public partial class SqlBuilderFactory
 	{
 		private readonly CDBProvider m_oProvider;
 		public SqlBuilderFactory(CDBProvider p_oProvider) { m_oProvider = p_oProvider; }
@@ -246,7 +246,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	}
 
 	/// <summary>Keeps builders by type and name until they are executed.</summary>
-	public interface ISqlBuilderStorageService
+	public partial interface ISqlBuilderStorageService
 	{
 		IInsertSqlBuilder CreateInsertBuilderFor<T>(string p_sName);
 		UpdateSqlBuilder CreateUpdateBuilderFor<T>();
@@ -256,7 +256,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		void Remove(IEnumerable<ITableInfoSqlBuilder> p_oBuilders);
 	}
 
-	public class SqlBuilderStorageService : ISqlBuilderStorageService
+	public partial class SqlBuilderStorageService : ISqlBuilderStorageService
 	{
 		private readonly CDBProvider m_oProvider;
 		private readonly List<KeyValuePair<string, ITableInfoSqlBuilder>> m_lBuilders = new List<KeyValuePair<string, ITableInfoSqlBuilder>>();

@@ -10,7 +10,7 @@ using MySqlConnector;
 namespace Welririx.Core.Data
 {
 	/// <summary>SQL fragments of the provider's dialect.</summary>
-	public class SqlDialect
+	public partial class SqlDialect
 	{
 		public string RenderCurrentDateFunction() { return "SYSDATE"; }
 		public string RenderUpperFunction(string p_sExpression) { return "UPPER(" + p_sExpression + ")"; }
@@ -29,7 +29,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>A transaction handler as the module reads it.</summary>
-	public class TransactionHandler
+	public partial class TransactionHandler
 	{
 		private readonly CDBProvider m_oProvider;
 		internal TransactionHandler(CDBProvider p_oProvider) { m_oProvider = p_oProvider; }
@@ -37,7 +37,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>A connection to the database with named, nested transactions.</summary>
-	public class CDBProvider : IDisposable
+	public partial class CDBProvider : IDisposable
 	{
 		/// <summary>Environment variable holding the connection string.</summary>
 		public const string ConnectionSetting = "WELRIRIX_DB";
@@ -296,7 +296,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>A named parameter of a statement.</summary>
-	public class DBParameter
+	public partial class DBParameter
 	{
 		public DBParameter(string p_sName, object p_oValue, DbType p_eType) { Name = p_sName; Value = p_oValue; DbType = p_eType; }
 		public DBParameter(string p_sName, object p_oValue) : this(p_sName, p_oValue, DbType.Object) { }
@@ -306,5 +306,5 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>The parameters of a statement.</summary>
-	public class DBParameterCollection : List<DBParameter> { }
+	public partial class DBParameterCollection : List<DBParameter> { }
 }

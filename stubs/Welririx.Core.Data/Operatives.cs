@@ -12,7 +12,7 @@ namespace Welririx.Core.Data
 {
 	/// <summary>One operative: a table, a condition or a sort.</summary>
 	[Serializable]
-	public class IDOperative
+	public partial class IDOperative
 	{
 		public IDOperative() { }
 		/// <summary>A table of a product family, by table name or common ID.</summary>
@@ -53,7 +53,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>An operative naming its table or column by common ID.</summary>
 	[Serializable]
-	public class IDOperativeByCommonID : IDOperative
+	public partial class IDOperativeByCommonID : IDOperative
 	{
 		public IDOperativeByCommonID(object p_oProductFamily, string p_sCommonID) : base(p_oProductFamily, p_sCommonID) { }
 
@@ -73,7 +73,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>A nested group of conditions: joined inside by one concatenator, to the conditions before by another.</summary>
 	[Serializable]
-	public class IDOpNestCollection : IDOperative
+	public partial class IDOpNestCollection : IDOperative
 	{
 		public IDOpNestCollection(DBOperativeCollection p_oOperatives, Concatinator p_eInner, Concatinator p_eOuter)
 		{
@@ -90,7 +90,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>A list of operatives.</summary>
 	[Serializable]
-	public class DBOperativeCollection : IEnumerable<IDOperative>
+	public partial class DBOperativeCollection : IEnumerable<IDOperative>
 	{
 		private readonly List<IDOperative> m_lOperatives = new List<IDOperative>();
 
@@ -103,7 +103,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>Builds a SELECT from a main table and operatives.</summary>
-	public class SelectBuilder
+	public partial class SelectBuilder
 	{
 		private readonly SchemaTable m_oMain;
 		private readonly List<SchemaTable> m_lJoined = new List<SchemaTable>();
@@ -274,14 +274,14 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>A schema of one main table and the tables added to it.</summary>
-	public class CDBSchema
+	public partial class CDBSchema
 	{
 		public SchemaTable MainTable { get; set; }
 		public List<SchemaTable> Tables { get; } = new List<SchemaTable>();
 	}
 
 	/// <summary>Makes a schema from common IDs.</summary>
-	public class SchemaLoader
+	public partial class SchemaLoader
 	{
 		public SchemaLoader() { }
 		public SchemaLoader(object p_oProvider) { }
@@ -310,7 +310,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>Counts, maxima and minima over a schema.</summary>
-	public class DataSource
+	public partial class DataSource
 	{
 		private CDBSchema m_oSchema;
 		private CDBProvider m_oProvider;

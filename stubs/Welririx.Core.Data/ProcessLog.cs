@@ -5,7 +5,7 @@ using Welririx.Core.AccessControl;
 
 namespace Welririx.Core.Data
 {
-	public static class ProcessLog
+	public static partial class ProcessLog
 	{
 		/// <summary>The log source of billing and import runs.</summary>
 		public const string BillingLog = "BillingLog";

@@ -10,7 +10,7 @@ namespace Welririx.Core.Data
 {
 	/// <summary>A column of a table's metadata.</summary>
 	[Serializable]
-	public class SchemaColumn
+	public partial class SchemaColumn
 	{
 		public string Name { get; set; }
 		public string CommonID { get; set; }
@@ -52,7 +52,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>The columns of a table, in the order they were added.</summary>
 	[Serializable]
-	public class SchemaColumnCollection : IEnumerable<SchemaColumn>
+	public partial class SchemaColumnCollection : IEnumerable<SchemaColumn>
 	{
 		private readonly List<SchemaColumn> m_lColumns = new List<SchemaColumn>();
 		private readonly Dictionary<string, SchemaColumn> m_dColumns = new Dictionary<string, SchemaColumn>(StringComparer.OrdinalIgnoreCase);
@@ -80,7 +80,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>The metadata of a table: owner (schema), name, common ID, moniker and columns.</summary>
 	[Serializable]
-	public class SchemaTable
+	public partial class SchemaTable
 	{
 		public SchemaTable()
 		{
@@ -113,7 +113,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>Finds the generated table metadata by common ID: every type with a static GetSchemaTable(out SchemaTable).</summary>
-	public static class SchemaRegistry
+	public static partial class SchemaRegistry
 	{
 		private static Dictionary<string, SchemaTable> s_dByCommonID;
 		private static readonly object s_oSync = new object();
@@ -165,7 +165,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>A key column of a component: table and column.</summary>
 	[Serializable]
-	public class DBRef
+	public partial class DBRef
 	{
 		public DBRef(string p_sTable, string p_sColumn) { Table = p_sTable; Column = p_sColumn; }
 		public string Table { get; set; }
@@ -174,7 +174,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>A link from a child component's column to its parent's key.</summary>
 	[Serializable]
-	public class DBParentLinkage
+	public partial class DBParentLinkage
 	{
 		public DBParentLinkage(string p_sTable, string p_sColumn, string p_sParentColumn) { Table = p_sTable; Column = p_sColumn; ParentColumn = p_sParentColumn; }
 		public string Table { get; set; }
@@ -184,7 +184,7 @@ namespace Welririx.Core.Data
 
 	/// <summary>A foreign-key relation of the generated metadata.</summary>
 	[Serializable]
-	public class CRelation
+	public partial class CRelation
 	{
 		public string Name { get; set; }
 		public string FromProdFamAndTable { get; set; }
@@ -195,10 +195,10 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>The foreign-key relations of tables, by name.</summary>
-	public class RelationPool : Dictionary<string, CRelation> { }
+	public partial class RelationPool : Dictionary<string, CRelation> { }
 
 	/// <summary>Error codes of database checks.</summary>
-	public static class DbError
+	public static partial class DbError
 	{
 		public const long Range_CheckConstraint = 28012;
 	}

@@ -8,7 +8,7 @@ namespace Welririx.Core
 {
 	/// <summary>A row of a code table.</summary>
 	[Serializable]
-	public abstract class ComponentCode : Component, IComponentCode
+	public abstract partial class ComponentCode : Component, IComponentCode
 	{
 		/// <summary>The common columns of a code table's data.</summary>
 		public interface IComponentCodeData
@@ -103,7 +103,7 @@ namespace Welririx.Core
 namespace Welririx.Core.Business
 {
 	/// <summary>A component keyed by a code.</summary>
-	public interface IComponentCode : IComponent
+	public partial interface IComponentCode : IComponent
 	{
 		string Code { get; set; }
 		string Description { get; set; }

@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace Welririx.Core
 {
-	public class LocalStrings
+	public partial class LocalStrings
 	{
 		private static Dictionary<string, string> s_dTexts;
 

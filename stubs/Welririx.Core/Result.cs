@@ -18,7 +18,7 @@ namespace Welririx.Core
 
 	/// <summary>One message of a result.</summary>
 	[Serializable]
-	public class ResultItem
+	public partial class ResultItem
 	{
 		public long Code;
 		public ResultSeverity Severity;
@@ -31,7 +31,7 @@ namespace Welririx.Core
 
 	/// <summary>The accumulated outcome of an operation: success while no item is an error.</summary>
 	[Serializable]
-	public class Result
+	public partial class Result
 	{
 		/// <summary>Code of the "no data found" item a load returns when nothing matched.</summary>
 		public const long NoDataFoundCode = 2030;
@@ -111,7 +111,7 @@ namespace Welririx.Core
 	}
 
 	/// <summary>Result codes of the framework.</summary>
-	public static class ResultCodes
+	public static partial class ResultCodes
 	{
 		public const long ADD_FAILED = 2031;
 		public const long UPDATE_FAILED = 2032;
@@ -125,7 +125,7 @@ namespace Welririx.Core
 	}
 
 	/// <summary>Message codes of the framework.</summary>
-	public static class MessageCodes
+	public static partial class MessageCodes
 	{
 		public const long ERROR_INVALID_PROPERTY_VALUE = 28011;
 	}

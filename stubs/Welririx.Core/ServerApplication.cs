@@ -12,7 +12,7 @@ using Welririx.Core.Data;
 
 namespace Welririx.Core
 {
-	public static class ServerApplication
+	public static partial class ServerApplication
 	{
 		private static IAccessUser s_oDefaultUser;
 		private static readonly Dictionary<string, Type> s_dTypes = new Dictionary<string, Type>();
@@ -120,21 +120,21 @@ namespace Welririx.Core
 	}
 
 	/// <summary>System settings.</summary>
-	public class SystemConfiguration
+	public partial class SystemConfiguration
 	{
 		public CultureInfo Culture { get { return CultureInfo.InvariantCulture; } }
 		public int MaxBatchUpdateLimit { get; set; } = 500;
 	}
 
 	/// <summary>A volume unit and its factor to cubic feet.</summary>
-	public class VolumeUnit
+	public partial class VolumeUnit
 	{
 		public string Name { get; set; }
 		public double ConversionFactor { get; set; }
 	}
 
 	/// <summary>The framework's units of measure: volume units in cubic feet.</summary>
-	public class UnitsOfMeasure
+	public partial class UnitsOfMeasure
 	{
 		private static readonly Dictionary<string, double> s_dVolume = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase)
 		{

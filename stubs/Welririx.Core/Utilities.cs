@@ -10,7 +10,7 @@ using Welririx.Core.Data;
 namespace Welririx.Core
 {
 	/// <summary>Raw SQL on the connection of a user, a component or a provider.</summary>
-	public static class DataServices
+	public static partial class DataServices
 	{
 		/// <summary>The provider behind a user, a component or a provider.</summary>
 		public static CDBProvider ProviderOf(object p_oSource)
@@ -61,7 +61,7 @@ namespace Welririx.Core
 	}
 
 	/// <summary>Forgiving conversions: an empty or unreadable value gives the null default.</summary>
-	public static class Converter
+	public static partial class Converter
 	{
 		public static double CastToDouble(object p_oValue)
 		{
@@ -95,7 +95,7 @@ namespace Welririx.Core
 	}
 
 	/// <summary>Maps database types to .NET types.</summary>
-	public static class TypeConverter
+	public static partial class TypeConverter
 	{
 		public static Type ToNetType(DbType p_eType)
 		{
@@ -115,7 +115,7 @@ namespace Welririx.Core
 	}
 
 	/// <summary>Date helpers.</summary>
-	public static class DateUtils
+	public static partial class DateUtils
 	{
 		public static DateTime FirstDayOfMonth(DateTime p_dtDate) { return new DateTime(p_dtDate.Year, p_dtDate.Month, 1); }
 		public static DateTime LastDayOfMonth(DateTime p_dtDate) { return FirstDayOfMonth(p_dtDate).AddMonths(1).AddDays(-1); }
@@ -125,7 +125,7 @@ namespace Welririx.Core
 namespace Welririx.Core
 {
 	/// <summary>String helpers of the framework.</summary>
-	public static class StringExtensions
+	public static partial class StringExtensions
 	{
 		public static bool IsNullOrWhitespace(this string p_sValue) { return string.IsNullOrWhiteSpace(p_sValue); }
 	}
@@ -134,7 +134,7 @@ namespace Welririx.Core
 namespace Welririx.Core
 {
 	/// <summary>Parsing helpers of the framework.</summary>
-	public static class HelperMethods
+	public static partial class HelperMethods
 	{
 		/// <summary>A date-time from a database or text value; the null default when it is none.</summary>
 		public static DateTime ParseDateTimeValue(object p_oValue)

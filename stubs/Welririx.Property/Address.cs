@@ -9,7 +9,7 @@ using Welririx.Core.Data;
 namespace Welririx.Property
 {
 	/// <summary>An address.</summary>
-	public interface IAddress : IComponent
+	public partial interface IAddress : IComponent
 	{
 		int AddressKey { get; set; }
 
@@ -21,11 +21,11 @@ namespace Welririx.Property
 	}
 
 	/// <summary>A list of addresses.</summary>
-	public interface IAddressCollection : IComponentCollection { }
+	public partial interface IAddressCollection : IComponentCollection { }
 
 	/// <summary>A row of PROPERTY.ADDRESS.</summary>
 	[Serializable]
-	public class Address : TableComponent<Address.AddressData>, IAddress
+	public partial class Address : TableComponent<Address.AddressData>, IAddress
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("Property", "ADDRESS", "Address", "Welririx.Property.Address",
 			"ADDRKEY I AddressKey KEY", "ADDRNO V AddressNumber", "STDIR V StreetDirection", "STNAME V StreetName", "STSFX V StreetSuffix",
@@ -60,7 +60,7 @@ namespace Welririx.Property
 
 	/// <summary>Addresses, loaded by operatives such as "Address.AddressKey" IN (...).</summary>
 	[Serializable]
-	public class AddressCollection : TableCollection<Address.AddressData>, IAddressCollection
+	public partial class AddressCollection : TableCollection<Address.AddressData>, IAddressCollection
 	{
 		public AddressCollection() : base(Address.Table) { }
 	}

@@ -19,7 +19,7 @@ namespace Welririx.Property
 	/// Text columns start empty.
 	/// </summary>
 	[Serializable]
-	public abstract class TableData<T> : ComponentData<T> where T : TableData<T>
+	public abstract partial class TableData<T> : ComponentData<T> where T : TableData<T>
 	{
 		private static readonly FieldInfo[] s_aFields = typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance);
 
@@ -51,7 +51,7 @@ namespace Welririx.Property
 	}
 
 	/// <summary>Builds a table's metadata in the generated GetSchemaTable form from a short column list.</summary>
-	public static class TableSchema
+	public static partial class TableSchema
 	{
 		private static readonly string[] s_aAuditColumns = { "ADDBY V AddedBy", "ADDDTTM T AddedDateTime", "MODBY V LastModifiedBy", "MODDTTM T LastModifiedDateTime" };
 
@@ -86,7 +86,7 @@ namespace Welririx.Property
 	/// when the key is set and the row was not read yet); Add, Update, Delete and the loads are Component's.
 	/// </summary>
 	[Serializable]
-	public abstract class TableComponent<TData> : Component where TData : TableData<TData>, new()
+	public abstract partial class TableComponent<TData> : Component where TData : TableData<TData>, new()
 	{
 		private readonly TData m_oData = new TData();
 		private readonly SchemaTable m_oTable;
@@ -229,7 +229,7 @@ namespace Welririx.Property
 
 	/// <summary>A collection of the components of one table (the members' moniker is the table's).</summary>
 	[Serializable]
-	public abstract class TableCollection<TData> : ComponentCollection where TData : TableData<TData>, new()
+	public abstract partial class TableCollection<TData> : ComponentCollection where TData : TableData<TData>, new()
 	{
 		private readonly TData m_oData = new TData();
 		private readonly SchemaTable m_oTable;

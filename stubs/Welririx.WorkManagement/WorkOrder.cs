@@ -11,20 +11,20 @@ using Welririx.Property;
 namespace Welririx.WorkManagement
 {
 	/// <summary>A work order activity.</summary>
-	public interface IActivity : IComponent
+	public partial interface IActivity : IComponent
 	{
 		int ActivityKey { get; set; }
 		string ActivityCode { get; set; }
 	}
 
 	/// <summary>The asset a work order is for, by its key.</summary>
-	public interface IWorkOrderAsset
+	public partial interface IWorkOrderAsset
 	{
 		int AssetKey { get; set; }
 	}
 
 	/// <summary>A work order.</summary>
-	public interface IWorkOrder : IComponent
+	public partial interface IWorkOrder : IComponent
 	{
 		int WorkOrderNumber { get; set; }
 		IActivity Activity { get; }
@@ -42,7 +42,7 @@ namespace Welririx.WorkManagement
 
 	/// <summary>A row of WORKMANAGEMENT.ACTIVITY.</summary>
 	[Serializable]
-	public class Activity : TableComponent<Activity.ActivityData>, IActivity
+	public partial class Activity : TableComponent<Activity.ActivityData>, IActivity
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("WorkManagement", "ACTIVITY", "Activity", "Welririx.WorkManagement.Activity",
 			"ACTKEY I ActivityKey KEY", "ACTCODE V ActivityCode", "DESCRIPT V Description");
@@ -77,7 +77,7 @@ namespace Welririx.WorkManagement
 
 	/// <summary>A row of WORKMANAGEMENT.HISTORY.</summary>
 	[Serializable]
-	public class WorkOrder : TableComponent<WorkOrder.WorkOrderData>, IWorkOrder
+	public partial class WorkOrder : TableComponent<WorkOrder.WorkOrderData>, IWorkOrder
 	{
 		internal static readonly SchemaTable Table = TableSchema.Build("WorkManagement", "HISTORY", "WorkOrder", "Welririx.WorkManagement.WorkOrder",
 			"HISTKEY I WorkOrderNumber KEY", "ACTKEY I Activity", "STDWOKEY I StandardWorkOrder", "ADDRKEY I Address", "COMPKEY I Asset",
