@@ -24,7 +24,7 @@ namespace Welririx.Core.BatchProcessing
 		int TaskKey { get; set; }
 		string Moniker { get; set; }
 		string Description { get; set; }
-		int RunNumber { get; set; }
+		string RunNumber { get; set; }
 		T GetCondition<T>();
 		void SetCondition<T>(T p_oCondition);
 	}
@@ -65,7 +65,7 @@ namespace Welririx.Core.BatchProcessing
 		public int TaskKey { get { return Get<int>("TASKKEY"); } set { Set("TASKKEY", value); } }
 		public string Moniker { get { return Get<string>("MONIKER"); } set { Set("MONIKER", value); } }
 		public string Description { get { return Get<string>("DESCRIPT"); } set { Set("DESCRIPT", value); } }
-		public int RunNumber { get { return Get<int>("RUNNUMBER"); } set { Set("RUNNUMBER", value); } }
+		public string RunNumber { get { return Get<string>("RUNNUMBER"); } set { Set("RUNNUMBER", value); } }
 
 		/// <summary>The condition, read back from its XML; a new condition when none was stored.</summary>
 		public T GetCondition<T>()

@@ -6,7 +6,6 @@ using Welririx.Core.Business;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.BatchManager.BatchTasks;
 using Welririx.Core.BatchManager.Logging;
-using MI = Welririx.Multilex;
 
 namespace Welririx.MeterManagement.Water
 {

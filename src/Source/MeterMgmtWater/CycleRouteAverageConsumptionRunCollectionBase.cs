@@ -6,7 +6,6 @@ using Welririx.Core.Business;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using MI = Welririx.Multilex;
 
 namespace Welririx.MeterManagement.Water
 {
