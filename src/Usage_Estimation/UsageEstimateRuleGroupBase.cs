@@ -6,7 +6,6 @@ namespace Welririx.MeterManagement.Water
 	using Welririx.Core.Data;
 	using Welririx.Core.Data.Paging;
 	using Welririx.Core.Business;
-	using System.ComponentModel;
 	using System.Runtime.Serialization;
 
 	/// <summary>

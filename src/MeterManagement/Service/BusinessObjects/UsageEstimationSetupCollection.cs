@@ -64,7 +64,7 @@ namespace Welririx.MeterManagement.Water
 				moDBOpCol3.Add(new IDOperativeByCommonID(this.TablesProductFamily,
 					"UsageEstimationSetup.DefaultSingleNonCycleRuleGroup", ComparisonOperator.Equal, p_iGroupKey));
 
-				moDBOpCol2.Add(new IDOpNestCollection(moDBOpCol3, Concatinator.And, Concatinator.Or));
+				moDBOpCol2.Add(new IDOpNestCollection(moDBOpCol3, Concatinator.Or, Concatinator.And));
 
 				if (oRetVal.IsSuccess)
 				{
