@@ -31,6 +31,7 @@ namespace Welririx.Core.Business
 	public abstract partial class ComponentCollection : Component, IComponentCollection, ICollection, IListSource, IPager
 	{
 		private readonly List<IComponent> m_lItems = new List<IComponent>();
+		private readonly List<string> m_lOrderBy = new List<string>();
 
 		protected ComponentCollection() { }
 		protected ComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -114,6 +115,8 @@ namespace Welririx.Core.Business
 			try
 			{
 				string order = p_oBuilder.OrderBy;
+				if (order.Length == 0 && m_lOrderBy.Count > 0)
+					order = " ORDER BY " + string.Join(", ", m_lOrderBy);
 				if (order.Length == 0 && p_oTable.PrimaryKeyColl.Count > 0)
 					order = " ORDER BY " + p_oTable.QualifiedName + "." + p_oTable.PrimaryKeyColl[0];
 				DataTable rows = GetProvider().Query(p_oBuilder.Build() + order, p_oBuilder.Parameters, MaxRecords);
@@ -133,6 +136,20 @@ namespace Welririx.Core.Business
 			{
 				result += new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
 			}
+			return result;
+		}
+
+		/// <summary>Sorts the next loads by a property (its column's common ID) in a direction.</summary>
+		public Result SetOrderBy(string p_sProperty, OrderByDirection p_eDirection)
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			SchemaColumn column = table.ColumnByCommonID(p_sProperty);
+			if (column == null)
+				return new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, "SetOrderBy: no property " + p_sProperty + " on " + table.CommonID);
+			m_lOrderBy.Add(table.QualifiedName + "." + column.Name + (p_eDirection == OrderByDirection.Descending ? " DESC" : " ASC"));
 			return result;
 		}
 

@@ -397,7 +397,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			UsageEstimateSetupCollection setups = m_oDb.New<UsageEstimateSetupCollection>("UsageEstimateSetupCollection");
 			setups.UsageEstimateGroup = "RES";
 			Assert.True(setups.LoadUsageEstimateSetups().IsSuccess);
-			Assert.Equal(new[] { "EST-1", "EST-2" }, setups.Cast<UsageEstimateSetup>().Select(e => e.UsageEstimateID).OrderBy(id => id).ToArray());
+			Assert.Equal(new[] { "EST-1", "EST-2" }, setups.Cast<UsageEstimateSetup>().Select(e => e.UsageEstimateID).ToArray());
 
 			UsageEstimateHistory history = m_oDb.New<UsageEstimateHistory>("UsageEstimateHistory");
 			history.UsageEstimateHistoryDateTime = DateTime.Today;
