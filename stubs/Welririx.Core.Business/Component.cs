@@ -537,7 +537,7 @@ namespace Welririx.Core.Business
 
 		#region Clone
 
-		/// <summary>A new component of the same kind with the same values, less its key, with the rule's replacements.</summary>
+		/// <summary>A new component of the same kind with the same values, less its key, with the rule's replacements, added to the database.</summary>
 		public virtual Result Clone(CloningRule rule, ref IComponent clone)
 		{
 			Component copy = (Component)ServerApplication.NewComponent(GetType().FullName, UserInfo);
@@ -554,7 +554,8 @@ namespace Welririx.Core.Business
 			Result result = Result.Success;
 			if (rule != null)
 				foreach (KeyValuePair<string, object> replacement in rule.m_oReplacementRules)
-					result += copy.SetProperty(replacement.Key, replacement.Value);
+					result += copy.ApplyCloningReplacement(replacement.Key, replacement.Value);
+			if (result.IsSuccess) result += copy.Add();
 			clone = copy;
 			return result;
 		}

@@ -279,6 +279,7 @@ namespace Welririx.Core.Data
 					+ merge.Groups[4].Value + " ON " + merge.Groups[1].Value + "." + key + " = " + merge.Groups[4].Value + "." + merge.Groups[2].Value
 					+ " SET " + merge.Groups[5].Value;
 			}
+			sql = RewriteForReview(sql);
 			sql = Regex.Replace(sql, @"^(\s*)DELETE\s+(?!FROM\b)", "$1DELETE FROM ", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"\bSYSDATE\s*-\s*(?!INTERVAL\b)([\w\.]+)", "SYSDATE - INTERVAL $1 DAY", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"(?<![\w\.`""@])USAGE(?![\w`""])", "`$0`", RegexOptions.IgnoreCase);

@@ -280,7 +280,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("Hi1DefaultAction", value);
 					}
@@ -340,7 +340,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("High1Process", value);
 					}
@@ -428,7 +428,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("High2DefaultAction", value);
 					}
@@ -488,7 +488,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("High2Process", value);
 					}
@@ -576,7 +576,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("High3DefaultAction", value);
 					}
@@ -636,7 +636,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("High3Process", value);
 					}
@@ -724,7 +724,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("Low1DefaultAction", value);
 					}
@@ -784,7 +784,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("Low1Process", value);
 					}
@@ -872,7 +872,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("Low2DefaultAction", value);
 					}
@@ -932,7 +932,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("Low2Process", value);
 					}
@@ -1020,7 +1020,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("Low3DefaultAction", value);
 					}
@@ -1080,7 +1080,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("Low3Process", value);
 					}
@@ -1280,7 +1280,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("NegativeUsageDefaultAction", value);
 					}
@@ -1312,7 +1312,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("NegativeUsageProcess", value);
 					}
@@ -1400,7 +1400,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("NoAccountDefaultAction", value);
 					}
@@ -1432,7 +1432,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("NoAccountProcess", value);
 					}
@@ -1520,7 +1520,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("NoReadingDefaultAction", value);
 					}
@@ -1552,7 +1552,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("NormalProcess", value);
 					}
@@ -1612,7 +1612,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingDefaultAction)
+					if (value is ReadingDefaultAction)
 					{
 						SetProperty("ZeroUsageDefaultAction", value);
 					}
@@ -1644,7 +1644,7 @@ public abstract partial class ReadingReviewSetupBase : Component, IReadingReview
 					{
 						 	LoadByKey();
 					}
-					if (value is ReadingReviewSetupBase.ReadingExceptionTypeProcess)
+					if (value is ReadingExceptionTypeProcess)
 					{
 						SetProperty("ZeroUsageProcess", value);
 					}

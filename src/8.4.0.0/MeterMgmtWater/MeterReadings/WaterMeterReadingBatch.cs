@@ -13,7 +13,7 @@ namespace Welririx.MeterManagement.Water
     /// Represents the WaterMeterReadingBatch business entity.
     /// </summary>
     [Serializable]
-    public class WaterMeterReadingBatch : WaterMeterReadingBatchBase
+    public class WaterMeterReadingBatch : WaterMeterReadingBatchBase, IWaterMeterReadingBatch
     {
         /// <summary>
         /// Initializes a new instance of the WaterMeterReadingBatch class with default values.

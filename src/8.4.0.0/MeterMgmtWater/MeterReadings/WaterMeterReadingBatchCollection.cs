@@ -14,7 +14,7 @@ namespace Welririx.MeterManagement.Water
     /// Represents the WaterMeterReadingBatchCollection business object.
     /// </summary>
     [Serializable()]
-    public class WaterMeterReadingBatchCollection : WaterMeterReadingBatchCollectionBase
+    public class WaterMeterReadingBatchCollection : WaterMeterReadingBatchCollectionBase, IWaterMeterReadingBatchCollection
     {
         /// <summary>
         /// Initializes a new instance of the WaterMeterReadingBatchCollection class with default values.

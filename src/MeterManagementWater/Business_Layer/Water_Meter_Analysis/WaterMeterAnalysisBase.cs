@@ -6,7 +6,6 @@ namespace Welririx.MeterManagement.Water
 	using System.CodeDom.Compiler;
 
 	using Welririx.Core;
-	using ExceptionCategory = Welririx.Core.ExceptionManagement.ExceptionCategory;
 	using Welririx.CRM;
 	using Welririx.WorkManagement;
 	using Welririx.Core.Business;

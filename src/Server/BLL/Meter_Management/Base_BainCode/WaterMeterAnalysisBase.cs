@@ -29,7 +29,7 @@ namespace Welririx.MeterManagement.Water
             Result cRes = Result.Success;
 
             oTable = null;
-            cRes = this.GetSchemaTable(out oTable);
+            cRes = GetSchemaTable(out oTable);
             if (cRes.IsSuccess)
             {
                 cRes = this.AppendParentClassColumnsToSchema(ref oTable);

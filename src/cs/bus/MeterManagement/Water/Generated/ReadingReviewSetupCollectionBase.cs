@@ -14,6 +14,7 @@ namespace Welririx.MeterManagement.Water {
     using Welririx.Core.Data;
     using Welririx.Core.Data.Paging;
     using Welririx.Core.Business;
+    using ComponentCollection = Welririx.Core.Business.ComponentCollection;
     
     /// <summary>
     /// The ReadingReviewSetupCollectionBase class has 4 primary responsibilities:
