@@ -48,14 +48,19 @@ namespace Welririx.MeterManagement.Water
 	/// What a reading review looks at: the reading type of an analysis (cycle, conditional, on demand) and
 	/// the selection the review query is built for (a route, a review batch, meters).
 	/// </summary>
+	/// <remarks>
+	/// The review query is built for a route, a review batch or meters, and the analysis reads the same value back as
+	/// the reading type of its rows: a route's readings are the cycle readings, a batch's are re-reviewed on demand,
+	/// a meter's are the conditional readings. Those names share their value.
+	/// </remarks>
 	public enum ReadingType
 	{
 		Cycle = 1,
+		Route = Cycle,
 		Conditional = 2,
+		Meter = Conditional,
 		OnDemand = 3,
-		Route = 4,
-		ReadingReviewBatch = 5,
-		Meter = 6
+		ReadingReviewBatch = OnDemand
 	}
 
 	/// <summary>
@@ -91,5 +96,29 @@ namespace Welririx.MeterManagement.Water
 		ManualReview,
 		Unknown,
 		ReadingReviewSPFailed
+	}
+}
+
+namespace Welririx.MeterManagement.Water
+{
+	/// <summary>
+	/// The severity a batch process saves its failures in the process log with.
+	/// </summary>
+	public enum UserExceptionSeverityCategory
+	{
+		/// <summary>The run, or a part of it, failed.</summary>
+		Error = 1
+	}
+
+	/// <summary>
+	/// The process types the batch processes of the module save their failures in the process log under.
+	/// </summary>
+	public static class UserExceptionProcessType
+	{
+		/// <summary>The cycle and route average consumption run.</summary>
+		public const string CycleRouteAvgConsumptionRun = "CycleRouteAvgConsumptionRun";
+
+		/// <summary>The reading review run (WaterMeterAnalysis).</summary>
+		public const string MeterReadingAnalysis = "MeterReadingAnalysis";
 	}
 }
