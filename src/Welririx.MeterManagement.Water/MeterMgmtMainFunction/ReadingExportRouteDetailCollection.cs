@@ -11,7 +11,7 @@ namespace Welririx.MeterManagement.Water
     /// Collection class for ReadingExportRouteDetail.
     /// </summary>
     [Serializable]
-    public class ReadingExportRouteDetailCollection : ReadingExportRouteDetailCollectionBase
+    public class ReadingExportRouteDetailCollection : ReadingExportRouteDetailCollectionBase, IReadingExportRouteDetailCollection
     {
         #region Constructors
         /// <summary>

@@ -127,7 +127,7 @@ namespace Welririx.MeterManagement.Water
 
             if (p_bCheckOutStanding)
             {
-                IRoute route = ServerApplication.NewComponent("Welririx.Billing.Route", this.UserInfo) as IRoute;
+                IRoute route = ServerApplication.NewComponent("Welririx.MeterManagement.Water.Route", this.UserInfo) as IRoute;
                 if (route != null)
                 {
                     result += route.CheckRouteOutForActity(p_iRouteKey, out actImportOutstand);

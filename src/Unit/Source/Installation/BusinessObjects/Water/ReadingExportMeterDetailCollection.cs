@@ -2,11 +2,11 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
-using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
+using Welririx.Core.Attributes;
 
 namespace Welririx.MeterManagement.Water
 {

@@ -62,7 +62,7 @@ namespace Welririx.MeterManagement.Water
 					{
 						oOpColl1.Add(new IDOperativeByCommonID("MeterManagement.Water", "ReadingExportMeterDetail.UserException", ComparisonOperator.GreaterThanOrEqual,1));
 						oOpColl1.Add(new IDOperativeByCommonID("MeterManagement.Water", "ReadingExportMeterDetail.UnHandledExceptionDesc", ComparisonOperator.NotEqual,NullDefault.StringDefault));
-						oOpColl.Add(new IDOpNestCollection(oOpColl1,Concatinator.And ,Concatinator.Or));
+						oOpColl.Add(new IDOpNestCollection(oOpColl1,Concatinator.Or ,Concatinator.And));
 					}
 					result += Load(oOpColl);
 				}
@@ -93,7 +93,7 @@ namespace Welririx.MeterManagement.Water
 			{
 				oOpColl1.Add(new IDOperativeByCommonID("MeterManagement.Water", "ReadingExportMeterDetail.UserException", ComparisonOperator.GreaterThanOrEqual, 1));
 				oOpColl1.Add(new IDOperativeByCommonID("MeterManagement.Water", "ReadingExportMeterDetail.UnHandledExceptionDesc", ComparisonOperator.NotEqual, NullDefault.StringDefault));
-				oOpColl2.Add(new IDOpNestCollection(oOpColl1, Concatinator.And, Concatinator.Or));
+				oOpColl2.Add(new IDOpNestCollection(oOpColl1, Concatinator.Or, Concatinator.And));
 			}
 			result += Load(oOpColl2);
 			return result;
