@@ -20,6 +20,9 @@ namespace Welririx.AssetManagement.Water
 			"ACCOUNTKEY:Account:I", "LASTREADINGIMSCHDKEY:LastReadingImportSchedule:I", "LASTREADINGEXSCHDKEY:LastReadingExportSchedule:I",
 			"OUTFORACTIVITYFLAG:IsOutForActivity:V:1");
 
+		/// <summary>A meter is an asset: its key comes from the asset register's sequence.</summary>
+		static WaterMeter() { TheTable.Columns["COMPKEY"].RefTable = "ASSETMANAGEMENT.ZEQ_COMP"; }
+
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
 		private IMeterReading m_oReadingFromImportFile;

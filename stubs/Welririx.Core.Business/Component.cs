@@ -310,7 +310,7 @@ namespace Welririx.Core.Business
 			foreach (SchemaColumn key in table.Columns.Where(c => c.isSelfIncrementingKey))
 			{
 				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Name)))
-					Put(key.Name, GetProvider().ExecuteScalarAsInt("SELECT " + table.Owner.ToUpperInvariant() + "." + key.RefTable + ".NEXTVAL FROM DUAL"));
+					Put(key.Name, GetProvider().ExecuteScalarAsInt("SELECT " + SqlDialect.Sequence(table, key) + ".NEXTVAL FROM DUAL"));
 				m_bLoadAttempted = true;
 			}
 			Stamp(table, "ADDBY", "ADDDTTM");

@@ -188,7 +188,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 			{
 				ColumnValue value = p_oRow.GetColumnValue(key.Name);
 				if (!value.IsSet || value.Value == DBNull.Value || Component.IsEmptyValue(value.Value))
-					value.Literal = m_oTable.Owner.ToUpperInvariant() + "." + key.RefTable + ".NEXTVAL";
+					value.Literal = SqlDialect.Sequence(m_oTable, key) + ".NEXTVAL";
 			}
 			foreach (ColumnValue value in p_oRow.m_lValues.Where(v => v.IsSet))
 			{

@@ -21,6 +21,12 @@ namespace Welririx.Core.Data
 			return p_sOwner + "." + SequenceName(p_sTable) + ".NEXTVAL";
 		}
 
+		/// <summary>The sequence of a key column: its RefTable, in the table's schema unless it names its own.</summary>
+		public static string Sequence(SchemaTable p_oTable, SchemaColumn p_oKey)
+		{
+			return p_oKey.RefTable.Contains(".") ? p_oKey.RefTable : p_oTable.Owner.ToUpperInvariant() + "." + p_oKey.RefTable;
+		}
+
 		public static string SequenceName(string p_sTable)
 		{
 			string name = "ZEQ_" + p_sTable;
@@ -206,7 +212,11 @@ namespace Welririx.Core.Data
 			using (MySqlDataReader reader = cmd.ExecuteReader())
 			{
 				if (p_iMaxRows <= 0)
+				{
 					table.Load(reader);
+					foreach (DataColumn column in table.Columns)
+						column.MaxLength = -1;
+				}
 				else
 				{
 					for (int i = 0; i < reader.FieldCount; i++)
@@ -258,14 +268,22 @@ namespace Welririx.Core.Data
 
 		#region Rewrites
 
+		private static readonly Regex s_oUpdateOfJoinView = new Regex(
+			@"^\s*UPDATE\s*\(\s*SELECT\s+.*?\s+FROM\s+(.*?)\s+WHERE\s+(.*)\)\s*SET\s+(.*)$",
+			RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+		private static readonly Regex s_oEmptyStringColumn = new Regex(@"(?<!')''(?!')(\s+AS\s)", RegexOptions.IgnoreCase);
+
 		private static readonly Regex s_oMergeByRowid = new Regex(
 			@"^\s*MERGE\s+INTO\s+([\w\.]+)\s+USING\s+\(\s*SELECT\s+rowid\s+(\w+)\s*,(.*)\)\s*(\w+)\s+on\s+\(\s*\1\.rowid\s*=\s*\4\.\2\s*\)\s+when\s+matched\s+then\s+update\s+set\s+(.*)$",
 			RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
 		/// <summary>
 		/// The generic rewrites that let MariaDB (sql_mode=ORACLE) run the module's Oracle SQL:
-		/// DELETE without FROM, SYSDATE minus a number of days, the reserved word USAGE, and the
-		/// MERGE over ROWID (MariaDB has neither) as an UPDATE joined on the table's primary key.
+		/// DELETE without FROM, SYSDATE minus a number of days, the reserved word USAGE, the empty string of a
+		/// select list (NULL in Oracle; in MariaDB a text column of length 0), Oracle's UPDATE of an inline join view
+		/// (not updatable in MariaDB) as a multi-table UPDATE, and the MERGE over ROWID (MariaDB has neither) as an
+		/// UPDATE joined on the table's primary key.
 		/// </summary>
 		public static string Rewrite(string p_sSql)
 		{
@@ -279,10 +297,13 @@ namespace Welririx.Core.Data
 					+ merge.Groups[4].Value + " ON " + merge.Groups[1].Value + "." + key + " = " + merge.Groups[4].Value + "." + merge.Groups[2].Value
 					+ " SET " + merge.Groups[5].Value;
 			}
-			sql = RewriteForReview(sql);
 			sql = Regex.Replace(sql, @"^(\s*)DELETE\s+(?!FROM\b)", "$1DELETE FROM ", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"\bSYSDATE\s*-\s*(?!INTERVAL\b)([\w\.]+)", "SYSDATE - INTERVAL $1 DAY", RegexOptions.IgnoreCase);
 			sql = Regex.Replace(sql, @"(?<![\w\.`""@])USAGE(?![\w`""])", "`$0`", RegexOptions.IgnoreCase);
+			sql = s_oEmptyStringColumn.Replace(sql, "NULL$1");
+			Match update = s_oUpdateOfJoinView.Match(sql);
+			if (update.Success)
+				sql = "UPDATE " + update.Groups[1].Value.Trim() + " SET " + update.Groups[3].Value.Trim() + " WHERE " + update.Groups[2].Value.Trim();
 			return sql;
 		}
 

@@ -106,7 +106,7 @@ namespace Welririx.Core.Data
 	public partial class SelectBuilder
 	{
 		private readonly SchemaTable m_oMain;
-		private readonly List<SchemaTable> m_lJoined = new List<SchemaTable>();
+		private readonly List<KeyValuePair<SchemaTable, string>> m_lJoined = new List<KeyValuePair<SchemaTable, string>>();
 		private readonly List<string> m_lColumns = new List<string>();
 		private readonly StringBuilder m_oWhere = new StringBuilder();
 		private readonly List<string> m_lOrder = new List<string>();
@@ -170,15 +170,42 @@ namespace Welririx.Core.Data
 			return string.Join(p_eInner == Concatinator.Or ? " OR " : " AND ", parts);
 		}
 
-		/// <summary>OWNER.TABLE.COLUMN of an operative; its table is joined to the main table when it differs.</summary>
+		/// <summary>
+		/// OWNER.TABLE.COLUMN of an operative "Table.Column[.Column...]": its table is joined to the main table when it
+		/// differs; a foreign-key column followed by a column of the table it refers to joins that table too, unless
+		/// the last segment only names the referred key (then the foreign key itself is the column).
+		/// </summary>
 		private string Column(IDOperative p_oOperative)
 		{
+			string[] parts = p_oOperative.QualifiedCommonID.Split('.');
 			SchemaTable table = p_oOperative.ResolveTable();
 			SchemaColumn column = p_oOperative.ResolveColumn();
-			if (!string.Equals(table.QualifiedName, m_oMain.QualifiedName, StringComparison.OrdinalIgnoreCase)
-				&& !m_lJoined.Any(t => t.QualifiedName == table.QualifiedName))
-				m_lJoined.Add(table);
+			if (!string.Equals(table.QualifiedName, m_oMain.QualifiedName, StringComparison.OrdinalIgnoreCase))
+				Join(table, MainJoinCondition(table));
+			for (int i = 2; i < parts.Length; i++)
+			{
+				SchemaTable referred = Referred(column);
+				SchemaColumn next = referred == null ? null : referred.ColumnByCommonID(parts[i]);
+				if (next == null || (i == parts.Length - 1 && referred.PrimaryKeyColl.Contains(next.Name)))
+					break;
+				Join(referred, table.QualifiedName + "." + column.Name + " = " + referred.QualifiedName + "." + referred.PrimaryKeyColl[0]);
+				table = referred;
+				column = next;
+			}
 			return table.QualifiedName + "." + column.Name;
+		}
+
+		/// <summary>The table a foreign-key column refers to, or null.</summary>
+		private static SchemaTable Referred(SchemaColumn p_oColumn)
+		{
+			string commonID = p_oColumn.FKeyAsCommonID ?? p_oColumn.CommonID;
+			return commonID == null ? null : SchemaRegistry.Find(commonID.Substring(commonID.LastIndexOf('.') + 1));
+		}
+
+		private void Join(SchemaTable p_oTable, string p_sCondition)
+		{
+			if (!m_lJoined.Any(j => j.Key.QualifiedName == p_oTable.QualifiedName))
+				m_lJoined.Add(new KeyValuePair<SchemaTable, string>(p_oTable, p_sCondition));
 		}
 
 		private string Condition(IDOperative p_oOperative)
@@ -250,8 +277,8 @@ namespace Welririx.Core.Data
 				sql.Append("DISTINCT ");
 			sql.Append(p_sSelect ?? (m_oMain.QualifiedName + ".*"));
 			sql.Append(" FROM " + m_oMain.QualifiedName);
-			foreach (SchemaTable joined in m_lJoined)
-				sql.Append(" JOIN " + joined.QualifiedName + " ON " + JoinCondition(joined));
+			foreach (KeyValuePair<SchemaTable, string> joined in m_lJoined)
+				sql.Append(" JOIN " + joined.Key.QualifiedName + " ON " + joined.Value);
 			if (m_oWhere.Length > 0)
 				sql.Append(" WHERE " + m_oWhere);
 			return sql.ToString();
@@ -261,11 +288,11 @@ namespace Welririx.Core.Data
 
 		public IList<string> SelectedColumns { get { return m_lColumns; } }
 
-		private string JoinCondition(SchemaTable p_oJoined)
+		private string MainJoinCondition(SchemaTable p_oJoined)
 		{
 			string key = p_oJoined.PrimaryKeyColl.FirstOrDefault();
 			SchemaColumn fk = m_oMain.Columns.FirstOrDefault(c => string.Equals(c.CommonID, p_oJoined.CommonID, StringComparison.OrdinalIgnoreCase)
-				|| string.Equals(c.FKeyAsCommonID, p_oJoined.CommonID, StringComparison.OrdinalIgnoreCase))
+				|| (c.FKeyAsCommonID != null && Referred(c) == p_oJoined))
 				?? m_oMain.Columns.FirstOrDefault(c => string.Equals(c.Name, key, StringComparison.OrdinalIgnoreCase));
 			if (fk == null || key == null)
 				throw new ArgumentException("No link from " + m_oMain.CommonID + " to " + p_oJoined.CommonID);

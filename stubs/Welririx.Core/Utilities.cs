@@ -86,11 +86,11 @@ namespace Welririx.Core
 			return Convert.ToString(p_oValue, CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>The messages of a result on one line each.</summary>
+		/// <summary>The messages of a result, one a line; or of its items of one severity.</summary>
 		public static string ResultToString(Result p_oResult) { return p_oResult == null ? "" : p_oResult.Description; }
-		public static string ResultToString(Result p_oResult, string p_sSeparator)
+		public static string ResultToString(Result p_oResult, ResultSeverity p_eSeverity)
 		{
-			return p_oResult == null ? "" : string.Join(p_sSeparator ?? Environment.NewLine, System.Linq.Enumerable.Select(p_oResult.Items, i => i.Description));
+			return p_oResult == null ? "" : string.Join(Environment.NewLine, System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(p_oResult.Items, i => i.Severity == p_eSeverity), i => i.Description));
 		}
 	}
 
