@@ -17,10 +17,10 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public abstract partial class ColumnLink
 	{
-		private readonly AssetComponent m_oOwner;
+		private readonly TableComponent m_oOwner;
 		private readonly string m_sColumn;
 
-		internal ColumnLink(AssetComponent p_oOwner, string p_sColumn)
+		internal ColumnLink(TableComponent p_oOwner, string p_sColumn)
 		{
 			m_oOwner = p_oOwner;
 			m_sColumn = p_sColumn;
@@ -45,7 +45,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class AddressLink : ColumnLink
 	{
-		internal AddressLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal AddressLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AddressKey { get { return Key; } set { Key = value; } }
 	}
 
@@ -53,7 +53,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class AccountLink : ColumnLink
 	{
-		internal AccountLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal AccountLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AccountKey { get { return Key; } set { Key = value; } }
 	}
 
@@ -61,7 +61,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class AssetLink : ColumnLink, IBaseAsset
 	{
-		internal AssetLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal AssetLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AssetKey { get { return Key; } set { Key = value; } }
 	}
 
@@ -69,7 +69,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class AssetTypeLink : ColumnLink
 	{
-		internal AssetTypeLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal AssetTypeLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int AssetType { get { return Key; } set { Key = value; } }
 	}
 
@@ -77,7 +77,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class WorkOrderLink : ColumnLink
 	{
-		internal WorkOrderLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal WorkOrderLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int WorkOrderNumber { get { return Key; } set { Key = value; } }
 	}
 
@@ -85,7 +85,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class StandardWorkOrderLink : ColumnLink
 	{
-		internal StandardWorkOrderLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal StandardWorkOrderLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int StandardWorkOrderKey { get { return Key; } set { Key = value; } }
 	}
 
@@ -93,7 +93,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class ActivityLink : ColumnLink
 	{
-		internal ActivityLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal ActivityLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int ActivityKey { get { return Key; } set { Key = value; } }
 		public string ActivityCode { get { return LookUp("SELECT A.ACTCODE FROM WORKMANAGEMENT.ACTIVITY A WHERE A.ACTKEY = @P0"); } }
 	}
@@ -102,7 +102,7 @@ namespace Welririx.AssetManagement
 	[Serializable]
 	public partial class RequestTypeLink : ColumnLink
 	{
-		internal RequestTypeLink(AssetComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
+		internal RequestTypeLink(TableComponent p_oOwner, string p_sColumn) : base(p_oOwner, p_sColumn) { }
 		public int RequestTypeKey { get { return Key; } set { Key = value; } }
 		public string RequestType { get { return LookUp("SELECT P.REQUESTTYPE FROM CRM.PROBDEFN P WHERE P.PROBKEY = @P0"); } }
 	}

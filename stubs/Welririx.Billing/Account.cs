@@ -4,7 +4,6 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Property;
 
 namespace Welririx.Billing
 {
@@ -32,33 +31,22 @@ namespace Welririx.Billing
 
 	/// <summary>A row of BILLING.CLASS.</summary>
 	[Serializable]
-	public partial class Class : TableComponent<Class.ClassData>, IClass
+	public partial class Class : CodeTableComponent, IClass
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "CLASS", "Class", "Welririx.Billing.Class",
-			"CODE V Code KEY", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
+		internal static readonly SchemaTable Table = DefineAudited("Billing", "CLASS", "Class", "Welririx.Billing.Class", CodeColumns());
 
 		public Class() : base(Table) { }
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
-
-		public string Code { get { return Get<string>("CODE"); } set { Set("CODE", value); } }
-
-		/// <summary>The columns of BILLING.CLASS.</summary>
-		[Serializable]
-		public class ClassData : TableData<ClassData>
-		{
-			public string CODE, DESCRIPT;
-			public DateTime EFFDATE, EXPDATE;
-		}
 	}
 
 	/// <summary>A row of BILLING.ACCOUNT.</summary>
 	[Serializable]
-	public partial class Account : TableComponent<Account.AccountData>, IAccount
+	public partial class Account : TableComponent, IAccount
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "ACCOUNT", "Account", "Welririx.Billing.Account",
-			"ACCOUNTKEY I AccountKey KEY", "ACCOUNTNUMBER V AccountNumber", "ADDRKEY I Address", "ACCOUNTSTATUS V AccountStatus",
-			"CLASS V Class", "OPENDATE T OpenDate", "PRESELECTEDFORBILLRUN V PreselectedForBillRun");
+		internal static readonly SchemaTable Table = DefineAudited("Billing", "ACCOUNT", "Account", "Welririx.Billing.Account",
+			"ACCOUNTKEY:AccountKey:I", "ACCOUNTNUMBER:AccountNumber:V", "ADDRKEY:Address:I", "ACCOUNTSTATUS:AccountStatus:V",
+			"CLASS:Class:V", "OPENDATE:OpenDate:T", "PRESELECTEDFORBILLRUN:PreselectedForBillRun:V");
 
 		public Account() : base(Table) { }
 
@@ -66,21 +54,12 @@ namespace Welririx.Billing
 
 		public int AccountKey { get { return Get<int>("ACCOUNTKEY"); } set { Set("ACCOUNTKEY", value); } }
 
-		public IClass Class { get { return Child<IClass>("Welririx.Billing.Class", "Class", "CLASS"); } }
-
-		/// <summary>The columns of BILLING.ACCOUNT.</summary>
-		[Serializable]
-		public class AccountData : TableData<AccountData>
-		{
-			public int ACCOUNTKEY, ADDRKEY;
-			public string ACCOUNTNUMBER, ACCOUNTSTATUS, CLASS, PRESELECTEDFORBILLRUN;
-			public DateTime OPENDATE;
-		}
+		public IClass Class { get { return Linked<IClass>("CLASS", "Welririx.Billing.Class"); } }
 	}
 
 	/// <summary>Accounts.</summary>
 	[Serializable]
-	public partial class AccountCollection : TableCollection<Account.AccountData>, IAccountCollection
+	public partial class AccountCollection : TableCollection, IAccountCollection
 	{
 		public AccountCollection() : base(Account.Table) { }
 

@@ -42,35 +42,26 @@ namespace Welririx.Billing
 
 	/// <summary>A row of BILLING.ACCOUNTSERVICEPOSITION.</summary>
 	[Serializable]
-	public partial class AccountServicePosition : TableComponent<AccountServicePosition.AccountServicePositionData>, IAccountServicePosition
+	public partial class AccountServicePosition : TableComponent, IAccountServicePosition
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("Billing", "ACCOUNTSERVICEPOSITION", "AccountServicePosition", "Welririx.Billing.AccountServicePosition",
-			"ACCOUNTSERVICEPOSITIONKEY I AccountServicePositionKey KEY", "ACCOUNTSERVICEKEY I AccountService", "ADDRKEY I Address",
-			"POSITION I Position", "ASSETTYPE I AssetType", "STARTDTTM T StartDateTime", "STOPDTTM T StopDateTime");
+		internal static readonly SchemaTable Table = DefineAudited("Billing", "ACCOUNTSERVICEPOSITION", "AccountServicePosition", "Welririx.Billing.AccountServicePosition",
+			"ACCOUNTSERVICEPOSITIONKEY:AccountServicePositionKey:I", "ACCOUNTSERVICEKEY:AccountService:I", "ADDRKEY:Address:I",
+			"POSITION:Position:I", "ASSETTYPE:AssetType:I", "STARTDTTM:StartDateTime:T", "STOPDTTM:StopDateTime:T");
 
 		public AccountServicePosition() : base(Table) { }
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
 
-		public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address", "ADDRKEY"); } }
+		public IAddress Address { get { return Linked<IAddress>("ADDRKEY", "Welririx.Property.Address"); } }
 		public int Position { get { return Get<int>("POSITION"); } set { Set("POSITION", value); } }
 		public ServiceDefinitionAssetType AssetType { get { return Get<ServiceDefinitionAssetType>("ASSETTYPE"); } set { Set("ASSETTYPE", value); } }
 
 		public Result CopyFrom(IAccountServicePosition p_oOther) { return CopyFromComponent(p_oOther); }
-
-		/// <summary>The columns of BILLING.ACCOUNTSERVICEPOSITION.</summary>
-		[Serializable]
-		public class AccountServicePositionData : TableData<AccountServicePositionData>
-		{
-			public int ACCOUNTSERVICEPOSITIONKEY, ACCOUNTSERVICEKEY, ADDRKEY, POSITION;
-			public ServiceDefinitionAssetType ASSETTYPE;
-			public DateTime STARTDTTM, STOPDTTM;
-		}
 	}
 
 	/// <summary>Account service positions.</summary>
 	[Serializable]
-	public partial class AccountServicePositionCollection : TableCollection<AccountServicePosition.AccountServicePositionData>, IAccountServicePositionCollection
+	public partial class AccountServicePositionCollection : TableCollection, IAccountServicePositionCollection
 	{
 		public AccountServicePositionCollection() : base(AccountServicePosition.Table) { }
 

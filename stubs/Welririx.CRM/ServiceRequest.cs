@@ -5,7 +5,6 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Property;
 
 namespace Welririx.CRM
 {
@@ -42,10 +41,10 @@ namespace Welririx.CRM
 
 	/// <summary>A row of CRM.PROBDEFN.</summary>
 	[Serializable]
-	public partial class ServiceRequestType : TableComponent<ServiceRequestType.ServiceRequestTypeData>, IServiceRequestType
+	public partial class ServiceRequestType : TableComponent, IServiceRequestType
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "PROBDEFN", "ServiceRequestType", "Welririx.CRM.ServiceRequestType",
-			"PROBKEY I RequestTypeKey KEY", "REQUESTTYPE V RequestType", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
+		internal static readonly SchemaTable Table = DefineAudited("CRM", "PROBDEFN", "ServiceRequestType", "Welririx.CRM.ServiceRequestType",
+			"PROBKEY:RequestTypeKey:I", "REQUESTTYPE:RequestType:V", "DESCRIPT:Description:V", "EFFDATE:EffectiveDate:T", "EXPDATE:ExpireDate:T");
 
 		public ServiceRequestType() : base(Table) { }
 
@@ -53,46 +52,26 @@ namespace Welririx.CRM
 
 		public int RequestTypeKey { get { return Get<int>("PROBKEY"); } set { Set("PROBKEY", value); } }
 		public string RequestType { get { return Get<string>("REQUESTTYPE"); } set { Set("REQUESTTYPE", value); } }
-
-		/// <summary>The columns of CRM.PROBDEFN.</summary>
-		[Serializable]
-		public class ServiceRequestTypeData : TableData<ServiceRequestTypeData>
-		{
-			public int PROBKEY;
-			public string REQUESTTYPE, DESCRIPT;
-			public DateTime EFFDATE, EXPDATE;
-		}
 	}
 
 	/// <summary>A row of CRM.CRMRESOLUTION.</summary>
 	[Serializable]
-	public partial class CRMResolution : TableComponent<CRMResolution.CRMResolutionData>, ICRMResolution
+	public partial class CRMResolution : CodeTableComponent, ICRMResolution
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "CRMRESOLUTION", "CRMResolution", "Welririx.CRM.CRMResolution",
-			"CODE V Code KEY", "DESCRIPT V Description", "EFFDATE T EffectiveDate", "EXPDATE T ExpireDate");
+		internal static readonly SchemaTable Table = DefineAudited("CRM", "CRMRESOLUTION", "CRMResolution", "Welririx.CRM.CRMResolution", CodeColumns());
 
 		public CRMResolution() : base(Table) { }
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
-
-		public string Code { get { return Get<string>("CODE"); } set { Set("CODE", value); } }
-
-		/// <summary>The columns of CRM.CRMRESOLUTION.</summary>
-		[Serializable]
-		public class CRMResolutionData : TableData<CRMResolutionData>
-		{
-			public string CODE, DESCRIPT;
-			public DateTime EFFDATE, EXPDATE;
-		}
 	}
 
 	/// <summary>A row of CRM.CUSTPROB.</summary>
 	[Serializable]
-	public partial class ServiceRequest : TableComponent<ServiceRequest.ServiceRequestData>, IServiceRequest
+	public partial class ServiceRequest : TableComponent, IServiceRequest
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("CRM", "CUSTPROB", "ServiceRequest", "Welririx.CRM.ServiceRequest",
-			"SERVNO I ServiceRequestNumber KEY", "PROBKEY I RequestType", "ADDRKEY I Address", "COMPKEY I Asset", "ACCOUNTKEY I Account",
-			"READINGKEY I MeterReading", "PROBDTTM T RequestDateTime", "RESFLAG V Resolved", "RESCODE V Resolution", "COMMENTS V Comments");
+		internal static readonly SchemaTable Table = DefineAudited("CRM", "CUSTPROB", "ServiceRequest", "Welririx.CRM.ServiceRequest",
+			"SERVNO:ServiceRequestNumber:I", "PROBKEY:RequestType:I", "ADDRKEY:Address:I", "COMPKEY:Asset:I", "ACCOUNTKEY:Account:I",
+			"READINGKEY:MeterReading:I", "PROBDTTM:RequestDateTime:T", "RESFLAG:Resolved:V", "RESCODE:Resolution:V", "COMMENTS:Comments:V");
 
 		public ServiceRequest() : base(Table) { }
 
@@ -100,7 +79,7 @@ namespace Welririx.CRM
 
 		public int ServiceRequestNumber { get { return Get<int>("SERVNO"); } set { Set("SERVNO", value); } }
 
-		public IServiceRequestType RequestType { get { return Child<IServiceRequestType>("Welririx.CRM.ServiceRequestType", "RequestType", "PROBKEY"); } }
+		public IServiceRequestType RequestType { get { return Linked<IServiceRequestType>("PROBKEY", "Welririx.CRM.ServiceRequestType"); } }
 
 		public Result AddProblemCodeServiceRequest(int p_iAddressKey, int p_iReadingKey, int p_iAssetKey, int p_iAccountKey, string p_sProblemCode)
 		{
@@ -152,15 +131,6 @@ namespace Welririx.CRM
 				result += new Result(this, ResultCodes.ADD_FAILED, ResultSeverity.Error, ex);
 			}
 			return result;
-		}
-
-		/// <summary>The columns of CRM.CUSTPROB.</summary>
-		[Serializable]
-		public class ServiceRequestData : TableData<ServiceRequestData>
-		{
-			public int SERVNO, PROBKEY, ADDRKEY, COMPKEY, ACCOUNTKEY, READINGKEY;
-			public DateTime PROBDTTM;
-			public string RESFLAG, RESCODE, COMMENTS;
 		}
 	}
 }

@@ -55,9 +55,8 @@ namespace Welririx.Core.BatchProcessing
 	[Serializable]
 	public partial class Task : TableComponent, ITask
 	{
-		private static readonly SchemaTable s_oTable = Define("Welririx", "TASK", "Task", "Welririx.Core.BatchProcessing.Task",
-			"TASKKEY:TaskKey:I", "MONIKER:Moniker:V:200", "DESCRIPT:Description:V:300", "CONDITIONXML:Condition:L", "RUNNUMBER:RunNumber:I",
-			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+		private static readonly SchemaTable s_oTable = DefineAudited("Welririx", "TASK", "Task", "Welririx.Core.BatchProcessing.Task",
+			"TASKKEY:TaskKey:I", "MONIKER:Moniker:V:200", "DESCRIPT:Description:V:300", "CONDITIONXML:Condition:L", "RUNNUMBER:RunNumber:I");
 
 		public Task() : base(s_oTable) { }
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
@@ -92,9 +91,8 @@ namespace Welririx.Core.BatchProcessing
 	[Serializable]
 	public partial class TimeSchedule : TableComponent, ITimeSchedule
 	{
-		private static readonly SchemaTable s_oTable = Define("Welririx", "TIMESCHEDULE", "TimeSchedule", "Welririx.Core.BatchProcessing.TimeSchedule",
-			"TIMESCHEDULEKEY:TimeScheduleKey:I", "STARTDTTM:StartDateTime:T", "TIMEINTERVAL:Interval:I", "INTERVALUNIT:IntervalUnit:V:1",
-			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+		private static readonly SchemaTable s_oTable = DefineAudited("Welririx", "TIMESCHEDULE", "TimeSchedule", "Welririx.Core.BatchProcessing.TimeSchedule",
+			"TIMESCHEDULEKEY:TimeScheduleKey:I", "STARTDTTM:StartDateTime:T", "TIMEINTERVAL:Interval:I", "INTERVALUNIT:IntervalUnit:V:1");
 
 		public TimeSchedule() : base(s_oTable) { }
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
@@ -114,9 +112,8 @@ namespace Welririx.Core.BatchProcessing
 	[Serializable]
 	public partial class Schedule : TableComponent, ISchedule
 	{
-		private static readonly SchemaTable s_oTable = Define("Welririx", "SCHEDULE", "Schedule", "Welririx.Core.BatchProcessing.Schedule",
-			"SCHEDULEKEY:ScheduleKey:I", "DESCRIPT:Description:V:300", "TASKKEY:Task:I", "TIMESCHEDULEKEY:TimeSchedule:I",
-			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+		private static readonly SchemaTable s_oTable = DefineAudited("Welririx", "SCHEDULE", "Schedule", "Welririx.Core.BatchProcessing.Schedule",
+			"SCHEDULEKEY:ScheduleKey:I", "DESCRIPT:Description:V:300", "TASKKEY:Task:I", "TIMESCHEDULEKEY:TimeSchedule:I");
 
 		private Task m_oTask;
 		private TimeSchedule m_oTimeSchedule;

@@ -108,18 +108,25 @@ namespace Welririx.Core.Business
 			return Load(new[] { p_oColumns, p_oWhere, p_oOrder });
 		}
 
+		/// <summary>Loads the rows a select builder selects, in its order, else the collection's, else by key.</summary>
 		protected Result Fetch(SchemaTable p_oTable, SelectBuilder p_oBuilder)
+		{
+			string order = p_oBuilder.OrderBy;
+			if (order.Length == 0 && m_lOrderBy.Count > 0)
+				order = " ORDER BY " + string.Join(", ", m_lOrderBy);
+			if (order.Length == 0 && p_oTable.PrimaryKeyColl.Count > 0)
+				order = " ORDER BY " + p_oTable.QualifiedName + "." + p_oTable.PrimaryKeyColl[0];
+			return LoadBySql(p_oBuilder.Build() + order, p_oBuilder.Parameters);
+		}
+
+		/// <summary>Replaces the members with the rows a query selects (at most MaxRecords), each filled into a new member.</summary>
+		protected Result LoadBySql(string p_sSql, DBParameterCollection p_oParameters)
 		{
 			Result result = Result.Success;
 			m_lItems.Clear();
 			try
 			{
-				string order = p_oBuilder.OrderBy;
-				if (order.Length == 0 && m_lOrderBy.Count > 0)
-					order = " ORDER BY " + string.Join(", ", m_lOrderBy);
-				if (order.Length == 0 && p_oTable.PrimaryKeyColl.Count > 0)
-					order = " ORDER BY " + p_oTable.QualifiedName + "." + p_oTable.PrimaryKeyColl[0];
-				DataTable rows = GetProvider().Query(p_oBuilder.Build() + order, p_oBuilder.Parameters, MaxRecords);
+				DataTable rows = GetProvider().Query(p_sSql, p_oParameters, MaxRecords);
 				foreach (DataRow row in rows.Rows)
 				{
 					Component child = ServerApplication.NewComponent(ChildMoniker, UserInfo) as Component;

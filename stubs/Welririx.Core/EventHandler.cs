@@ -32,9 +32,8 @@ namespace Welririx.Core
 	[Serializable]
 	public partial class EventHandler : TableComponent, IEventHandler
 	{
-		private static readonly SchemaTable s_oTable = Define("Welririx", "EVENTHANDLER", "EventHandler", "Welririx.Core.EventHandler",
-			"HANDLERKEY:HandlerKey:I", "NAME:Name:V:100", "FORMULA:Formula:V:2000",
-			"ADDBY:AddedBy:V:30", "ADDDTTM:AddedDateTime:T", "MODBY:LastModifiedBy:V:30", "MODDTTM:LastModifiedDateTime:T");
+		private static readonly SchemaTable s_oTable = DefineAudited("Welririx", "EVENTHANDLER", "EventHandler", "Welririx.Core.EventHandler",
+			"HANDLERKEY:HandlerKey:I", "NAME:Name:V:100", "FORMULA:Formula:V:2000");
 
 		public EventHandler() : base(s_oTable) { s_oTable.HasNullRec = true; }
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }

@@ -25,11 +25,11 @@ namespace Welririx.Property
 
 	/// <summary>A row of PROPERTY.ADDRESS.</summary>
 	[Serializable]
-	public partial class Address : TableComponent<Address.AddressData>, IAddress
+	public partial class Address : TableComponent, IAddress
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("Property", "ADDRESS", "Address", "Welririx.Property.Address",
-			"ADDRKEY I AddressKey KEY", "ADDRNO V AddressNumber", "STDIR V StreetDirection", "STNAME V StreetName", "STSFX V StreetSuffix",
-			"APT V Apartment", "CITY V City", "STATE V State", "ZIP V ZipCode");
+		internal static readonly SchemaTable Table = DefineAudited("Property", "ADDRESS", "Address", "Welririx.Property.Address",
+			"ADDRKEY:AddressKey:I", "ADDRNO:AddressNumber:V", "STDIR:StreetDirection:V", "STNAME:StreetName:V", "STSFX:StreetSuffix:V",
+			"APT:Apartment:V", "CITY:City:V", "STATE:State:V", "ZIP:ZipCode:V");
 
 		private static readonly string[] s_aAddressFields = { "ADDRNO", "STDIR", "STNAME", "STSFX", "APT" };
 
@@ -48,19 +48,11 @@ namespace Welririx.Property
 			p_sAddress = string.Join(" ", s_aAddressFields.Select(f => Get<string>(f).Trim()).Where(s => s.Length > 0));
 			return result;
 		}
-
-		/// <summary>The columns of PROPERTY.ADDRESS.</summary>
-		[Serializable]
-		public class AddressData : TableData<AddressData>
-		{
-			public int ADDRKEY;
-			public string ADDRNO, STDIR, STNAME, STSFX, APT, CITY, STATE, ZIP;
-		}
 	}
 
 	/// <summary>Addresses, loaded by operatives such as "Address.AddressKey" IN (...).</summary>
 	[Serializable]
-	public partial class AddressCollection : TableCollection<Address.AddressData>, IAddressCollection
+	public partial class AddressCollection : TableCollection, IAddressCollection
 	{
 		public AddressCollection() : base(Address.Table) { }
 	}

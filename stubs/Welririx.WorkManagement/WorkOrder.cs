@@ -42,10 +42,10 @@ namespace Welririx.WorkManagement
 
 	/// <summary>A row of WORKMANAGEMENT.ACTIVITY.</summary>
 	[Serializable]
-	public partial class Activity : TableComponent<Activity.ActivityData>, IActivity
+	public partial class Activity : TableComponent, IActivity
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("WorkManagement", "ACTIVITY", "Activity", "Welririx.WorkManagement.Activity",
-			"ACTKEY I ActivityKey KEY", "ACTCODE V ActivityCode", "DESCRIPT V Description");
+		internal static readonly SchemaTable Table = DefineAudited("WorkManagement", "ACTIVITY", "Activity", "Welririx.WorkManagement.Activity",
+			"ACTKEY:ActivityKey:I", "ACTCODE:ActivityCode:V", "DESCRIPT:Description:V");
 
 		public Activity() : base(Table) { }
 
@@ -65,31 +65,23 @@ namespace Welririx.WorkManagement
 				result += new Result(this, Result.NoDataFoundCode, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Activity", code, "WorkOrder"));
 			return result;
 		}
-
-		/// <summary>The columns of WORKMANAGEMENT.ACTIVITY.</summary>
-		[Serializable]
-		public class ActivityData : TableData<ActivityData>
-		{
-			public int ACTKEY;
-			public string ACTCODE, DESCRIPT;
-		}
 	}
 
 	/// <summary>A row of WORKMANAGEMENT.HISTORY.</summary>
 	[Serializable]
-	public partial class WorkOrder : TableComponent<WorkOrder.WorkOrderData>, IWorkOrder
+	public partial class WorkOrder : TableComponent, IWorkOrder
 	{
-		internal static readonly SchemaTable Table = TableSchema.Build("WorkManagement", "HISTORY", "WorkOrder", "Welririx.WorkManagement.WorkOrder",
-			"HISTKEY I WorkOrderNumber KEY", "ACTKEY I Activity", "STDWOKEY I StandardWorkOrder", "ADDRKEY I Address", "COMPKEY I Asset",
-			"INITBY V InitiatedBy", "INITDTTM T InitiatedDateTime", "SCHEDDTTM T ScheduledDateTime", "COMPFLAG V Completed");
+		internal static readonly SchemaTable Table = DefineAudited("WorkManagement", "HISTORY", "WorkOrder", "Welririx.WorkManagement.WorkOrder",
+			"HISTKEY:WorkOrderNumber:I", "ACTKEY:Activity:I", "STDWOKEY:StandardWorkOrder:I", "ADDRKEY:Address:I", "COMPKEY:Asset:I",
+			"INITBY:InitiatedBy:V", "INITDTTM:InitiatedDateTime:T", "SCHEDDTTM:ScheduledDateTime:T", "COMPFLAG:Completed:V");
 
 		public WorkOrder() : base(Table) { }
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = Table; return Result.Success; }
 
 		public int WorkOrderNumber { get { return Get<int>("HISTKEY"); } set { Set("HISTKEY", value); } }
-		public IActivity Activity { get { return Child<IActivity>("Welririx.WorkManagement.Activity", "Activity", "ACTKEY"); } }
-		public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address", "ADDRKEY"); } }
+		public IActivity Activity { get { return Linked<IActivity>("ACTKEY", "Welririx.WorkManagement.Activity"); } }
+		public IAddress Address { get { return Linked<IAddress>("ADDRKEY", "Welririx.Property.Address"); } }
 		public IWorkOrderAsset Asset { get { return new AssetKeyColumn(this); } }
 		public object InitiatedBy { get { return Get<string>("INITBY"); } set { Set("INITBY", Convert.ToString(value)); } }
 		public DateTime InitiatedDateTime { get { return Get<DateTime>("INITDTTM"); } set { Set("INITDTTM", value); } }
@@ -134,15 +126,6 @@ namespace Welririx.WorkManagement
 			private readonly WorkOrder m_oWorkOrder;
 			public AssetKeyColumn(WorkOrder p_oWorkOrder) { m_oWorkOrder = p_oWorkOrder; }
 			public int AssetKey { get { return m_oWorkOrder.Get<int>("COMPKEY"); } set { m_oWorkOrder.Set("COMPKEY", value); } }
-		}
-
-		/// <summary>The columns of WORKMANAGEMENT.HISTORY.</summary>
-		[Serializable]
-		public class WorkOrderData : TableData<WorkOrderData>
-		{
-			public int HISTKEY, ACTKEY, STDWOKEY, ADDRKEY, COMPKEY;
-			public string INITBY, COMPFLAG;
-			public DateTime INITDTTM, SCHEDDTTM;
 		}
 	}
 }
