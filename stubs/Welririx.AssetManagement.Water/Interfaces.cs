@@ -92,8 +92,8 @@ namespace Welririx.AssetManagement.Water
 		/// <summary>Not stored: the free value 4 of an import record (a route id where the file has none).</summary>
 		string ReadVal4 { get; set; }
 
-		/// <summary>Not stored: the import's attributes of the meter (a MeterAttibute of the module), kept by AddMeterReadingToQueue.</summary>
-		object MeterImportAttribute { get; set; }
+		/// <summary>Not stored: the import's attributes of the meter, kept by AddMeterReadingToQueue.</summary>
+		MeterAttibute MeterImportAttribute { get; set; }
 
 		/// <summary>Takes every stored value of another reading, its key included.</summary>
 		Result CopyFrom(IMeterReading p_oSource);

@@ -69,7 +69,7 @@ namespace Welririx.AssetManagement.Water
 
 		public virtual bool SkipAnalysis { get; set; }
 		public virtual string ReadVal4 { get; set; }
-		public virtual object MeterImportAttribute { get; set; }
+		public virtual MeterAttibute MeterImportAttribute { get; set; }
 
 		#endregion
 
@@ -120,7 +120,7 @@ namespace Welririx.AssetManagement.Water
 		{
 			if (p_oStorage == null)
 				return new Result(this, ResultCodes.ADD_FAILED, ResultSeverity.Error, "AddMeterReadingToQueue: no SQL builder storage.");
-			MeterImportAttribute = p_oMeterAttribute;
+			MeterImportAttribute = p_oMeterAttribute as MeterAttibute;
 			try
 			{
 				SyncLinked();

@@ -197,7 +197,7 @@ namespace Welririx.Core.Business
 		}
 
 		protected void InternalOnPropertyChanged(string p_sColumn, object p_oValue) { }
-		protected void NotifyParent() { }
+		protected void NotifyParent() { SyncParent(); }
 
 		#endregion
 
@@ -309,8 +309,11 @@ namespace Welririx.Core.Business
 				return result;
 			foreach (SchemaColumn key in table.Columns.Where(c => c.isSelfIncrementingKey))
 			{
-				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Name)))
+				if (IsEmptyValue(UnderlyingDataStore.GetValue(key.Name)) || IsNullRecordKey(UnderlyingDataStore.GetValue(key.Name)))
+				{
 					Put(key.Name, GetProvider().ExecuteScalarAsInt("SELECT " + SqlDialect.Sequence(table, key) + ".NEXTVAL FROM DUAL"));
+					NotifyParent();
+				}
 				m_bLoadAttempted = true;
 			}
 			Stamp(table, "ADDBY", "ADDDTTM");
@@ -418,7 +421,7 @@ namespace Welririx.Core.Business
 			m_bLoadAttempted = true;
 		}
 
-		public virtual Result Load() { return LoadByKey(); }
+		public virtual Result Load() { return KeyColumns.All(k => IsEmptyValue(UnderlyingDataStore.GetValue(k.Column))) && IDColumns.Count > 0 ? LoadByIDColumns() : LoadByKey(); }
 
 		/// <summary>Reads the row with the component's key.</summary>
 		public virtual Result LoadByKey()
@@ -506,6 +509,7 @@ namespace Welririx.Core.Business
 			if (p_oChild == null)
 				return new Result(this, 2043, ResultSeverity.Error, "Cannot create " + p_sMoniker);
 			m_dChildren[p_sProperty] = p_oChild;
+			LinkChild(p_oChild, p_sProperty, p_bLoad);
 			return new Result(this, ChildCreated, ResultSeverity.Success, "");
 		}
 

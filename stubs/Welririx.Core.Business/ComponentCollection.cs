@@ -39,15 +39,15 @@ namespace Welririx.Core.Business
 		/// <summary>The moniker of the members.</summary>
 		protected abstract string ChildMoniker { get; }
 
-		public int Count { get { return m_lItems.Count; } }
-		public dynamic this[int index] { get { return m_lItems[index]; } }
+		public int Count { get { EnsureLoaded(); return m_lItems.Count; } }
+		public dynamic this[int index] { get { EnsureLoaded(); return m_lItems[index]; } }
 		public int MaxRecords { get; set; }
 		public bool IsSynchronized { get { return false; } }
 		public object SyncRoot { get { return m_lItems; } }
 		public bool ContainsListCollection { get { return false; } }
 		public IList GetList() { return m_lItems; }
 		public void CopyTo(Array array, int index) { ((ICollection)m_lItems).CopyTo(array, index); }
-		public IEnumerator GetEnumerator() { return m_lItems.GetEnumerator(); }
+		public IEnumerator GetEnumerator() { EnsureLoaded(); return m_lItems.GetEnumerator(); }
 
 		/// <summary>A collection never loads itself from a key.</summary>
 		public override bool CanAutoLoad(string name) { return false; }
@@ -55,6 +55,7 @@ namespace Welririx.Core.Business
 		/// <summary>Adds a member to the list (not to the database).</summary>
 		public virtual Result Add(IComponent component)
 		{
+			m_bLoadOnUse = false;
 			if (component != null)
 				m_lItems.Add(component);
 			return Result.Success;

@@ -85,10 +85,11 @@ namespace Welririx.Core.Business
 			field.SetValue(this, ConvertTo(value, field.FieldType));
 		}
 
+		/// <summary>A value as the type; a null or database NULL is the type's null default (a string: "").</summary>
 		public static object ConvertTo(object p_oValue, Type p_oType)
 		{
 			if (p_oValue == null || p_oValue == DBNull.Value)
-				return p_oType.IsValueType ? Activator.CreateInstance(p_oType) : null;
+				return p_oType.IsValueType ? Activator.CreateInstance(p_oType) : p_oType == typeof(string) ? NullDefault.StringDefault : null;
 			if (p_oType.IsInstanceOfType(p_oValue))
 				return p_oValue;
 			if (p_oType == typeof(string))

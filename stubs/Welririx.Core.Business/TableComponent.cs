@@ -84,6 +84,7 @@ namespace Welririx.Core.Business
 			}
 			m_oData.SetValue(p_sColumn, value);
 			if (IsEmptyValue(value)) m_oData.SetNull(p_sColumn); else m_oData.SetNotNull(p_sColumn);
+			if (m_oTable.PrimaryKeyColl.Contains(p_sColumn)) NotifyParent();
 		}
 
 		/// <summary>A schema table from columns "NAME:CommonID:Type[:Length]"; the first is the key, filled from ZEQ_NAME.</summary>

@@ -101,6 +101,7 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		protected readonly CDBProvider m_oProvider;
 		protected readonly SchemaTable m_oTable;
 		internal readonly List<KeyValuePair<RowData, RowData>> m_lRows = new List<KeyValuePair<RowData, RowData>>();
+		private int m_iCursor = -1;
 
 		protected TableBuilder(CDBProvider p_oProvider, SchemaTable p_oTable) { m_oProvider = p_oProvider; m_oTable = p_oTable; }
 
@@ -109,12 +110,13 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		public event SqlBuilderExecutionHandler AfterExecution;
 		public TableInfo TableInfo { get { return new TableInfo(this); } }
 
-		internal RowData Current { get { if (m_lRows.Count == 0) AssociateWith(null); return m_lRows[m_lRows.Count - 1].Key; } }
+		internal RowData Current { get { if (m_lRows.Count == 0) AssociateWith(null); return m_lRows[m_iCursor >= 0 ? m_iCursor : m_lRows.Count - 1].Key; } }
 		internal RowData CurrentWhere { get { if (m_lRows.Count == 0) AssociateWith(null); return m_lRows[m_lRows.Count - 1].Value; } }
 
 		/// <summary>Starts a new row that belongs to the object.</summary>
 		public void AssociateWith(object p_oAssociated)
 		{
+			m_iCursor = -1;
 			m_lRows.Add(new KeyValuePair<RowData, RowData>(new RowData { Associated = p_oAssociated }, new RowData()));
 		}
 
@@ -122,7 +124,13 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		public void SetValueFor(string p_sColumn, object p_oValue) { SetValueFor(p_sColumn, p_oValue, null); }
 		public void SetLiteralValueFor(string p_sColumn, string p_sLiteral) { Current.GetColumnValue(p_sColumn).Literal = p_sLiteral; }
 		public void ClearValues() { m_lRows.Clear(); }
-		public IEnumerable<T> GetAssociatedObjects<T>() { return m_lRows.Select(r => r.Key.Associated).OfType<T>().ToList(); }
+		/// <summary>The associated objects; while one is handed out, the values set are those of its row.</summary>
+		public IEnumerable<T> GetAssociatedObjects<T>()
+		{
+			for (int i = 0; i < m_lRows.Count; i++)
+				if (m_lRows[i].Key.Associated is T associated) { m_iCursor = i; yield return associated; }
+			m_iCursor = -1;
+		}
 
 		private object Convert(string p_sColumn, object p_oValue)
 		{
@@ -278,10 +286,16 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 			return (IInsertSqlBuilder)builder;
 		}
 
-		/// <summary>A new update builder (one row).</summary>
+		/// <summary>The update builder of a type (created the first time), at a new row.</summary>
 		public UpdateSqlBuilder CreateUpdateBuilderFor<T>()
 		{
-			UpdateSqlBuilder builder = new UpdateSqlBuilder(m_oProvider, SqlBuilderFactory.TableOf(typeof(T)));
+			UpdateSqlBuilder builder = m_lBuilders.Where(b => b.Key == "update|" + typeof(T).FullName).Select(b => b.Value).FirstOrDefault() as UpdateSqlBuilder;
+			if (builder != null)
+			{
+				builder.AssociateWith(null);
+				return builder;
+			}
+			builder = new UpdateSqlBuilder(m_oProvider, SqlBuilderFactory.TableOf(typeof(T)));
 			m_lBuilders.Add(new KeyValuePair<string, ITableInfoSqlBuilder>("update|" + typeof(T).FullName, builder));
 			return builder;
 		}

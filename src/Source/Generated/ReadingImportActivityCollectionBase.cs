@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Runtime.Versioning;
 using System.Resources;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using System.CodeDom.Compiler;
 
 using Welririx.Core;

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Security.Permissions;
-using System.ComponentModel;
 
 using Welririx.Core;
 using Welririx.Core.Business;

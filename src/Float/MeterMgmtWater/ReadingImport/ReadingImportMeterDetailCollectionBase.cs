@@ -3,7 +3,6 @@
 namespace Welririx.MeterManagement.Water
 {
   using System;
-  using System.ComponentModel;
   using System.Runtime.Serialization;
   using Welririx.Core;
   using Welririx.Core.Data;

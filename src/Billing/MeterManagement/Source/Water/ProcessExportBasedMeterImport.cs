@@ -368,7 +368,7 @@ namespace Welririx.MeterManagement.Water
             else if (route.TimeIntervalUnit == TimeUnit.SixMonth)
             {
                 DateTime newNextScheduledTime = route.NextScheduledDateTime;
-                dtNewNextScheduledDateTime = newNextScheduledTime.AddMonths(iInterval * 4);
+                dtNewNextScheduledDateTime = newNextScheduledTime.AddMonths(iInterval * 6);
             }
             else if (route.TimeIntervalUnit == TimeUnit.Week)
             {

@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using System.Text;
 using Welririx.AssetManagement.Water;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
-using MRWaterUpdateBase=Welririx.AssetManagement.Water.MeterReading_Water;
-using ImportMeterUpdateBase=Welririx.AssetManagement.Water.MeterImportUpdate_Water;
 
 namespace Welririx.MeterManagement.Water
 {
