@@ -119,7 +119,7 @@ namespace Welririx.Core.Business
 			Put(p_sColumn, p_oValue);
 		}
 
-		/// <summary>Sets a column's value; a key column change makes the row unread.</summary>
+		/// <summary>Sets a column's value; a key column change makes the row unread and tells the parent.</summary>
 		private void Put(string p_sColumn, object p_oValue)
 		{
 			if (!IsKey(p_sColumn) && CanAutoLoad(p_sColumn))
@@ -133,6 +133,8 @@ namespace Welririx.Core.Business
 			}
 			m_oData.SetValue(p_sColumn, value);
 			if (IsEmptyValue(value)) m_oData.SetNull(p_sColumn); else m_oData.SetNotNull(p_sColumn);
+			if (IsKey(p_sColumn))
+				NotifyParent();
 		}
 
 		/// <summary>Get and Set for the records a column names (ColumnLink).</summary>
