@@ -1,6 +1,8 @@
 // Stand-in for the code tables of Welririx.AssetManagement.Water (Asset Management - Water module): meter types,
 // meter location codes, reading sources, meter reader codes and meter problem codes, each keyed by its code
 // (ASSETMANAGEMENT_WATER.WATERMETERTYPE, WATERLOCATION, METERREADINGSOURCE, METERREADERCODE, METERPROBLEMCODE).
+// Of a meter reader code also the hours a reading of the reader code is held before it is ready to bill, which
+// the ready-to-bill run of the meter reading import reads (METERREADERCODE.RDYTOBILLHRS).
 using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
@@ -67,9 +69,17 @@ namespace Welririx.AssetManagement.Water
 	{
 		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADERCODE", "MeterReaderCode", "Welririx.AssetManagement.Water.MeterReaderCode", s_aColumns);
 
+		static MeterReaderCode()
+		{
+			TheTable.Columns.Add("RDYTOBILLHRS", new SchemaColumn { Name = "RDYTOBILLHRS", CommonID = "ReadyToBillAfterHours", DataType = "I", ParentObject = TheTable, DefaultValue = "" });
+		}
+
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
 		public MeterReaderCode() : base(TheTable) { }
+
+		/// <summary>The hours a reading of the reader code is held before it is ready to bill.</summary>
+		public virtual int ReadyToBillAfterHours { get { return Get<int>("RDYTOBILLHRS"); } set { Set("RDYTOBILLHRS", value); } }
 	}
 
 	/// <summary>A meter problem code.</summary>

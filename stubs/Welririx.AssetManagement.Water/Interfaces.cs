@@ -152,6 +152,7 @@ namespace Welririx.AssetManagement.Water
 		ActivityLink WOActivity { get; }
 		StandardWorkOrderLink StandardWorkOrder { get; }
 		RequestTypeLink RequestType { get; }
+		int ReadyToBillAfterHours { get; set; }
 	}
 
 	/// <summary>A meter problem code (code table ASSETMANAGEMENT_WATER.METERPROBLEMCODE).</summary>

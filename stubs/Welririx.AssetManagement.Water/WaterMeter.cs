@@ -1,6 +1,7 @@
 // Stand-in for Welririx.AssetManagement.Water.WaterMeter and WaterMeterCollection (Asset Management - Water
 // module): the water meters (ASSETMANAGEMENT_WATER.COMPWMTR, with their row in the asset register
-// ASSETMANAGEMENT.COMP), read by key or unit id, and the values an import file carries for a meter.
+// ASSETMANAGEMENT.COMP), read by key or unit id, the values an import file carries for a meter, and the meter's
+// last reading, which the meter reading export template writes for each exported meter.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -41,6 +42,19 @@ namespace Welririx.AssetManagement.Water
 		public virtual AccountLink Account { get { return new AccountLink(this, "ACCOUNTKEY"); } }
 		public virtual IWaterLocation Location { get { return Linked<IWaterLocation>("LOC", "Welririx.AssetManagement.Water.WaterLocation"); } }
 		public virtual IWaterMeterType UnitType { get { return Linked<IWaterMeterType>("UNITTYPE", "Welririx.AssetManagement.Water.WaterMeterType"); } }
+
+		/// <summary>The meter's newest reading that is not a no-read (by reading date, then key); an empty reading when it has none.</summary>
+		public virtual IMeterReading LastReading
+		{
+			get
+			{
+				MeterReading reading = (MeterReading)ServerApplication.NewComponent("Welririx.AssetManagement.Water.MeterReading", UserInfo);
+				DataTable rows = Query("SELECT R.* FROM ASSETMANAGEMENT_WATER.METERREADING R WHERE R.COMPKEY = @P0 AND NVL(R.NOREADFLAG, 'N') <> 'Y' ORDER BY R.READDTTM DESC, R.READINGKEY DESC", AssetKey);
+				if (rows.Rows.Count > 0)
+					reading.Fill(rows.Rows[0], false);
+				return reading;
+			}
+		}
 
 		#region Values of an import file
 

@@ -1,6 +1,8 @@
 // Stand-in for Welririx.Core.BatchProcessing (Batch Manager): batch processes, their tasks (the process
 // moniker and its condition, kept as XML), time schedules and schedules, in the framework's tables
-// WELRIRIX.TASK, WELRIRIX.TIMESCHEDULE and WELRIRIX.SCHEDULE.
+// WELRIRIX.TASK, WELRIRIX.TIMESCHEDULE and WELRIRIX.SCHEDULE. A task's condition is also given as the stored XML
+// text, as the Batch Manager keeps it when a task is set up (the start writes a condition file's text); the start
+// of a time schedule also goes by the name the meter reading import gives it (StartingDate).
 using System;
 using System.IO;
 using System.Xml.Serialization;
@@ -36,6 +38,7 @@ namespace Welririx.Core.BatchProcessing
 		DateTime StartDateTime { get; set; }
 		int Interval { get; set; }
 		TimeUnit IntervalUnit { get; set; }
+		DateTime StartingDate { get; set; }
 	}
 
 	public partial interface IScheduleBase : IComponent
@@ -65,6 +68,9 @@ namespace Welririx.Core.BatchProcessing
 		public string Moniker { get { return Get<string>("MONIKER"); } set { Set("MONIKER", value); } }
 		public string Description { get { return Get<string>("DESCRIPT"); } set { Set("DESCRIPT", value); } }
 		public string RunNumber { get { return Get<string>("RUNNUMBER"); } set { Set("RUNNUMBER", value); } }
+
+		/// <summary>The condition's XML as it is stored with the task.</summary>
+		public string ConditionXml { get { return Get<string>("CONDITIONXML"); } set { Set("CONDITIONXML", value); } }
 
 		/// <summary>The condition, read back from its XML; a new condition when none was stored.</summary>
 		public T GetCondition<T>()
@@ -99,6 +105,9 @@ namespace Welririx.Core.BatchProcessing
 
 		public int TimeScheduleKey { get { return Get<int>("TIMESCHEDULEKEY"); } set { Set("TIMESCHEDULEKEY", value); } }
 		public DateTime StartDateTime { get { return Get<DateTime>("STARTDTTM"); } set { Set("STARTDTTM", value); } }
+
+		/// <summary>The start, under the name the meter reading import gives it.</summary>
+		public DateTime StartingDate { get { return StartDateTime; } set { StartDateTime = value; } }
 		public int Interval { get { return Get<int>("TIMEINTERVAL"); } set { Set("TIMEINTERVAL", value); } }
 
 		public TimeUnit IntervalUnit

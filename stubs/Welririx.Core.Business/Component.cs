@@ -2,10 +2,19 @@
 // From the generated GetTheSchemaTable metadata it adds, updates, deletes and loads its row in the
 // database, stamps ADDBY/ADDDTTM and MODBY/MODDTTM, takes new keys from the table's ZEQ_ sequence,
 // holds its child components, and runs named transactions on its user's connection.
+// A component added with the null record's key (1, what a parent gives a new child) gets a new key; Load of a
+// component whose key is empty reads it by its ID columns; a single component is also read by the operatives of a
+// collection load. A child component created by GetChild tells its parent when its key changes (NotifyParent), and
+// the parent takes the key into its foreign key (by reading the child property). A component takes the values of
+// another of the same table, as read from the database (CopyFrom), and tells when its row was added (ADDDTTM).
+// Also: message IDs turned into result codes (StringToID), cloning rules that name a column by its common ID path
+// ("MeterType.Code": the METERTYPE column, set to a code of the table it refers to), and the checks a batch
+// process asks the components to skip (ComponentBatchFlags).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
@@ -49,6 +58,17 @@ namespace Welririx.Core.Business
 		IComponentData UnderlyingDataStore { get; }
 		Welririx.Core.Data.SchemaTable GetTheSchemaTable();
 		Result Clone(CloningRule rule, ref IComponent clone);
+		Result CopyFrom(IComponent p_oSource);
+	}
+
+	/// <summary>Checks a batch process asks the components to skip.</summary>
+	[System.Flags]
+	public enum ComponentBatchFlags
+	{
+		None = 0,
+		Unlocked = 1,
+		Unverified = 2,
+		GplNoCurrentCheck = 4
 	}
 
 	/// <summary>Replacement values for a clone, by property name.</summary>
@@ -61,6 +81,16 @@ namespace Welririx.Core.Business
 		public class ReplacementRules : Dictionary<string, object>
 		{
 			public new Result Add(string p_sProperty, object p_oValue) { this[p_sProperty] = p_oValue; return Result.Success; }
+		}
+	}
+
+	/// <summary>Replacement rules named by a common ID path.</summary>
+	public static partial class CloningRuleExtensions
+	{
+		/// <summary>A replacement of a property or common ID path (p_bIsProperty false: a path like "MeterType.Code").</summary>
+		public static Result Add(this CloningRule.ReplacementRules p_oRules, string p_sName, object p_oValue, bool p_bIsProperty)
+		{
+			return p_oRules.Add(p_sName, p_oValue);
 		}
 	}
 
@@ -83,6 +113,9 @@ namespace Welririx.Core.Business
 		private bool m_bLoadAttempted;
 		private bool m_bLoading;
 		private IAccessUser m_oUser;
+		/// <summary>The component this one is the child of, and the property it is held under.</summary>
+		[NonSerialized] private Component m_oParentComponent;
+		private string m_sParentProperty;
 
 		protected Component() { }
 		protected Component(SerializationInfo info, StreamingContext context) { }
@@ -113,6 +146,17 @@ namespace Welririx.Core.Business
 		{
 			get { return m_bIsLoaded; }
 			set { m_bIsLoaded = value; if (!value) m_bLoadAttempted = false; }
+		}
+
+		/// <summary>When the row was added (ADDDTTM); the null date when it has none.</summary>
+		public virtual DateTime AddedDateTime
+		{
+			get
+			{
+				if (!UnderlyingDataStore.HasColumn("ADDDTTM") || UnderlyingDataStore.IsNull("ADDDTTM"))
+					return NullDefault.DateTimeDefault;
+				return Convert.ToDateTime(UnderlyingDataStore.GetValue("ADDDTTM"));
+			}
 		}
 
 		/// <summary>A component whose key is empty or names the null record (key 1, blank code).</summary>
@@ -157,6 +201,12 @@ namespace Welririx.Core.Business
 			if (p_oValue is Enum) return Convert.ToInt64(p_oValue) == 0;
 			if (p_oValue is IConvertible && !(p_oValue is char)) { try { return Convert.ToDouble(p_oValue) == 0; } catch { return false; } }
 			return false;
+		}
+
+		/// <summary>The key of the null record (1): a component added with it gets a new key (a parent hands its new child key 1).</summary>
+		private static bool IsNullRecordKey(object p_oValue)
+		{
+			return p_oValue != null && !(p_oValue is string) && p_oValue is IConvertible && Convert.ToDouble(p_oValue) == 1;
 		}
 
 		public virtual object GetDataValue(string name) { return UnderlyingDataStore.GetValue(name); }
@@ -208,6 +258,15 @@ namespace Welririx.Core.Business
 		protected Result LoadErrorResult(string p_sKey, params object[] p_aArgs)
 		{
 			return new Result(this, 28011, ResultSeverity.Error, LoadLocalString(p_sKey, p_aArgs));
+		}
+
+		/// <summary>The result code of a message ID ("1105_9437_4", "BA.MEX.0356.0001"): its digits as a number.</summary>
+		protected static long StringToID(string p_sMessageID)
+		{
+			string digits = new string((p_sMessageID ?? "").Where(char.IsDigit).ToArray());
+			if (digits.Length > 18)
+				digits = digits.Substring(digits.Length - 18);
+			return digits.Length == 0 ? 0 : long.Parse(digits);
 		}
 
 		#endregion
@@ -421,6 +480,31 @@ namespace Welririx.Core.Business
 			m_bLoadAttempted = true;
 		}
 
+		/// <summary>
+		/// Takes every column value of a component of the same table, its key included, with its null flags;
+		/// the component then counts as read (nothing to write).
+		/// </summary>
+		public virtual Result CopyFrom(IComponent p_oSource)
+		{
+			SchemaTable table;
+			GetTheSchemaTable(out table);
+			if (p_oSource == null || !string.Equals(p_oSource.GetTheSchemaTable().QualifiedName, table.QualifiedName, StringComparison.OrdinalIgnoreCase))
+				return new Result(this, 28011, ResultSeverity.Error, "CopyFrom: not a " + table.Name);
+			IComponentData source = p_oSource.UnderlyingDataStore;
+			foreach (SchemaColumn column in table.Columns)
+			{
+				if (!UnderlyingDataStore.HasColumn(column.Name))
+					continue;
+				UnderlyingDataStore.SetValue(column.Name, source.GetValue(column.Name));
+				if (source.IsNull(column.Name)) UnderlyingDataStore.SetNull(column.Name); else UnderlyingDataStore.SetNotNull(column.Name);
+			}
+			UnderlyingDataStore.ClearDirty();
+			m_dChildren.Clear();
+			m_bIsLoaded = p_oSource.IsLoaded;
+			m_bLoadAttempted = true;
+			return Result.Success;
+		}
+
 		public virtual Result Load() { return KeyColumns.All(k => IsEmptyValue(UnderlyingDataStore.GetValue(k.Column))) && IDColumns.Count > 0 ? LoadByIDColumns() : LoadByKey(); }
 
 		/// <summary>Reads the row with the component's key.</summary>
@@ -452,6 +536,34 @@ namespace Welririx.Core.Business
 			return result;
 		}
 
+		/// <summary>Reads the row by the component's ID columns (Load of a component whose key is empty).</summary>
+		protected Result LoadByIDColumns()
+		{
+			SchemaTable table;
+			Result result = GetTheSchemaTable(out table);
+			if (!result.IsSuccess)
+				return result;
+			DBParameterCollection parameters = new DBParameterCollection();
+			List<string> conditions = new List<string>();
+			foreach (DBRef id in IDColumns)
+			{
+				conditions.Add(id.Column + " = @P" + parameters.Count);
+				parameters.Add(new DBParameter("@P" + parameters.Count, UnderlyingDataStore.GetValue(id.Column)));
+			}
+			try
+			{
+				DataTable rows = GetProvider().Query("SELECT * FROM " + table.QualifiedName + " WHERE " + string.Join(" AND ", conditions), parameters, 1);
+				if (rows.Rows.Count == 0)
+					return result + Result.NoDataFound;
+				Fill(rows.Rows[0], true);
+			}
+			catch (Exception ex)
+			{
+				result += new Result(this, ResultCodes.LOAD_FAILED, ResultSeverity.Error, ex);
+			}
+			return result;
+		}
+
 		/// <summary>Reads the first row the operatives select.</summary>
 		public virtual Result Load(params DBOperativeCollection[] p_aOperatives)
 		{
@@ -476,6 +588,12 @@ namespace Welririx.Core.Business
 		}
 
 		public Result Load(DBOperativeCollection criteria) { return Load(new[] { criteria }); }
+
+		/// <summary>Reads the first row the operatives select (columns, conditions, order), like a collection's load.</summary>
+		public virtual Result Load(DBOperativeCollection p_oColumns, DBOperativeCollection p_oWhere, DBOperativeCollection p_oOrder, bool p_bDistinct, bool p_bRecursive)
+		{
+			return Load(new[] { p_oColumns, p_oWhere, p_oOrder });
+		}
 
 		/// <summary>Empties the component: default values, no flags, not loaded, no children.</summary>
 		public virtual Result Clear()
@@ -537,6 +655,33 @@ namespace Welririx.Core.Business
 			return Result.Success;
 		}
 
+		/// <summary>Links a child created by GetChild to this component (a collection also reads its rows when first used).</summary>
+		private void LinkChild(IComponent p_oChild, string p_sProperty, bool p_bLoad)
+		{
+			Component child = p_oChild as Component;
+			if (child == null)
+				return;
+			child.m_oParentComponent = this;
+			child.m_sParentProperty = p_sProperty;
+			(child as ComponentCollection)?.SetParent(this, p_bLoad);
+		}
+
+		/// <summary>The child's key changed: the parent reads the child property again, which takes the key into its foreign key.</summary>
+		private void SyncParent()
+		{
+			if (m_oParentComponent == null || m_sParentProperty == null)
+				return;
+			for (Type type = m_oParentComponent.GetType(); type != null; type = type.BaseType)
+			{
+				PropertyInfo property = type.GetProperty(m_sParentProperty, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (property != null && property.GetIndexParameters().Length == 0)
+				{
+					property.GetValue(m_oParentComponent);
+					return;
+				}
+			}
+		}
+
 		#endregion
 
 		#region Clone
@@ -562,6 +707,24 @@ namespace Welririx.Core.Business
 			if (result.IsSuccess) result += copy.Add();
 			clone = copy;
 			return result;
+		}
+
+		/// <summary>
+		/// Applies a replacement of a cloning rule to this (the clone): a property by name, else the column whose
+		/// common ID is the first segment of the path.
+		/// </summary>
+		internal Result ApplyCloningReplacement(string p_sName, object p_oValue)
+		{
+			if (GetType().GetProperty(p_sName) != null)
+				return SetProperty(p_sName, p_oValue);
+			SchemaTable table = GetTheSchemaTable();
+			SchemaColumn column = table.ColumnByCommonID(p_sName.Split('.')[0]);
+			if (column == null)
+				return new Result(this, MessageCodes.ERROR_INVALID_PROPERTY_VALUE, ResultSeverity.Error, "No property " + p_sName);
+			UnderlyingDataStore.SetValue(column.Name, p_oValue);
+			UnderlyingDataStore.SetDirty(column.Name);
+			if (IsEmptyValue(p_oValue)) UnderlyingDataStore.SetNull(column.Name); else UnderlyingDataStore.SetNotNull(column.Name);
+			return Result.Success;
 		}
 
 		#endregion
@@ -598,12 +761,19 @@ namespace Welririx.Core.Business
 	{
 		public static readonly MessageIndex Instance = new MessageIndex();
 		public WaterMessages MIWaterMessages { get; } = new WaterMessages();
+		public GlobalMessages MIGlobal { get; } = new GlobalMessages();
 
 		public class WaterMessages
 		{
 			public long FAILEDADD { get { return ResultCodes.ADD_FAILED; } }
 			public long FAILEDUPDATE { get { return ResultCodes.UPDATE_FAILED; } }
 			public long FAILEDDELETE { get { return ResultCodes.DELETE_FAILED; } }
+		}
+
+		public class GlobalMessages
+		{
+			/// <summary>A value of the wrong type handed to SetDataValue.</summary>
+			public long INVALIDVALUE { get { return MessageCodes.ERROR_INVALID_PROPERTY_VALUE; } }
 		}
 	}
 }

@@ -1,6 +1,10 @@
 // Stand-in for Welririx.Core.Business.ComponentCollection (framework): a list of components of one table,
 // loaded by the filter properties the generated collection sets (every non-null column) or by operatives;
-// each member is created by the collection's ChildMoniker through ServerApplication.
+// each member is created by the collection's ChildMoniker through ServerApplication. A collection is an IPager
+// (one MaxRecords; the paging switch AutoPage is kept, every row is loaded) and is asked to load in an order, also
+// as pairs. A collection held as the child of a component (by GetChild) reads its rows when it is first used, by
+// the parent's key through its parent linkages; a member is found by key; a collection takes copies of another's
+// members (members copied into a child collection get the parent's key).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,13 +18,25 @@ using Welririx.Core.Data.Paging;
 namespace Welririx.Core.Business
 {
 	/// <summary>What every collection offers.</summary>
-	public partial interface IComponentCollection : IComponent, IEnumerable
+	public partial interface IComponentCollection : IComponent, IEnumerable, IPager
 	{
 		int Count { get; }
 		dynamic this[int index] { get; }
 		int MaxRecords { get; set; }
 		Result Add(IComponent component);
 		Result Load(params DBOperativeCollection[] operatives);
+
+		/// <summary>Orders the next Load: pairs of a property (common ID) and an OrderByDirection.</summary>
+		Result SetOrderBy(params object[] p_aOrderBy);
+
+		/// <summary>The member whose key is p_iKey (NoDataFound when there is none).</summary>
+		Result FindByKey<T>(int p_iKey, ref T p_oComponent) where T : class;
+
+		/// <summary>Replaces the members by copies of the source's members, keys included.</summary>
+		Result CopyFrom(IComponentCollection p_oSource);
+
+		/// <summary>Replaces the members by copies of the source's members; without p_bWithKeys the copies are new rows.</summary>
+		Result CopyFrom(IComponentCollection p_oSource, bool p_bWithKeys);
 	}
 
 	public partial interface IComponentCodeCollection : IComponentCollection { }
@@ -32,6 +48,9 @@ namespace Welririx.Core.Business
 	{
 		private readonly List<IComponent> m_lItems = new List<IComponent>();
 		private readonly List<string> m_lOrderBy = new List<string>();
+		/// <summary>The component the collection is the child of, and whether it is read when first used.</summary>
+		[NonSerialized] private Component m_oParent;
+		private bool m_bLoadOnUse;
 
 		protected ComponentCollection() { }
 		protected ComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
@@ -42,6 +61,10 @@ namespace Welririx.Core.Business
 		public int Count { get { EnsureLoaded(); return m_lItems.Count; } }
 		public dynamic this[int index] { get { EnsureLoaded(); return m_lItems[index]; } }
 		public int MaxRecords { get; set; }
+
+		/// <summary>Whether the collection loads page by page. The stand-in always loads every row.</summary>
+		public bool AutoPage { get; set; }
+
 		public bool IsSynchronized { get { return false; } }
 		public object SyncRoot { get { return m_lItems; } }
 		public bool ContainsListCollection { get { return false; } }
@@ -62,6 +85,61 @@ namespace Welririx.Core.Business
 		}
 
 		public void Remove(IComponent component) { m_lItems.Remove(component); }
+
+		public Result FindByKey<T>(int p_iKey, ref T p_oComponent) where T : class
+		{
+			foreach (IComponent item in this)
+			{
+				Component component = item as Component;
+				if (component != null && component.KeyColumns.Count > 0
+					&& Converter.CastToInt(component.UnderlyingDataStore.GetValue(component.KeyColumns[0].Column)) == p_iKey)
+				{
+					p_oComponent = item as T;
+					return Result.Success;
+				}
+			}
+			return Result.NoDataFound;
+		}
+
+		public Result CopyFrom(IComponentCollection p_oSource) { return CopyFrom(p_oSource, true); }
+
+		public Result CopyFrom(IComponentCollection p_oSource, bool p_bWithKeys)
+		{
+			if (p_oSource == null)
+				return new Result(this, 28011, ResultSeverity.Error, "CopyFrom: no collection to copy.");
+			Result result = Result.Success;
+			var members = p_oSource.Cast<IComponent>().ToList();
+			m_lItems.Clear();
+			m_bLoadOnUse = false;
+			foreach (IComponent member in members)
+			{
+				Component copy = ServerApplication.NewComponent(member.GetType().FullName, UserInfo) as Component;
+				if (copy == null)
+					return result + new Result(this, 2043, ResultSeverity.Error, "Cannot create " + member.GetType().FullName);
+				result += copy.CopyFrom(member);
+				foreach (SchemaColumn column in member.GetTheSchemaTable().Columns)
+					if (!copy.UnderlyingDataStore.IsNull(column.Name))
+						copy.UnderlyingDataStore.SetDirty(column.Name);
+				if (!p_bWithKeys)
+				{
+					foreach (DBRef key in copy.KeyColumns)
+					{
+						copy.UnderlyingDataStore.SetValue(key.Column, 0);
+						copy.UnderlyingDataStore.SetNull(key.Column);
+					}
+					copy.IsLoaded = false;
+				}
+				if (m_oParent != null)
+					foreach (DBParentLinkage linkage in ParentLinkages.Where(l => IsParentTable(l)))
+					{
+						object value = m_oParent.UnderlyingDataStore.GetValue(linkage.Column);
+						if (!IsEmptyValue(value))
+							copy.SetDataValue(linkage.Table, value);
+					}
+				m_lItems.Add(copy);
+			}
+			return result;
+		}
 
 		/// <summary>Loads the rows whose columns equal the collection's non-null filter properties.</summary>
 		public override Result Load()
@@ -161,6 +239,16 @@ namespace Welririx.Core.Business
 			return result;
 		}
 
+		/// <summary>Orders the next loads by pairs of a property (common ID) and an OrderByDirection.</summary>
+		public Result SetOrderBy(params object[] p_aOrderBy)
+		{
+			m_lOrderBy.Clear();
+			Result result = Result.Success;
+			for (int i = 0; p_aOrderBy != null && i + 1 < p_aOrderBy.Length; i += 2)
+				result += SetOrderBy(Convert.ToString(p_aOrderBy[i]), (OrderByDirection)p_aOrderBy[i + 1]);
+			return result;
+		}
+
 		/// <summary>Adds every member to the database.</summary>
 		public override Result Add()
 		{
@@ -193,6 +281,41 @@ namespace Welririx.Core.Business
 		{
 			m_lItems.Clear();
 			return base.Clear();
+		}
+
+		/// <summary>Makes the collection the child of a component (GetChild); with p_bLoad it reads its rows when first used.</summary>
+		internal void SetParent(Component p_oParent, bool p_bLoad)
+		{
+			m_oParent = p_oParent;
+			m_bLoadOnUse = p_bLoad;
+		}
+
+		/// <summary>
+		/// Reads the rows of a child collection the first time it is used, unless it was loaded or given members:
+		/// the filter takes the parent's key through the parent linkages; nothing is read while the parent has no key.
+		/// </summary>
+		private void EnsureLoaded()
+		{
+			if (!m_bLoadOnUse || IsLoaded || m_lItems.Count > 0 || m_oParent == null)
+				return;
+			m_bLoadOnUse = false;
+			bool linked = false;
+			foreach (DBParentLinkage linkage in ParentLinkages.Where(l => IsParentTable(l)))
+			{
+				object value = m_oParent.UnderlyingDataStore.GetValue(linkage.Column);
+				if (IsEmptyValue(value) || (!(value is string) && Converter.CastToInt(value) <= 1))
+					return;
+				SetDataValue(linkage.Table, value);
+				linked = true;
+			}
+			if (linked)
+				Load();
+		}
+
+		private bool IsParentTable(DBParentLinkage p_oLinkage)
+		{
+			return string.Equals(p_oLinkage.ParentColumn, m_oParent.GetTheSchemaTable().Name, StringComparison.OrdinalIgnoreCase)
+				&& UnderlyingDataStore.HasColumn(p_oLinkage.Table) && m_oParent.UnderlyingDataStore.HasColumn(p_oLinkage.Column);
 		}
 	}
 
@@ -235,7 +358,11 @@ namespace Welririx.Core.Business
 namespace Welririx.Core.Data.Paging
 {
 	/// <summary>A list read in pages.</summary>
-	public partial interface IPager { int MaxRecords { get; set; } }
+	public partial interface IPager
+	{
+		int MaxRecords { get; set; }
+		bool AutoPage { get; set; }
+	}
 
 	/// <summary>Cuts a list into batches of at most MaxRecords.</summary>
 	public partial class ListPager<T>

@@ -201,9 +201,6 @@ namespace Welririx.Core.Business
 			return child as T;
 		}
 
-		/// <summary>Linked, named as the other modules' stand-ins name it (the property name is not needed).</summary>
-		protected T Child<T>(string p_sMoniker, string p_sProperty, string p_sColumn) where T : class { return Linked<T>(p_sColumn, p_sMoniker); }
-
 		private void WriteBack(string p_sColumn, IComponent p_oChild)
 		{
 			object value = p_oChild.UnderlyingDataStore.GetValue(p_oChild.GetTheSchemaTable().PrimaryKeyColl[0]);

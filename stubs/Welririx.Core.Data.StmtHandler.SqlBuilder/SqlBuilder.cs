@@ -1,6 +1,7 @@
 // Stand-in for Welririx.Core.Data.StmtHandler.SqlBuilder (framework): batched INSERT and UPDATE builders
 // for a component's table. Each row is started by AssociateWith(object); Execute writes every row and
 // reports the failed and the successful rows (by their associated objects) through AfterExecution.
+// Also the failure of a row by its own name (FailedResult) and the order of the builders to execute (Swap).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,9 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 	{
 		public T AssociatedObject { get; set; }
 		public Result Result { get; set; }
+
+		/// <summary>Why the row of the object failed.</summary>
+		public Result FailedResult { get { return Result; } }
 	}
 
 	/// <summary>The outcome of an Execute, row by row.</summary>
@@ -314,6 +318,20 @@ namespace Welririx.Core.Data.StmtHandler.SqlBuilder
 		{
 			HashSet<ITableInfoSqlBuilder> remove = new HashSet<ITableInfoSqlBuilder>(p_oBuilders);
 			m_lBuilders.RemoveAll(b => remove.Contains(b.Value));
+		}
+	}
+
+	/// <summary>Ordering of builders.</summary>
+	public static partial class SqlBuilderExtensions
+	{
+		/// <summary>The builders with the ones at two positions exchanged.</summary>
+		public static IEnumerable<ITableInfoSqlBuilder> Swap(this IEnumerable<ITableInfoSqlBuilder> p_oBuilders, int p_iFirst, int p_iSecond)
+		{
+			ITableInfoSqlBuilder[] builders = p_oBuilders.ToArray();
+			ITableInfoSqlBuilder first = builders[p_iFirst];
+			builders[p_iFirst] = builders[p_iSecond];
+			builders[p_iSecond] = first;
+			return builders;
 		}
 	}
 }

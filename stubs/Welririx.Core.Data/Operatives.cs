@@ -1,6 +1,7 @@
 // Stand-in for Welririx.Core.Data (framework): the operatives a component or collection is loaded by
 // (table, where, nested where, order by), each naming a column by its common ID "Table.Column[.Key]",
-// and the SQL they make.
+// and the SQL they make. A condition "equal to a value" may be given without its operator; IsNull/IsNotNull on a
+// number column count the null default 0 as null (components store it as NULL, batched builders write it as 0).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,6 +64,10 @@ namespace Welririx.Core.Data
 			Operator = p_eOperator;
 			Value = p_oValue;
 		}
+
+		/// <summary>A condition "equal to a value", given without its operator.</summary>
+		public IDOperativeByCommonID(object p_oProductFamily, string p_sCommonID, object p_oValue)
+			: this(p_oProductFamily, p_sCommonID, ComparisonOperator.Equal, p_oValue) { }
 
 		public IDOperativeByCommonID(object p_oProductFamily, string p_sCommonID, OrderByDirection p_eDirection)
 			: base(p_oProductFamily, p_sCommonID)
@@ -234,6 +239,15 @@ namespace Welririx.Core.Data
 					return name + (p_oOperative.Operator == ComparisonOperator.IN ? " IN (" : " NOT IN (") + string.Join(", ", items) + ")";
 			}
 			throw new ArgumentException("Unsupported operator " + p_oOperative.Operator);
+		}
+
+		/// <summary>Whether a column holds numbers (its null default is 0).</summary>
+		private static bool IsNumber(SchemaColumn p_oColumn)
+		{
+			if (p_oColumn == null)
+				return false;
+			System.Data.DbType type = p_oColumn.DbType;
+			return type == System.Data.DbType.Int32 || type == System.Data.DbType.Int16 || type == System.Data.DbType.Double;
 		}
 
 		private static IEnumerable Items(object p_oValue)

@@ -52,6 +52,10 @@ namespace Welririx.Core
 			m_lItems.Add(new ResultItem { Source = p_oSource, Code = p_lCode, Severity = p_eSeverity, Description = p_sMessage ?? p_oException?.ToString(), Exception = p_oException });
 		}
 
+		/// <summary>A result whose message is a format with its arguments.</summary>
+		public Result(long p_lCode, string p_sFormat, ResultSeverity p_eSeverity, params object[] p_aArgs)
+			: this(null, p_lCode, p_eSeverity, p_aArgs == null || p_aArgs.Length == 0 ? p_sFormat : string.Format(p_sFormat, p_aArgs), null) { }
+
 		/// <summary>A new, empty successful result.</summary>
 		public static Result Success { get { return new Result(); } }
 

@@ -1,5 +1,7 @@
 // Stand-in for Welririx.Core.ServerApplication (framework): creates components by moniker, holds the
-// default user, the clock, the configuration and the application log.
+// default user, the clock, the configuration and the application log. Gives a provider by name and a user on a
+// provider (there is one database: every provider name gives a connection to it), and switches the provider of a
+// user or a component to a kind of connection (the stand-in has one MariaDB connection; only the type is kept).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -73,6 +75,38 @@ namespace Welririx.Core
 		}
 
 		public static T NewComponent<T>() where T : class { return NewComponent<T>(null); }
+
+		#region Providers
+
+		/// <summary>A new connection to the database for the provider of a name.</summary>
+		public static Result GetProvider(string p_sProviderName, out CDBProvider p_oProvider)
+		{
+			p_oProvider = new CDBProvider();
+			return Result.Success;
+		}
+
+		/// <summary>A new user working on the provider.</summary>
+		public static Result NewUserComponent(CDBProvider p_oProvider, ref IAccessUser p_oUser)
+		{
+			p_oUser = new AccessUser(p_oProvider);
+			return Result.Success;
+		}
+
+		/// <summary>Makes the user's provider report another kind of connection.</summary>
+		public static Result SwitchToProvider(IAccessUser p_oUser, ProviderType p_eType)
+		{
+			p_oUser.GetProvider().DBProviderType = p_eType;
+			return Result.Success;
+		}
+
+		/// <summary>Makes the component's provider report another driver type.</summary>
+		public static Result SwitchToProvider(IComponent p_oComponent, ProviderType p_eType)
+		{
+			p_oComponent.UserInfo.GetProvider().DBProviderType = p_eType;
+			return Result.Success;
+		}
+
+		#endregion
 
 		#region Clock
 
