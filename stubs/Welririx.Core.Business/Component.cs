@@ -589,7 +589,7 @@ namespace Welririx.Core.Business
 
 		public Result Load(DBOperativeCollection criteria) { return Load(new[] { criteria }); }
 
-		/// <summary>Reads the first row the operatives select (columns, conditions, order), like a collection's load.</summary>
+		/// <summary>Loads by the operatives of the columns, conditions and order (a component its first row, a collection all).</summary>
 		public virtual Result Load(DBOperativeCollection p_oColumns, DBOperativeCollection p_oWhere, DBOperativeCollection p_oOrder, bool p_bDistinct, bool p_bRecursive)
 		{
 			return Load(new[] { p_oColumns, p_oWhere, p_oOrder });

@@ -182,11 +182,6 @@ namespace Welririx.Core.Business
 			return result + Fetch(table, builder);
 		}
 
-		public Result Load(DBOperativeCollection p_oColumns, DBOperativeCollection p_oWhere, DBOperativeCollection p_oOrder, bool p_bDistinct, bool p_bRecursive)
-		{
-			return Load(new[] { p_oColumns, p_oWhere, p_oOrder });
-		}
-
 		/// <summary>Loads the rows a select builder selects, in its order, else the collection's, else by key.</summary>
 		protected Result Fetch(SchemaTable p_oTable, SelectBuilder p_oBuilder)
 		{
