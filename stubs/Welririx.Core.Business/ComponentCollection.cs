@@ -148,14 +148,20 @@ namespace Welririx.Core.Business
 			Result result = GetTheSchemaTable(out table);
 			if (!result.IsSuccess)
 				return result;
-			SelectBuilder builder = new SelectBuilder(table);
-			foreach (SchemaColumn column in table.Columns)
+			return result + Fetch(table, FilterBuilder(table));
+		}
+
+		/// <summary>A select of the table with column = value for every non-null filter property.</summary>
+		protected SelectBuilder FilterBuilder(SchemaTable p_oTable)
+		{
+			SelectBuilder builder = new SelectBuilder(p_oTable);
+			foreach (SchemaColumn column in p_oTable.Columns)
 			{
 				if (!UnderlyingDataStore.HasColumn(column.Name) || UnderlyingDataStore.IsNull(column.Name))
 					continue;
 				builder.AddEquals(column.Name, SelectBuilder.ToDbValue(UnderlyingDataStore.GetValue(column.Name), column));
 			}
-			return result + Fetch(table, builder);
+			return builder;
 		}
 
 		public override Result LoadByKey() { return Load(); }
@@ -330,10 +336,7 @@ namespace Welririx.Core.Business
 			Result result = GetTheSchemaTable(out table);
 			if (!result.IsSuccess)
 				return result;
-			SelectBuilder builder = new SelectBuilder(table);
-			foreach (SchemaColumn column in table.Columns)
-				if (UnderlyingDataStore.HasColumn(column.Name) && !UnderlyingDataStore.IsNull(column.Name))
-					builder.AddEquals(column.Name, SelectBuilder.ToDbValue(UnderlyingDataStore.GetValue(column.Name), column));
+			SelectBuilder builder = FilterBuilder(table);
 			string name = table.QualifiedName;
 			builder.AddCondition(name + ".EFFDATE IS NULL OR " + name + ".EFFDATE <= " + builder.Parameter(ServerApplication.GetDateToday()), "AND");
 			builder.AddCondition(name + ".EXPDATE IS NULL OR " + name + ".EXPDATE >= " + builder.Parameter(ServerApplication.GetDateToday()), "AND");
