@@ -86,6 +86,10 @@ namespace Welririx.MeterManagement.Water.BatchHost
 			}
 			Console.WriteLine();
 			Console.WriteLine("Result: " + (result == null ? "none" : result.ToString()));
+			if (result != null)
+				foreach (ResultItem item in result.Items)
+					if (item.Severity >= ResultSeverity.Error)
+						Console.WriteLine("Failed: " + item.Description + (item.Exception == null ? "" : " (" + item.Exception.Message + ")"));
 			Console.WriteLine("Batch log:");
 			foreach (string line in BatchManagerLog.Lines)
 				Console.WriteLine("  " + line);

@@ -109,6 +109,8 @@ namespace Welririx.Core.Business
 		private readonly List<DBRef> m_lIDColumns = new List<DBRef>();
 		private readonly List<DBParentLinkage> m_lParentLinkages = new List<DBParentLinkage>();
 		private readonly Dictionary<string, IComponent> m_dChildren = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>The column values as read from or written to the database last.</summary>
+		private readonly Dictionary<string, object> m_dStored = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		private bool m_bIsLoaded;
 		private bool m_bLoadAttempted;
 		private bool m_bLoading;
@@ -246,7 +248,13 @@ namespace Welririx.Core.Business
 			return KeyColumns.All(k => !IsEmptyValue(UnderlyingDataStore.GetValue(k.Column)));
 		}
 
-		protected void InternalOnPropertyChanged(string p_sColumn, object p_oValue) { }
+		/// <summary>A generated property set the column (a child's key taken into it): changed unless the database holds the value.</summary>
+		protected void InternalOnPropertyChanged(string p_sColumn, object p_oValue)
+		{
+			object stored;
+			if (!m_dStored.TryGetValue(p_sColumn, out stored) || !Equals(stored, p_oValue))
+				UnderlyingDataStore.SetDirty(p_sColumn);
+		}
 		protected void NotifyParent() { SyncParent(); }
 
 		#endregion
@@ -292,7 +300,7 @@ namespace Welririx.Core.Business
 				return Result.Success;
 			Result result = IsLoaded ? Result.Success : LoadByKey();
 			if (result.IsSuccess && !IsLoaded)
-				result += new Result(this, 2030, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+				result += new Result(this, 2030, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
 			return result;
 		}
 
@@ -390,6 +398,7 @@ namespace Welririx.Core.Business
 					continue;
 				names.Add(column.Name);
 				parameters.Add(new DBParameter("@P" + parameters.Count, DbValue(column)));
+				m_dStored[column.Name] = UnderlyingDataStore.GetValue(column.Name);
 			}
 			string sql = "INSERT INTO " + table.QualifiedName + " (" + string.Join(", ", names) + ") VALUES ("
 				+ string.Join(", ", parameters.Select(p => p.Name)) + ")";
@@ -421,12 +430,13 @@ namespace Welririx.Core.Business
 					continue;
 				sets.Add(column.Name + " = @P" + parameters.Count);
 				parameters.Add(new DBParameter("@P" + parameters.Count, DbValue(column)));
+				m_dStored[column.Name] = UnderlyingDataStore.GetValue(column.Name);
 			}
 			if (sets.Count > 0)
 			{
 				string sql = "UPDATE " + table.QualifiedName + " SET " + string.Join(", ", sets) + " WHERE " + KeyCondition(parameters);
 				if (GetProvider().NonQuery(sql, parameters) == 0)
-					return result + new Result(this, ResultCodes.UPDATE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+					return result + new Result(this, ResultCodes.UPDATE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
 			}
 			UnderlyingDataStore.ClearDirty();
 			return result;
@@ -442,7 +452,7 @@ namespace Welririx.Core.Business
 			DBParameterCollection parameters = new DBParameterCollection();
 			string sql = "DELETE FROM " + table.QualifiedName + " WHERE " + KeyCondition(parameters);
 			if (GetProvider().NonQuery(sql, parameters) == 0)
-				result += new Result(this, (long)DBOperativeMessages.SQL_E_DELETE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name, KeyText()));
+				result += new Result(this, (long)DBOperativeMessages.SQL_E_DELETE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
 			m_bIsLoaded = false;
 			return result;
 		}
@@ -472,6 +482,7 @@ namespace Welririx.Core.Business
 					continue;
 				object value = p_oRow[column];
 				UnderlyingDataStore.SetValue(name, value);
+				m_dStored[name] = UnderlyingDataStore.GetValue(name);
 				if (value == DBNull.Value || IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
 			}
 			if (!p_bKeepDirty)
@@ -497,6 +508,7 @@ namespace Welririx.Core.Business
 					continue;
 				UnderlyingDataStore.SetValue(column.Name, source.GetValue(column.Name));
 				if (source.IsNull(column.Name)) UnderlyingDataStore.SetNull(column.Name); else UnderlyingDataStore.SetNotNull(column.Name);
+				m_dStored[column.Name] = UnderlyingDataStore.GetValue(column.Name);
 			}
 			UnderlyingDataStore.ClearDirty();
 			m_dChildren.Clear();
@@ -606,6 +618,7 @@ namespace Welririx.Core.Business
 					UnderlyingDataStore.SetNull(f.Name);
 			}
 			m_dChildren.Clear();
+			m_dStored.Clear();
 			IsLoaded = false;
 			return Result.Success;
 		}

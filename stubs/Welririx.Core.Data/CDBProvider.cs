@@ -230,6 +230,30 @@ namespace Welririx.Core.Data
 					}
 				}
 			}
+			return AsOracleNumbers(table);
+		}
+
+		/// <summary>
+		/// The table with its integer columns as decimal: Oracle's client gives every NUMBER, a literal included,
+		/// as decimal, and the module's Oracle branches read them so (MariaDB gives a literal or a count as an integer).
+		/// </summary>
+		private static DataTable AsOracleNumbers(DataTable p_oTable)
+		{
+			DataTable table = p_oTable.Clone();
+			bool converted = false;
+			foreach (DataColumn column in table.Columns)
+			{
+				TypeCode code = Type.GetTypeCode(column.DataType);
+				if (code >= TypeCode.SByte && code <= TypeCode.UInt64)
+				{
+					column.DataType = typeof(decimal);
+					converted = true;
+				}
+			}
+			if (!converted)
+				return p_oTable;
+			foreach (DataRow row in p_oTable.Rows)
+				table.LoadDataRow(row.ItemArray, true);
 			return table;
 		}
 

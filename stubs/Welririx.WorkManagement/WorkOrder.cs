@@ -62,7 +62,7 @@ namespace Welririx.WorkManagement
 			where.Add(new IDOperativeByCommonID("WorkManagement", "Activity.ActivityCode", ComparisonOperator.Equal, code));
 			Result result = Load(where);
 			if (result.IsSuccess && result.IsNoDataFound)
-				result += new Result(this, Result.NoDataFoundCode, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Activity", code, "WorkOrder"));
+				result += new Result(this, Result.NoDataFoundCode, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", "Activity " + code));
 			return result;
 		}
 	}

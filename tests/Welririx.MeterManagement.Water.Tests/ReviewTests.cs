@@ -264,6 +264,27 @@ namespace Welririx.MeterManagement.Water.Tests
 		}
 
 		[Fact]
+		public void ReviewRunWithBillingCycleDaysTakesInTheLatestOffCycleBatch()
+		{
+			MeterTypeWithSetup("RV9");
+			List<ReadingReviewComparisonOptions> option5 = new List<ReadingReviewComparisonOptions> { ReadingReviewComparisonOptions.Option5 };
+			int offCycle = Position(NewRoute("RV-600", "RVD1"), 1, "RV9", Read(40, 100), Read(5, 300));
+			Assert.True(RunReview(new WaterMeterReadingsBatchConfig { MeterReadingCycle = "RVD1", comparisonOptions = option5 }).IsSuccess);
+			int reread = Next("ASSETMANAGEMENT_WATER.ZEQ_METERREADING");
+			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.METERREADING (READINGKEY, COMPKEY, READDTTM, READING, \"USAGE\", BLUSAGE, CYCLE, NOREADFLAG, READYFLAG, ESTMFLAG) VALUES ("
+				+ reread + ", " + offCycle + ", SYSDATE - 1, 1000, 100, 100, 'Y', 'N', 'N', 'N')");
+			int onCycle = Position(NewRoute("RV-601", "RVD2"), 1, "RV9", Read(40, 100), Read(5, 100));
+
+			Result result = RunReview(new WaterMeterReadingsBatchConfig { MeterReadingCycle = "RVD2", BillingCycleDays = 1, comparisonOptions = option5 });
+			Assert.True(result.IsSuccess, Text(result));
+			Assert.Equal("Normal", Analysis(onCycle, 5, WaterMeterAnalysisType.Approved)["EXCEPTION"]);
+			// The off-cycle exception is analysed again with its reread, in its own batch.
+			System.Data.DataRow offCycleRow = Analysis(offCycle, 5, WaterMeterAnalysisType.Acceptable);
+			Assert.Equal(reread, Convert.ToInt32(offCycleRow["CURRENTREADINGKEY"]));
+			Assert.Equal("Low Usage", offCycleRow["EXCEPTION"]);
+		}
+
+		[Fact]
 		public void ReviewRunOfOneRouteEscalatesSeverityUntilException()
 		{
 			MeterTypeWithSetup("RV2");

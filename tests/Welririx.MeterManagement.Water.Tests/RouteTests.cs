@@ -85,9 +85,13 @@ namespace Welririx.MeterManagement.Water.Tests
 			bool outstanding;
 			Assert.True(route.CheckRouteOutForActity(route.RouteKey, out outstanding).IsSuccess);
 			Assert.False(outstanding);
-			Assert.True(route.UpdateRouteOutForActivity(route.RouteKey, 0).IsSuccess);
+			int exportSchedule = Convert.ToInt32(m_oDb.Scalar("SELECT METERMANAGEMENT_WATER.ZEQ_READINGEXPORTSCHEDULE.NEXTVAL FROM DUAL"));
+			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE (READINGEXPORTSCHEDULEKEY, SCHEDULEKEY) VALUES (" + exportSchedule + ", 1)");
+			Result result = m_oDb.New<Route>("Route").UpdateRouteOutForActivity(route.RouteKey, exportSchedule);
+			Assert.True(result.IsSuccess, result.ToString());
 			Assert.True(m_oDb.New<Route>("Route").CheckRouteOutForActity(route.RouteKey, out outstanding).IsSuccess);
 			Assert.True(outstanding);
+			Assert.Equal(exportSchedule, Convert.ToInt32(m_oDb.Scalar("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey)));
 
 			int address = Address("Main");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID) VALUES (6001, 'M-6001')");
