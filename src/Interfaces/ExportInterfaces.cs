@@ -257,6 +257,7 @@ namespace Welririx.MeterManagement.Water
 		bool IsOutForActivity { get; set; }
 		DateTime NextScheduledDateTime { get; set; }
 		Result CheckRouteOutForActity(int p_iRouteKey, out bool p_bOutstanding);
+		Result UpdateRouteOutForActivity(int p_iRouteKey, int p_iReadingExportScheduleKey);
 	}
 
 	/// <summary>

@@ -198,9 +198,11 @@ namespace Welririx.MeterManagement.Water
 						if (l_enmExportResult.IsSuccess && l_enmSchedule.ReadingExportRoutes.Count > NullDefault.IntDefault)
 						{
 							l_enmExportResult += new ProcessMeterExport(l_enmSchedule, UserInfo).ProcessExport();
-
-							l_enmSchedule.IsRerun = true;
-							l_enmExportResult += l_enmSchedule.Update();
+							if (l_enmExportResult.IsSuccess)
+							{
+								l_enmSchedule.IsRerun = true;
+								l_enmExportResult += l_enmSchedule.Update();
+							}
 							LogSummary(l_enmSchedule.ReadingExportScheduleKey);
 						}
 						else

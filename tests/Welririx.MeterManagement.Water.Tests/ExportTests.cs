@@ -266,6 +266,34 @@ namespace Welririx.MeterManagement.Water.Tests
 		}
 
 		[Fact]
+		public void ScheduleExportsItsOwnOutstandingRoutesAgainAndOnlyASuccessfulRunMakesTheNextARerun()
+		{
+			Route r1 = NewRoute("O-100", DateTime.Today), r2 = NewRoute("O-200", DateTime.Today);
+			NewMeter(r1, 1, "M-O01");
+			NewMeter(r2, 1, "M-O02");
+			ReadingExportSchedule schedule = NewSchedule(true, r1, r2);
+			File.WriteAllText(m_sFolder + "/file", "");
+			schedule.ExportDirectoryPath = m_sFolder + "/file/";
+			Assert.True(schedule.Update().IsSuccess);
+			Assert.False(Run(schedule).IsSuccess);
+			Assert.NotEqual("Y", Text("SELECT ISRERUN FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
+
+			schedule.ExportDirectoryPath = m_sFolder + "/";
+			Assert.True(schedule.Update().IsSuccess);
+			Assert.True(Run(schedule).IsSuccess);
+			Assert.Equal(schedule.ReadingExportScheduleKey, Number("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + r1.RouteKey));
+			string activity = " FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + LatestActivity(schedule);
+			Assert.Equal(2, File.ReadAllLines(OutputPath(Text("SELECT FILENAME" + activity), ".Txt")).Length);
+			Assert.NotEqual("Y", Text("SELECT RERUNFLAG" + activity));
+
+			Result result = Run(schedule);
+			Assert.True(result.IsSuccess, result.ToString());
+			activity = " FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + LatestActivity(schedule);
+			Assert.Equal("Y", Text("SELECT RERUNFLAG" + activity));
+			Assert.Equal(2, File.ReadAllLines(OutputPath(Text("SELECT FILENAME" + activity), ".Txt")).Length);
+		}
+
+		[Fact]
 		public void ExportHistoryShowsTheRunItsRoutesAndItsMeters()
 		{
 			Route route = NewRoute("H-100", DateTime.Today);
@@ -293,9 +321,14 @@ namespace Welririx.MeterManagement.Water.Tests
 			IReadingExportRoute exportRoute = (IReadingExportRoute)schedule.ReadingExportRoutes[0];
 			Assert.Equal(detail.ReadingExportRouteDetailKey, exportRoute.LatestReadingExportRouteDetail.ReadingExportRouteDetailKey);
 
+			Assert.Equal(exported, Assert.Single(detail.ExportedWaterMeters.Cast<IReadingExportMeterDetail>()).WaterMeter.AssetKey);
+
 			IReadingExportMeterDetailCollection meters = m_oDb.New<IReadingExportMeterDetailCollection>("ReadingExportMeterDetailCollection");
 			Assert.True(meters.LoadMetersForActivity(activity, false).IsSuccess);
 			Assert.Equal(held, Assert.Single(meters.Cast<IReadingExportMeterDetail>()).WaterMeter.AssetKey);
+			meters = m_oDb.New<IReadingExportMeterDetailCollection>("ReadingExportMeterDetailCollection");
+			Assert.True(meters.LoadMetersForActivity(activity, true).IsSuccess);
+			Assert.Equal(exported, Assert.Single(meters.Cast<IReadingExportMeterDetail>()).WaterMeter.AssetKey);
 
 			ReadingExportMeterDetail meter = m_oDb.New<ReadingExportMeterDetail>("ReadingExportMeterDetail");
 			Assert.True(meter.LoadReadingExportMeterDetail(detail.ReadingExportRouteDetailKey, exported).IsSuccess);
@@ -402,7 +435,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.True(Run(schedule).IsSuccess);
 			int rerun = LatestActivity(schedule);
 			Assert.Equal(4, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGEXPORTMETERDETAIL M JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D ON D.READINGEXPORTROUTEDTLKEY = M.READINGEXPORTROUTEDTLKEY"
-				+ " WHERE D.READINGEXPORTACTIVITYKEY = " + rerun + " AND M.USEREXCEPTIONKEY = 0"));
+				+ " WHERE D.READINGEXPORTACTIVITYKEY = " + rerun + " AND M.USEREXCEPTIONKEY IS NULL"));
 		}
 
 		[Fact]
