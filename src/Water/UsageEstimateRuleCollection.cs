@@ -58,6 +58,7 @@ namespace Welririx.MeterManagement.Water {
             // The group to count rules for
             DBOperativeCollection filter = new DBOperativeCollection();
             filter.Add(new IDOperativeByCommonID(base.TablesProductFamily, "UsageEstimateRule.UsageEstimateRuleGroup", ComparisonOperator.Equals, p_iGroupKey));
+            filter.Add(new IDOperativeByCommonID(base.TablesProductFamily, "UsageEstimateRule.CalculationOrder", ComparisonOperator.Equals, p_iCalculationOrder));
             if (result.IsSuccess)
                 result += source.SelectCount(ops, filter, ref p_iCount);
             return result;

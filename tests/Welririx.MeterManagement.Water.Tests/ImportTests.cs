@@ -512,7 +512,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			IReadingImportSchedule loaded = m_oDb.New<IReadingImportSchedule>("ReadingImportSchedule");
 			loaded.ReadingImportScheduleKey = schedule.ReadingImportScheduleKey;
 			Assert.Equal(second, loaded.LatestReadingImportActivity.ReadingImportActivityKey);
-			Assert.True(m_oDb.New<IReadingImportActivityCollection>("ReadingImportActivityCollection").CheckifMeterHasBeenImportedByAnyCurrentRun(1, schedule.ReadingImportScheduleKey, meters[0]).IsSuccess);
+			Assert.Equal(450, m_oDb.New<IReadingImportActivityCollection>("ReadingImportActivityCollection").CheckifMeterHasBeenImportedByAnyCurrentRun(1, schedule.ReadingImportScheduleKey, meters[0]).Code);
+			Assert.True(m_oDb.New<IReadingImportActivityCollection>("ReadingImportActivityCollection").CheckifMeterHasBeenImportedByAnyCurrentRun(1, schedule.ReadingImportScheduleKey, 1).IsSuccess);
 
 			ReadingImportRouteDetail detail = RouteDetail(first, route);
 			Assert.Equal('Y', detail.HasImportException);

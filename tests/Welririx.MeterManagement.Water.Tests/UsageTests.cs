@@ -188,9 +188,10 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(2, count);
 			Assert.True(rules.CheckForChildRules(unused.UsageEstimateRuleGroupKey, out count).IsSuccess);
 			Assert.Equal(0, count);
-			// the calculation order is not part of the count (UERColl.cs:47): every rule of the group
-			Assert.True(rules.CountEstimateRuleCalcOrder(used.UsageEstimateRuleGroupKey, 1, out count).IsSuccess);
-			Assert.Equal(2, count);
+			Assert.True(rules.CountEstimateRuleCalcOrder(used.UsageEstimateRuleGroupKey, 2, out count).IsSuccess);
+			Assert.Equal(1, count);
+			Assert.True(rules.CountEstimateRuleCalcOrder(used.UsageEstimateRuleGroupKey, 3, out count).IsSuccess);
+			Assert.Equal(0, count);
 
 			Assert.True(rules.LoadChildRule(used.UsageEstimateRuleGroupKey).IsSuccess);
 			Assert.Equal(new[] { "CHK-R1", "CHK-R2" }, rules.Cast<UsageEstimateRule>().Select(r => r.UsageEstimateRuleID).ToArray());

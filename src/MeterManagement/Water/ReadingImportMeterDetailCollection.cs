@@ -54,7 +54,7 @@ namespace Welririx.MeterManagement.Water
 			IDOperative lIDOperative3 = new IDOperativeByCommonID(
 				"MeterManagement.Water",
 				"ReadingImportMeterDetail.MeterReading.ReadingKey",
-				ComparisonOperator.LessThan,
+				ComparisonOperator.GreaterThan,
 				(object) 1) ;
 			lDBOperativeCollection.Add(lIDOperative3);
 
