@@ -217,10 +217,16 @@ namespace Welririx.Core.Business
 		{
 			if (!UnderlyingDataStore.HasColumn(name))
 				return new Result(this, 28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "", Convert.ToString(value)));
-			UnderlyingDataStore.SetValue(name, value);
-			UnderlyingDataStore.SetDirty(name);
-			if (IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
+			SetChanged(name, value);
 			return Result.Success;
+		}
+
+		/// <summary>Sets a column's value, marked changed, null when the value is empty.</summary>
+		private void SetChanged(string p_sColumn, object p_oValue)
+		{
+			UnderlyingDataStore.SetValue(p_sColumn, p_oValue);
+			UnderlyingDataStore.SetDirty(p_sColumn);
+			if (IsEmptyValue(p_oValue)) UnderlyingDataStore.SetNull(p_sColumn); else UnderlyingDataStore.SetNotNull(p_sColumn);
 		}
 
 		/// <summary>Sets a public property by name.</summary>
@@ -300,11 +306,15 @@ namespace Welririx.Core.Business
 				return Result.Success;
 			Result result = IsLoaded ? Result.Success : LoadByKey();
 			if (result.IsSuccess && !IsLoaded)
-				result += new Result(this, 2030, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
+				result += new Result(this, 2030, ResultSeverity.Error, InvalidRecordText());
 			return result;
 		}
 
-		private string KeyText() { return string.Join(",", KeyColumns.Select(k => Convert.ToString(UnderlyingDataStore.GetValue(k.Column)))); }
+		/// <summary>The text of a record that is not in the database: the component's type and key.</summary>
+		private string InvalidRecordText()
+		{
+			return LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + string.Join(",", KeyColumns.Select(k => Convert.ToString(UnderlyingDataStore.GetValue(k.Column)))));
+		}
 
 		#endregion
 
@@ -436,7 +446,7 @@ namespace Welririx.Core.Business
 			{
 				string sql = "UPDATE " + table.QualifiedName + " SET " + string.Join(", ", sets) + " WHERE " + KeyCondition(parameters);
 				if (GetProvider().NonQuery(sql, parameters) == 0)
-					return result + new Result(this, ResultCodes.UPDATE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
+					return result + new Result(this, ResultCodes.UPDATE_FAILED, ResultSeverity.Error, InvalidRecordText());
 			}
 			UnderlyingDataStore.ClearDirty();
 			return result;
@@ -452,7 +462,7 @@ namespace Welririx.Core.Business
 			DBParameterCollection parameters = new DBParameterCollection();
 			string sql = "DELETE FROM " + table.QualifiedName + " WHERE " + KeyCondition(parameters);
 			if (GetProvider().NonQuery(sql, parameters) == 0)
-				result += new Result(this, (long)DBOperativeMessages.SQL_E_DELETE_FAILED, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name + " " + KeyText()));
+				result += new Result(this, (long)DBOperativeMessages.SQL_E_DELETE_FAILED, ResultSeverity.Error, InvalidRecordText());
 			m_bIsLoaded = false;
 			return result;
 		}
@@ -483,7 +493,7 @@ namespace Welririx.Core.Business
 				object value = p_oRow[column];
 				UnderlyingDataStore.SetValue(name, value);
 				m_dStored[name] = UnderlyingDataStore.GetValue(name);
-				if (value == DBNull.Value || IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
+				if (IsEmptyValue(value)) UnderlyingDataStore.SetNull(name); else UnderlyingDataStore.SetNotNull(name);
 			}
 			if (!p_bKeepDirty)
 				UnderlyingDataStore.ClearDirty();
@@ -734,9 +744,7 @@ namespace Welririx.Core.Business
 			SchemaColumn column = table.ColumnByCommonID(p_sName.Split('.')[0]);
 			if (column == null)
 				return new Result(this, MessageCodes.ERROR_INVALID_PROPERTY_VALUE, ResultSeverity.Error, "No property " + p_sName);
-			UnderlyingDataStore.SetValue(column.Name, p_oValue);
-			UnderlyingDataStore.SetDirty(column.Name);
-			if (IsEmptyValue(p_oValue)) UnderlyingDataStore.SetNull(column.Name); else UnderlyingDataStore.SetNotNull(column.Name);
+			SetChanged(column.Name, p_oValue);
 			return Result.Success;
 		}
 
