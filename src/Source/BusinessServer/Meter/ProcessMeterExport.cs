@@ -1938,7 +1938,10 @@ ON  CurrentReading.ReadingKey = BillInformation.ReadingKey ";
                     BuilderInsert.SetValueFor("READINGEXPORTROUTEDTLKEY", p_iReadingExportRouteDetailKey, typeof(int));
                     BuilderInsert.SetValueFor("COMPKEY", Converter.CastToInt(p_drMeterDetails["CurrentCompKey"]), typeof(int));
                     if (p_enReadingExportStatus == ReadingExportStatus.UserDefinedException)
+                    {
                         BuilderInsert.SetValueFor("USEREXCEPTIONKEY", Converter.CastToInt(p_drMeterDetails["Exception"]), typeof(int));
+                        BuilderInsert.SetValueFor("UNHANDLEDEXCEPDESC", Converter.CastToString(p_drMeterDetails["ExceptionDescription"]), typeof(string));
+                    }
                     ExportTypeException exception = (ExportTypeException)Enum.Parse(typeof(ExportTypeException), Converter.CastToString(p_drMeterDetails["Exception"]));
                     BuilderInsert.SetValueFor("EXPORTTYPEEXCEPTION", (int)exception, typeof(int));
                     BuilderInsert.SetValueFor("ROUTEKEY", Converter.CastToInt(p_drMeterDetails["RouteKey"]), typeof(int));
@@ -1946,8 +1949,6 @@ ON  CurrentReading.ReadingKey = BillInformation.ReadingKey ";
                     BuilderInsert.SetValueFor("ADDRESS", Converter.CastToString(p_drMeterDetails["Address"]), typeof(string));
                     BuilderInsert.SetValueFor("POSITION", Converter.CastToInt(p_drMeterDetails["Position"]), typeof(int));
                     BuilderInsert.SetValueFor("SEQUENCENUMBER", Converter.CastToInt(p_drMeterDetails["SequenceNo"]), typeof(int));
-                    if (p_enReadingExportStatus == ReadingExportStatus.UserDefinedException)
-                        BuilderInsert.SetValueFor("UNHANDLEDEXCEPDESC", Converter.CastToString(p_drMeterDetails["ExceptionDescription"]), typeof(string));
                     BuilderInsert.SetValueFor("STATUS", (int)p_enReadingExportStatus, typeof(string));
                     BuilderInsert.SetValueFor("ADDBY", m_objDBUser.UserName, typeof(string));
                     BuilderInsert.SetLiteralValueFor("ADDDTTM", m_objDBUser.UsersDefaultProvider.Dialect.RenderCurrentDateFunction());
