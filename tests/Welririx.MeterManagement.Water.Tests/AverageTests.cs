@@ -32,9 +32,9 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// <summary>A new address-position on the route, with a meter installed there read at the given times with the given billable usage.</summary>
 		private void Position(Route p_oRoute, int p_iIndex, params (string p_sReadAt, double p_dUsage)[] p_aReadings)
 		{
-			int address = Convert.ToInt32(m_oDb.Scalar("SELECT PROPERTY.ZEQ_ADDRESS.NEXTVAL FROM DUAL"));
+			int address = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + address + ", '1', 'Average')");
-			int meter = Convert.ToInt32(m_oDb.Scalar("SELECT ASSETMANAGEMENT.ZEQ_COMP.NEXTVAL FROM DUAL"));
+			int meter = m_oDb.Next("ASSETMANAGEMENT.ZEQ_COMP");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.ASSLOC (ASSLOCKEY, COMPKEY, ADDRKEY, POSITION, INSTDT) VALUES (ASSETMANAGEMENT.ZEQ_ASSLOC.NEXTVAL, "
 				+ meter + ", " + address + ", 1, TIMESTAMP '2020-01-01 00:00:00')");
 			foreach ((string readAt, double usage) in p_aReadings)
@@ -145,7 +145,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(25.0, RouteAverage(other));
 			Assert.Equal(25.0, CycleAverage("AV4"));
 			Assert.Equal("N", RunRow(schedule, "R.PROCESSINGFLAG"));
-			Assert.NotEqual(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'CycleRouteAvgConsumptionRun' AND SCHEDULEKEY = " + schedule.ScheduleKey)));
+			Assert.NotEqual(0, m_oDb.Number("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'CycleRouteAvgConsumptionRun' AND SCHEDULEKEY = " + schedule.ScheduleKey));
 		}
 	}
 }

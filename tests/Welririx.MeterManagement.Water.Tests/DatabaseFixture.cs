@@ -55,6 +55,15 @@ namespace Welririx.MeterManagement.Water.Tests
 		{
 			return User.GetProvider().Scalar(p_sSql, null);
 		}
+
+		/// <summary>The first value a query returns, as a number.</summary>
+		public int Number(string p_sSql) { return Convert.ToInt32(Scalar(p_sSql)); }
+
+		/// <summary>The first value a query returns, as text.</summary>
+		public string Text(string p_sSql) { return Convert.ToString(Scalar(p_sSql)); }
+
+		/// <summary>The next value of a sequence (a new key).</summary>
+		public int Next(string p_sSequence) { return Number("SELECT " + p_sSequence + ".NEXTVAL FROM DUAL"); }
 	}
 
 	[CollectionDefinition("Database")]

@@ -31,10 +31,6 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private static readonly DateTime ExportDate = new DateTime(2026, 11, 5);
 
-		private int Next(string p_sSequence) { return Convert.ToInt32(m_oDb.Scalar("SELECT " + p_sSequence + ".NEXTVAL FROM DUAL")); }
-		private string Text(string p_sSql) { return Convert.ToString(m_oDb.Scalar(p_sSql)); }
-		private int Number(string p_sSql) { return Convert.ToInt32(m_oDb.Scalar(p_sSql)); }
-
 		private void EnsureNormalSetup()
 		{
 			IReadingExportSetupCollection setups = m_oDb.New<IReadingExportSetupCollection>("ReadingExportSetupCollection");
@@ -64,9 +60,9 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// <summary>A water meter at a new address-position of the route, with an active account and a cycle reading when asked.</summary>
 		private int NewMeter(Route p_oRoute, int p_iIndex, string p_sUnitId, bool p_bAccount = true, double? p_dReading = 100, double p_dUsage = 10, int p_iReadDaysAgo = 30)
 		{
-			int address = Next("PROPERTY.ZEQ_ADDRESS");
+			int address = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + address + ", '" + p_iIndex + "', 'Elm')");
-			int meter = Next("ASSETMANAGEMENT.ZEQ_COMP");
+			int meter = m_oDb.Next("ASSETMANAGEMENT.ZEQ_COMP");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID, ADDRKEY, POSITION) VALUES (" + meter + ", '" + p_sUnitId + "', " + address + ", 1)");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.COMP (COMPKEY, COMPTYPE, UNITID, ADDRKEY) VALUES (" + meter + ", 42, '" + p_sUnitId + "', " + address + ")");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.ASSLOC (ASSLOCKEY, COMPKEY, ADDRKEY, POSITION, ASSETTYPE, INSTDT) VALUES (ASSETMANAGEMENT.ZEQ_ASSLOC.NEXTVAL, " + meter + ", " + address + ", 1, 42, SYSDATE - 400)");
@@ -83,7 +79,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 			if (p_bAccount)
 			{
-				int account = Next("BILLING.ZEQ_ACCOUNT"), option = Next("BILLING.ZEQ_SERVICEOPTIONS"), service = Next("BILLING.ZEQ_ACCOUNTSERVICE");
+				int account = m_oDb.Next("BILLING.ZEQ_ACCOUNT"), option = m_oDb.Next("BILLING.ZEQ_SERVICEOPTIONS"), service = m_oDb.Next("BILLING.ZEQ_ACCOUNTSERVICE");
 				m_oDb.Sql("INSERT INTO BILLING.ACCOUNT (ACCOUNTKEY, ACCOUNTNUMBER, ADDRKEY, ACCOUNTSTATUS, OPENDATE) VALUES (" + account + ", 'A-" + p_sUnitId + "', " + address + ", 'A', SYSDATE - 500)");
 				m_oDb.Sql("INSERT INTO BILLING.SERVICEOPTIONS (SERVICEOPTIONSKEY, DESCRIPT, ASSETTYPE) VALUES (" + option + ", 'Water', 42)");
 				m_oDb.Sql("INSERT INTO BILLING.ACCOUNTSERVICE (ACCOUNTSERVICEKEY, ACCOUNTKEY, SERVICEOPTIONSKEY, STARTDTTM) VALUES (" + service + ", " + account + ", " + option + ", SYSDATE - 500)");
@@ -96,7 +92,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private int Reading(int p_iMeter, double p_dReading, double p_dUsage, int p_iDaysAgo, string p_sMore = "", string p_sMoreValues = "")
 		{
-			int reading = Next("ASSETMANAGEMENT_WATER.ZEQ_METERREADING");
+			int reading = m_oDb.Next("ASSETMANAGEMENT_WATER.ZEQ_METERREADING");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.METERREADING (READINGKEY, COMPKEY, READDTTM, READING, \"USAGE\", CYCLE, NOREADFLAG" + p_sMore + ") VALUES ("
 				+ reading + ", " + p_iMeter + ", SYSDATE - " + p_iDaysAgo + ", " + p_dReading + ", " + p_dUsage + ", 'Y', 'N'" + p_sMoreValues + ")");
 			return reading;
@@ -144,13 +140,13 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private int LatestActivity(ReadingExportSchedule p_oSchedule)
 		{
-			return Number("SELECT MAX(READINGEXPORTACTIVITYKEY) FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTSCHEDULEKEY = " + p_oSchedule.ReadingExportScheduleKey);
+			return m_oDb.Number("SELECT MAX(READINGEXPORTACTIVITYKEY) FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTSCHEDULEKEY = " + p_oSchedule.ReadingExportScheduleKey);
 		}
 
 		/// <summary>The meters of an export run by water meter: USEREXCEPTIONKEY.</summary>
 		private int ExceptionOf(int p_iActivity, int p_iMeter)
 		{
-			return Number("SELECT M.USEREXCEPTIONKEY FROM METERMANAGEMENT_WATER.READINGEXPORTMETERDETAIL M JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D ON D.READINGEXPORTROUTEDTLKEY = M.READINGEXPORTROUTEDTLKEY"
+			return m_oDb.Number("SELECT M.USEREXCEPTIONKEY FROM METERMANAGEMENT_WATER.READINGEXPORTMETERDETAIL M JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D ON D.READINGEXPORTROUTEDTLKEY = M.READINGEXPORTROUTEDTLKEY"
 				+ " WHERE D.READINGEXPORTACTIVITYKEY = " + p_iActivity + " AND M.COMPKEY = " + p_iMeter);
 		}
 
@@ -208,7 +204,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			route.Description = "Taken by another schedule";
 			Result result = route.Update(false);
 			Assert.True(result.IsSuccess, result.ToString());
-			Assert.Equal("Y", Text("SELECT HAVEBEENOVERWRITTEN FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + route.RouteKey));
+			Assert.Equal("Y", m_oDb.Text("SELECT HAVEBEENOVERWRITTEN FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + route.RouteKey));
 			Assert.False(route.IsScheduledForExport);
 
 			DateTime next = ExportDate.AddDays(30);
@@ -219,7 +215,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.True(result.IsSuccess, result.ToString());
 			Assert.Equal(next, Convert.ToDateTime(m_oDb.Scalar("SELECT EXPORTDATE FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey)));
 			Assert.Equal(next, Convert.ToDateTime(m_oDb.Scalar("SELECT STARTDTTM FROM WELRIRIX.TIMESCHEDULE WHERE TIMESCHEDULEKEY = " + schedule.Schedule.TimeSchedule.TimeScheduleKey)));
-			Assert.Equal("N", Text("SELECT ISRERUN FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
+			Assert.Equal("N", m_oDb.Text("SELECT ISRERUN FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
 		}
 
 		[Fact]
@@ -232,24 +228,24 @@ namespace Welririx.MeterManagement.Water.Tests
 			schedule.IsFileArchivedFlag = true;
 			schedule.IsAllowOutstandingRoutes = true;
 			Assert.True(schedule.Update().IsSuccess);
-			int setupRun = Number("SELECT EXPORTRUNNUMBER FROM METERMANAGEMENT_WATER.READINGEXPORTSETUP WHERE EXPORTTYPE = 1 ORDER BY READINGEXPORTSETUPKEY");
+			int setupRun = m_oDb.Number("SELECT EXPORTRUNNUMBER FROM METERMANAGEMENT_WATER.READINGEXPORTSETUP WHERE EXPORTTYPE = 1 ORDER BY READINGEXPORTSETUPKEY");
 
 			Result result = Run(schedule);
 			Assert.True(result.IsSuccess, result.ToString());
 
 			int activity = LatestActivity(schedule);
 			string name = FileName("", schedule.ReadingExportScheduleKey, activity, 1, 0);
-			Assert.Equal(name, Text("SELECT FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
-			Assert.Equal((int)ReadingExportStatus.Successful, Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
-			Assert.Equal(4, Number("SELECT NUMBEROFMETERS FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
-			Assert.Equal(setupRun + 1, Number("SELECT EXPORTRUNNUMBER FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
-			Assert.Equal(2, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL WHERE READINGEXPORTACTIVITYKEY = " + activity + " AND STATUS = 4 AND ISEXPORTED = 'Y' AND FILENAME = '" + name + "'"));
+			Assert.Equal(name, m_oDb.Text("SELECT FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
+			Assert.Equal((int)ReadingExportStatus.Successful, m_oDb.Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
+			Assert.Equal(4, m_oDb.Number("SELECT NUMBEROFMETERS FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
+			Assert.Equal(setupRun + 1, m_oDb.Number("SELECT EXPORTRUNNUMBER FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
+			Assert.Equal(2, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL WHERE READINGEXPORTACTIVITYKEY = " + activity + " AND STATUS = 4 AND ISEXPORTED = 'Y' AND FILENAME = '" + name + "'"));
 
 			Assert.Equal(0, ExceptionOf(activity, m1));
 			Assert.Equal((int)ExportTypeException.NoAccountExists, ExceptionOf(activity, m4));
-			Assert.Equal(3, Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE OUTFORACTIVITYFLAG = 'Y' AND LASTREADINGEXSCHDKEY = " + schedule.ReadingExportScheduleKey));
-			Assert.NotEqual("Y", Text("SELECT OUTFORACTIVITYFLAG FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE COMPKEY = " + m4));
-			Assert.Equal("Y", Text("SELECT OUTFORACT FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + r2.RouteKey));
+			Assert.Equal(3, m_oDb.Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE OUTFORACTIVITYFLAG = 'Y' AND LASTREADINGEXSCHDKEY = " + schedule.ReadingExportScheduleKey));
+			Assert.NotEqual("Y", m_oDb.Text("SELECT OUTFORACTIVITYFLAG FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE COMPKEY = " + m4));
+			Assert.Equal("Y", m_oDb.Text("SELECT OUTFORACT FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + r2.RouteKey));
 
 			string[] lines = File.ReadAllLines(OutputPath(name, ".Txt"));
 			Assert.Equal(new[] { "E-100|10|M-101|1 Elm|A-M-101|1234", "E-100|20|M-102|2 Elm|A-M-102|100", "E-200|10|M-201|1 Elm|A-M-201|100" }, lines);
@@ -258,7 +254,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			result = Run(schedule);
 			Assert.True(result.IsSuccess, result.ToString());
 			int rerun = LatestActivity(schedule);
-			Assert.Equal("Y", Text("SELECT RERUNFLAG FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + rerun));
+			Assert.Equal("Y", m_oDb.Text("SELECT RERUNFLAG FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + rerun));
 			string rerunName = FileName("", schedule.ReadingExportScheduleKey, rerun, 1, 1);
 			Assert.Equal(3, File.ReadAllLines(OutputPath(rerunName, ".Txt")).Length);
 			Assert.False(File.Exists(OutputPath(name, ".Txt")));
@@ -276,21 +272,21 @@ namespace Welririx.MeterManagement.Water.Tests
 			schedule.ExportDirectoryPath = m_sFolder + "/file/";
 			Assert.True(schedule.Update().IsSuccess);
 			Assert.False(Run(schedule).IsSuccess);
-			Assert.NotEqual("Y", Text("SELECT ISRERUN FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
+			Assert.NotEqual("Y", m_oDb.Text("SELECT ISRERUN FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportScheduleKey));
 
 			schedule.ExportDirectoryPath = m_sFolder + "/";
 			Assert.True(schedule.Update().IsSuccess);
 			Assert.True(Run(schedule).IsSuccess);
-			Assert.Equal(schedule.ReadingExportScheduleKey, Number("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + r1.RouteKey));
+			Assert.Equal(schedule.ReadingExportScheduleKey, m_oDb.Number("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + r1.RouteKey));
 			string activity = " FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + LatestActivity(schedule);
-			Assert.Equal(2, File.ReadAllLines(OutputPath(Text("SELECT FILENAME" + activity), ".Txt")).Length);
-			Assert.NotEqual("Y", Text("SELECT RERUNFLAG" + activity));
+			Assert.Equal(2, File.ReadAllLines(OutputPath(m_oDb.Text("SELECT FILENAME" + activity), ".Txt")).Length);
+			Assert.NotEqual("Y", m_oDb.Text("SELECT RERUNFLAG" + activity));
 
 			Result result = Run(schedule);
 			Assert.True(result.IsSuccess, result.ToString());
 			activity = " FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + LatestActivity(schedule);
-			Assert.Equal("Y", Text("SELECT RERUNFLAG" + activity));
-			Assert.Equal(2, File.ReadAllLines(OutputPath(Text("SELECT FILENAME" + activity), ".Txt")).Length);
+			Assert.Equal("Y", m_oDb.Text("SELECT RERUNFLAG" + activity));
+			Assert.Equal(2, File.ReadAllLines(OutputPath(m_oDb.Text("SELECT FILENAME" + activity), ".Txt")).Length);
 		}
 
 		[Fact]
@@ -340,7 +336,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 			// Another schedule takes the route: the export route is overwritten and its run no longer counts as exported.
 			Assert.True(route.Update(false).IsSuccess);
-			Assert.Equal("N", Text("SELECT ISEXPORTED FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL WHERE READINGEXPORTROUTEDTLKEY = " + detail.ReadingExportRouteDetailKey));
+			Assert.Equal("N", m_oDb.Text("SELECT ISEXPORTED FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL WHERE READINGEXPORTROUTEDTLKEY = " + detail.ReadingExportRouteDetailKey));
 		}
 
 		[Fact]
@@ -358,13 +354,13 @@ namespace Welririx.MeterManagement.Water.Tests
 			m_oDb.Sql("INSERT IGNORE INTO ASSETMANAGEMENT_WATER.METERPROBLEMCODE (CODE, DESCRIPT) VALUES ('PC1', 'Problem code')");
 			Func<string, int, int> request = (resolved, daysAgo) =>
 			{
-				int key = Next("CRM.ZEQ_CUSTPROB");
+				int key = m_oDb.Next("CRM.ZEQ_CUSTPROB");
 				m_oDb.Sql("INSERT INTO CRM.CUSTPROB (SERVNO, RESFLAG, PROBDTTM) VALUES (" + key + ", '" + resolved + "', SYSDATE - " + daysAgo + ")");
 				return key;
 			};
 			Func<int, int, int> linked = (meter, servno) =>
 			{
-				int order = Next("WORKMANAGEMENT.ZEQ_HISTORY");
+				int order = m_oDb.Next("WORKMANAGEMENT.ZEQ_HISTORY");
 				m_oDb.Sql("INSERT INTO WORKMANAGEMENT.HISTORY (HISTKEY, COMPFLAG, INITDTTM) VALUES (" + order + ", 'N', SYSDATE - 40)");
 				return Reading(meter, 200, 10, 30, ", READERCODE, PROBLEMCODE, RDRCODESRVREQNO, HISTKEY", ", 'RC1', 'PC1', " + servno + ", " + order);
 			};
@@ -378,7 +374,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			linked(oldRequest, request("Y", 40));
 			int readLately = NewMeter(route, 9, "M-U09", p_iReadDaysAgo: 1);
 			int billed = NewMeter(route, 10, "M-U10", p_dReading: null);
-			int bill = Next("BILLING.ZEQ_BILL");
+			int bill = m_oDb.Next("BILLING.ZEQ_BILL");
 			m_oDb.Sql("INSERT INTO BILLING.BILL (BILLKEY, BILLDATE, POSTEDFLAG) VALUES (" + bill + ", SYSDATE - 1, 'Y')");
 			m_oDb.Sql("INSERT INTO BILLING.WATERTRACKEDREADING (WATERTRACKEDREADINGKEY, READINGKEY, BILLKEY) VALUES (BILLING.ZEQ_WATERTRACKEDREADING.NEXTVAL, " + Reading(billed, 300, 10, 30) + ", " + bill + ")");
 			int plain = NewMeter(route, 11, "M-U11");
@@ -434,7 +430,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.True(schedule.Update().IsSuccess);
 			Assert.True(Run(schedule).IsSuccess);
 			int rerun = LatestActivity(schedule);
-			Assert.Equal(4, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGEXPORTMETERDETAIL M JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D ON D.READINGEXPORTROUTEDTLKEY = M.READINGEXPORTROUTEDTLKEY"
+			Assert.Equal(4, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGEXPORTMETERDETAIL M JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D ON D.READINGEXPORTROUTEDTLKEY = M.READINGEXPORTROUTEDTLKEY"
 				+ " WHERE D.READINGEXPORTACTIVITYKEY = " + rerun + " AND M.USEREXCEPTIONKEY IS NULL"));
 		}
 
@@ -454,8 +450,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			string first = FileName("P-100_", schedule.ReadingExportScheduleKey, activity, 1, 0), second = FileName("P-200_", schedule.ReadingExportScheduleKey, activity, 1, 0);
 			Assert.Equal(new[] { "P-100|10|M-P01|1 Elm|A-M-P01|100" }, File.ReadAllLines(OutputPath(first, ".Txt")));
 			Assert.Equal(new[] { "P-200|10|M-P02|1 Elm|A-M-P02|100" }, File.ReadAllLines(OutputPath(second, ".Txt")));
-			Assert.Equal(first, Text("SELECT D.FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTE R ON R.READINGEXPORTROUTEKEY = D.READINGEXPORTROUTEKEY WHERE D.READINGEXPORTACTIVITYKEY = " + activity + " AND R.ROUTEKEY = " + r1.RouteKey));
-			Assert.Equal("Multiple Files", Text("SELECT FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
+			Assert.Equal(first, m_oDb.Text("SELECT D.FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTROUTEDETAIL D JOIN METERMANAGEMENT_WATER.READINGEXPORTROUTE R ON R.READINGEXPORTROUTEKEY = D.READINGEXPORTROUTEKEY WHERE D.READINGEXPORTACTIVITYKEY = " + activity + " AND R.ROUTEKEY = " + r1.RouteKey));
+			Assert.Equal("Multiple Files", m_oDb.Text("SELECT FILENAME FROM METERMANAGEMENT_WATER.READINGEXPORTACTIVITY WHERE READINGEXPORTACTIVITYKEY = " + activity));
 
 			Assert.True(Run(schedule).IsSuccess);
 			int rerun = LatestActivity(schedule);

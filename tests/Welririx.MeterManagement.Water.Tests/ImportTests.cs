@@ -30,10 +30,6 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
 
-		private int Next(string p_sSequence) { return Convert.ToInt32(m_oDb.Scalar("SELECT " + p_sSequence + ".NEXTVAL FROM DUAL")); }
-		private string Text(string p_sSql) { return Convert.ToString(m_oDb.Scalar(p_sSql)); }
-		private int Number(string p_sSql) { return Convert.ToInt32(m_oDb.Scalar(p_sSql)); }
-
 		/// <summary>The export and import setups, a single and a dual register meter type.</summary>
 		private void EnsureSetups()
 		{
@@ -75,15 +71,15 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// <summary>A meter of a type at a new address-position of the route (sequence 10 x index), with an active account and a cycle reading 30 days ago.</summary>
 		private int NewMeter(Route p_oRoute, int p_iIndex, string p_sUnitId, string p_sType = "IMS", double p_dReading = 1000)
 		{
-			int address = Next("PROPERTY.ZEQ_ADDRESS");
+			int address = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + address + ", '" + p_iIndex + "', 'Import St')");
-			int meter = Next("ASSETMANAGEMENT.ZEQ_COMP");
+			int meter = m_oDb.Next("ASSETMANAGEMENT.ZEQ_COMP");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.COMP (COMPKEY, COMPTYPE, UNITID, ADDRKEY) VALUES (" + meter + ", 42, '" + p_sUnitId + "', " + address + ")");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID, UNITTYPE, ADDRKEY, POSITION) VALUES (" + meter + ", '" + p_sUnitId + "', '" + p_sType + "', " + address + ", 1)");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.ASSLOC (ASSLOCKEY, COMPKEY, ADDRKEY, POSITION, ASSETTYPE, INSTDT) VALUES (ASSETMANAGEMENT.ZEQ_ASSLOC.NEXTVAL, " + meter + ", " + address + ", 1, 42, SYSDATE - 400)");
 			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.RTADDR (RTADDRKEY, ROUTEKEY, ADDRKEY, POSITION, INDEXNO, SEQNO) VALUES (METERMANAGEMENT_WATER.ZEQ_RTADDR.NEXTVAL, "
 				+ p_oRoute.RouteKey + ", " + address + ", 1, " + p_iIndex + ", " + p_iIndex * 10 + ")");
-			int account = Next("BILLING.ZEQ_ACCOUNT"), option = Next("BILLING.ZEQ_SERVICEOPTIONS"), service = Next("BILLING.ZEQ_ACCOUNTSERVICE");
+			int account = m_oDb.Next("BILLING.ZEQ_ACCOUNT"), option = m_oDb.Next("BILLING.ZEQ_SERVICEOPTIONS"), service = m_oDb.Next("BILLING.ZEQ_ACCOUNTSERVICE");
 			m_oDb.Sql("INSERT INTO BILLING.ACCOUNT (ACCOUNTKEY, ACCOUNTNUMBER, ADDRKEY, ACCOUNTSTATUS, OPENDATE) VALUES (" + account + ", 'A-" + p_sUnitId + "', " + address + ", 'A', SYSDATE - 500)");
 			m_oDb.Sql("INSERT INTO BILLING.SERVICEOPTIONS (SERVICEOPTIONSKEY, DESCRIPT, ASSETTYPE) VALUES (" + option + ", 'Water', 42)");
 			m_oDb.Sql("INSERT INTO BILLING.ACCOUNTSERVICE (ACCOUNTSERVICEKEY, ACCOUNTKEY, SERVICEOPTIONSKEY, STARTDTTM) VALUES (" + service + ", " + account + ", " + option + ", SYSDATE - 500)");
@@ -176,7 +172,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			if (p_oSchedule != null)
 				importRoute.ReadingImportSchedule = p_oSchedule;
 			importRoute.Route = p_oRoute;
-			importRoute.ReadingExportRoute.ReadingExportRouteKey = Number("SELECT MAX(READINGEXPORTROUTEKEY) FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + p_oRoute.RouteKey);
+			importRoute.ReadingExportRoute.ReadingExportRouteKey = m_oDb.Number("SELECT MAX(READINGEXPORTROUTEKEY) FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + p_oRoute.RouteKey);
 			importRoute.DirectoryPath = m_sFolder;
 			importRoute.ImportFileName = p_sFile;
 			return importRoute;
@@ -209,14 +205,14 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private int LatestActivity(int p_iImportSchedule)
 		{
-			return Number("SELECT MAX(READINGIMPORTACTIVITYKEY) FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTSCHEDULEKEY = " + p_iImportSchedule);
+			return m_oDb.Number("SELECT MAX(READINGIMPORTACTIVITYKEY) FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTSCHEDULEKEY = " + p_iImportSchedule);
 		}
 
 		/// <summary>The route detail of a run for a route.</summary>
 		private ReadingImportRouteDetail RouteDetail(int p_iActivity, Route p_oRoute)
 		{
 			ReadingImportRouteDetail detail = m_oDb.New<ReadingImportRouteDetail>("ReadingImportRouteDetail");
-			detail.ReadingImportRouteDetailKey = Number("SELECT READINGIMPORTROUTEDTLKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTEDETAIL WHERE READINGIMPORTACTIVITYKEY = "
+			detail.ReadingImportRouteDetailKey = m_oDb.Number("SELECT READINGIMPORTROUTEDTLKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTEDETAIL WHERE READINGIMPORTACTIVITYKEY = "
 				+ p_iActivity + " AND ROUTEKEY = " + p_oRoute.RouteKey);
 			Assert.True(detail.LoadByKey().IsSuccess);
 			return detail;
@@ -233,7 +229,7 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// <summary>The readings of a meter dated today.</summary>
 		private int ReadingsToday(int p_iMeter)
 		{
-			return Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + p_iMeter + " AND READDTTM >= DATE '" + Today + "'");
+			return m_oDb.Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + p_iMeter + " AND READDTTM >= DATE '" + Today + "'");
 		}
 
 		private static string Describe(Result p_oResult)
@@ -294,10 +290,10 @@ namespace Welririx.MeterManagement.Water.Tests
 			Result result = schedule.ManageReadingImportSchedule();
 			Assert.True(result.IsSuccess, Describe(result));
 			int key = schedule.ReadingImportScheduleKey, batch = schedule.Schedule.ScheduleKey;
-			Assert.Equal(batch, Number("SELECT SCHEDULEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTSCHEDULE WHERE READINGIMPORTSCHEDULEKEY = " + key));
-			Assert.Equal(schedule.Schedule.Task.TaskKey, Number("SELECT TASKKEY FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
-			Assert.Equal(schedule.Schedule.TimeSchedule.TimeScheduleKey, Number("SELECT TIMESCHEDULEKEY FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
-			Assert.Equal(r1.RouteKey, Number("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
+			Assert.Equal(batch, m_oDb.Number("SELECT SCHEDULEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTSCHEDULE WHERE READINGIMPORTSCHEDULEKEY = " + key));
+			Assert.Equal(schedule.Schedule.Task.TaskKey, m_oDb.Number("SELECT TASKKEY FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
+			Assert.Equal(schedule.Schedule.TimeSchedule.TimeScheduleKey, m_oDb.Number("SELECT TIMESCHEDULEKEY FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
+			Assert.Equal(r1.RouteKey, m_oDb.Number("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
 
 			ReadingImportSchedule again = m_oDb.New<ReadingImportSchedule>("ReadingImportSchedule");
 			again.ReadingImportScheduleKey = key;
@@ -305,7 +301,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal("s1.txt", Assert.Single(again.ReadingImportRoutes.Cast<IReadingImportRoute>()).ImportFileName);
 			Assert.True(again.ReadingImportRoutes.Add(ImportRoute(again, r2, "s2.txt")).IsSuccess);
 			Assert.True(again.ManageReadingImportSchedule().IsSuccess);
-			Assert.Equal(2, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
+			Assert.Equal(2, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
 
 			again.Schedule.TimeSchedule.StartDateTime = DateTime.Today.AddDays(7);
 			Assert.True(again.ReScheduleImport().IsSuccess);
@@ -321,10 +317,10 @@ namespace Welririx.MeterManagement.Water.Tests
 
 			result = again.DeleteScheduledImport();
 			Assert.True(result.IsSuccess, Describe(result));
-			Assert.Equal(0, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
-			Assert.Equal(0, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTSCHEDULE WHERE READINGIMPORTSCHEDULEKEY = " + key));
-			Assert.Equal(0, Number("SELECT COUNT(*) FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
-			Assert.Equal(0, Number("SELECT COUNT(*) FROM WELRIRIX.TASK WHERE TASKKEY = " + task.TaskKey));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + key));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGIMPORTSCHEDULE WHERE READINGIMPORTSCHEDULEKEY = " + key));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM WELRIRIX.SCHEDULE WHERE SCHEDULEKEY = " + batch));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM WELRIRIX.TASK WHERE TASKKEY = " + task.TaskKey));
 		}
 
 		[Fact]
@@ -338,24 +334,24 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(1, ReadingsToday(meters[0]));
 			Assert.Equal(150.0, Convert.ToDouble(m_oDb.Scalar("SELECT \"USAGE\" FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meters[0] + " AND READDTTM >= DATE '" + Today + "'")));
 			Assert.Equal(1, ReadingsToday(meters[1]));
-			Assert.Equal(0, ReadingsToday(meters[2]) + Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meters[2] + " AND READING = 1200"));
+			Assert.Equal(0, ReadingsToday(meters[2]) + m_oDb.Number("SELECT COUNT(*) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meters[2] + " AND READING = 1200"));
 			Assert.Equal(new[] { 0 }, Exceptions(activity, meters[0]));
 			Assert.Equal(new[] { (int)ImportMeterException.ReadingRecentInCycle }, Exceptions(activity, meters[2]));
-			Assert.Equal(Number("SELECT READINGKEY FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meters[1] + " AND READDTTM >= DATE '" + Today + "'"),
-				Number("SELECT READINGKEY FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity + " AND COMPKEY = " + meters[1]));
+			Assert.Equal(m_oDb.Number("SELECT READINGKEY FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meters[1] + " AND READDTTM >= DATE '" + Today + "'"),
+				m_oDb.Number("SELECT READINGKEY FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity + " AND COMPKEY = " + meters[1]));
 
 			ReadingImportRouteDetail detail = RouteDetail(activity, route);
 			Assert.Equal(ImportMeterStatus.ImportedWithErrors, detail.Status);
 			Assert.Equal(2, detail.ImportedMeters);
 			Assert.Equal(1, detail.ExceptionMeters);
-			Assert.Equal(ImportMeterStatus.Imported, (ImportMeterStatus)Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + activity));
+			Assert.Equal(ImportMeterStatus.Imported, (ImportMeterStatus)m_oDb.Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + activity));
 			Assert.False(File.Exists(m_sFolder + "I-100.txt"));
 			Assert.Single(Directory.GetFiles(m_sFolder + "Processed", "I-100.txt_*"));
 
 			DateTime next = Convert.ToDateTime(m_oDb.Scalar("SELECT NEXTDTTM FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey));
 			Assert.InRange(next, DateTime.Today.AddMonths(1).AddDays(-3), DateTime.Today.AddMonths(1));
-			Assert.Equal("N", Text("SELECT OUTFORACT FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey));
-			Assert.Equal("N", Text("SELECT EXPORTOUTSTANDFLAG FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + route.RouteKey));
+			Assert.Equal("N", m_oDb.Text("SELECT OUTFORACT FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey));
+			Assert.Equal("N", m_oDb.Text("SELECT EXPORTOUTSTANDFLAG FROM METERMANAGEMENT_WATER.READINGEXPORTROUTE WHERE ROUTEKEY = " + route.RouteKey));
 			DateTime exportDate = Convert.ToDateTime(m_oDb.Scalar("SELECT EXPORTDATE FROM METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE WHERE READINGEXPORTSCHEDULEKEY = " + schedule.ReadingExportSchedule.ReadingExportScheduleKey));
 			Assert.InRange(exportDate, next.AddDays(-7), next.AddDays(-3));
 		}
@@ -377,7 +373,7 @@ namespace Welririx.MeterManagement.Water.Tests
 				+ (int)ImportType.BulkSelfImport + " AND SCHEDULEKEY = " + batch.ScheduleKey + " ORDER BY 1", null).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
 			Assert.Equal(2, schedules.Length);
 			foreach (int schedule in schedules)
-				Assert.Equal(route.RouteKey, Number("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + schedule));
+				Assert.Equal(route.RouteKey, m_oDb.Number("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTE WHERE READINGIMPORTSCHEDULEKEY = " + schedule));
 			Assert.Equal(2, Directory.GetFiles(m_sFolder + "Processed").Length);
 			Assert.Empty(Directory.GetFiles(m_sFolder));
 			Assert.False(batch.Task.GetCondition<WaterMeterImportTaskCondition>().IsProcessing);
@@ -388,8 +384,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			ISchedule rerun = ImportBatch(new WaterMeterImportTaskCondition { ImportDirectoryPath = m_sFolder, ReadingImportScheduleKey = schedules[0], ImportFileTemplate = "MeterImport" });
 			result = Run(rerun);
 			Assert.True(result.IsSuccess, Describe(result));
-			Assert.Equal("Y", Text("SELECT RERUNFLAG FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + LatestActivity(schedules[0])));
-			Assert.Equal(1, Number("SELECT RERUNNUMBER FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + LatestActivity(schedules[0])));
+			Assert.Equal("Y", m_oDb.Text("SELECT RERUNFLAG FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + LatestActivity(schedules[0])));
+			Assert.Equal(1, m_oDb.Number("SELECT RERUNNUMBER FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + LatestActivity(schedules[0])));
 			Assert.Equal(2, ReadingsToday(m1));
 		}
 
@@ -420,14 +416,14 @@ namespace Welririx.MeterManagement.Water.Tests
 			int activity = LatestActivity(schedule.ReadingImportScheduleKey);
 
 			Assert.Equal(new[] { 0, 0 }, Exceptions(activity, dual));
-			Assert.Equal("2100|500", Text("SELECT READING || '|' || HIGHREADING FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + dual + " AND READDTTM >= DATE '" + Today + "'"));
+			Assert.Equal("2100|500", m_oDb.Text("SELECT READING || '|' || HIGHREADING FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + dual + " AND READDTTM >= DATE '" + Today + "'"));
 			Assert.Equal(new[] { 0 }, Exceptions(activity, exchanged));
-			Assert.Equal("5|ICM", Text("SELECT READING || '|' || PROBLEMCODE FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + exchanged + " AND READDTTM >= DATE '" + Today + "'"));
-			Assert.Equal("Y", Text("SELECT NOREADFLAG FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + skipped + " AND READDTTM >= DATE '" + Today + "'"));
-			Assert.Contains("Skip codes", Text("SELECT FIELDNOTES FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + skipped + " AND READDTTM >= DATE '" + Today + "'"));
-			Assert.Equal((int)ImportMeterException.MeterNotFound, Number("SELECT EXCEPTIONTYPE FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity + " AND ORIGINALMETER = 'M-R99'"));
-			Assert.Equal(55, Number("SELECT R.SEQNO FROM METERMANAGEMENT_WATER.RTADDR R JOIN ASSETMANAGEMENT_WATER.COMPWMTR W ON W.ADDRKEY = R.ADDRKEY WHERE W.COMPKEY = " + resequenced));
-			Assert.Contains("sequence number", Text("SELECT FIELDNOTES FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + resequenced + " AND READDTTM >= DATE '" + Today + "'"));
+			Assert.Equal("5|ICM", m_oDb.Text("SELECT READING || '|' || PROBLEMCODE FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + exchanged + " AND READDTTM >= DATE '" + Today + "'"));
+			Assert.Equal("Y", m_oDb.Text("SELECT NOREADFLAG FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + skipped + " AND READDTTM >= DATE '" + Today + "'"));
+			Assert.Contains("Skip codes", m_oDb.Text("SELECT FIELDNOTES FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + skipped + " AND READDTTM >= DATE '" + Today + "'"));
+			Assert.Equal((int)ImportMeterException.MeterNotFound, m_oDb.Number("SELECT EXCEPTIONTYPE FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity + " AND ORIGINALMETER = 'M-R99'"));
+			Assert.Equal(55, m_oDb.Number("SELECT R.SEQNO FROM METERMANAGEMENT_WATER.RTADDR R JOIN ASSETMANAGEMENT_WATER.COMPWMTR W ON W.ADDRKEY = R.ADDRKEY WHERE W.COMPKEY = " + resequenced));
+			Assert.Contains("sequence number", m_oDb.Text("SELECT FIELDNOTES FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + resequenced + " AND READDTTM >= DATE '" + Today + "'"));
 			Assert.Equal(new[] { (int)ImportMeterException.DoubleMeterWithoutExchange }, Exceptions(activity, replaced));
 			Assert.Equal(0, ReadingsToday(replaced));
 			Assert.Equal(ImportMeterStatus.ImportedWithErrors, RouteDetail(activity, route).Status);
@@ -454,8 +450,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			result = Run(schedule.Schedule);
 			Assert.False(result.IsSuccess);
 			int activity = LatestActivity(schedule.ReadingImportScheduleKey);
-			Assert.Equal(ImportMeterStatus.Failure, (ImportMeterStatus)Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + activity));
-			string error = Text("SELECT UNHANDLEDEXCEPDESC FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity
+			Assert.Equal(ImportMeterStatus.Failure, (ImportMeterStatus)m_oDb.Number("SELECT STATUS FROM METERMANAGEMENT_WATER.READINGIMPORTACTIVITY WHERE READINGIMPORTACTIVITYKEY = " + activity));
+			string error = m_oDb.Text("SELECT UNHANDLEDEXCEPDESC FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity
 				+ " AND EXCEPTIONTYPE = " + (int)ImportMeterException.UnhandledErrors);
 			Assert.StartsWith("F-100|10|M-F01|" + Today + "|ABC<br><br>Field 5", error);
 			Assert.Equal(0, ReadingsToday(meter));
@@ -472,7 +468,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			ReadingImportSchedule schedule = ImportOf(Exported(true, route), "h.txt", route);
 			WriteFile("h.txt", Line("H-100", 10, "M-H01", "1100", reader: "IH48"), Line("H-100", 20, "M-H02", "1100", reader: "IH0"));
 			Assert.True(Run(schedule.Schedule).IsSuccess);
-			Func<int, string> ready = m => Text("SELECT READYFLAG FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + m + " AND READDTTM >= DATE '" + Today + "'");
+			Func<int, string> ready = m => m_oDb.Text("SELECT READYFLAG FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + m + " AND READDTTM >= DATE '" + Today + "'");
 			Assert.Equal("N", ready(held));
 			Assert.Equal("N", ready(free));
 
@@ -483,7 +479,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.True(result.IsSuccess, Describe(result));
 			Assert.Equal("N", ready(held));
 			Assert.Equal("Y", ready(free));
-			Assert.Equal("Y", Text("SELECT READYTOBILLPROCESSEDFLAG FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE COMPKEY = " + free));
+			Assert.Equal("Y", m_oDb.Text("SELECT READYTOBILLPROCESSEDFLAG FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE COMPKEY = " + free));
 
 			m_oDb.Sql("UPDATE METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL SET ADDDTTM = SYSDATE - 3 WHERE COMPKEY = " + held);
 			result = process.Run(new WelririxBatchTask(batch));
@@ -519,7 +515,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal('Y', detail.HasImportException);
 			Assert.Equal(240.0, detail.Consumption);	// usages 150 and 90 in cubic feet
 			IReadingImportRoute importRoute = Assert.Single(loaded.ReadingImportRoutes.Cast<IReadingImportRoute>());
-			Assert.Equal(Number("SELECT READINGIMPORTROUTEDTLKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTEDETAIL WHERE READINGIMPORTACTIVITYKEY = " + second),
+			Assert.Equal(m_oDb.Number("SELECT READINGIMPORTROUTEDTLKEY FROM METERMANAGEMENT_WATER.READINGIMPORTROUTEDETAIL WHERE READINGIMPORTACTIVITYKEY = " + second),
 				importRoute.LatestReadingImportRouteDetail.ReadingImportRouteDetailKey);
 
 			IReadingImportMeterDetailCollection imported = m_oDb.New<IReadingImportMeterDetailCollection>("ReadingImportMeterDetailCollection");
@@ -546,8 +542,8 @@ namespace Welririx.MeterManagement.Water.Tests
 
 			Result result = ((IBatchProcess)ServerApplication.NewComponent(batch.Task.Moniker, m_oDb.User)).Run(new WelririxBatchTask(batch));
 			Assert.True(result.IsSuccess, Describe(result));
-			Assert.Equal(1, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE ROUTEKEY = " + route.RouteKey));
-			Assert.Equal(1, Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERANALYSIS WHERE CURRENTCOMPKEY = " + meters[0]));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE ROUTEKEY = " + route.RouteKey));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERANALYSIS WHERE CURRENTCOMPKEY = " + meters[0]));
 		}
 	}
 }

@@ -18,8 +18,6 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		#region Seed
 
-		private int Next(string p_sSequence) { return Convert.ToInt32(m_oDb.Scalar("SELECT " + p_sSequence + ".NEXTVAL FROM DUAL")); }
-
 		private Route NewRoute(string p_sRouteId, string p_sCycle)
 		{
 			IReadingCycle cycle = m_oDb.New<IReadingCycle>("ReadingCycle");
@@ -70,11 +68,11 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// </summary>
 		private int Position(Route p_oRoute, int p_iIndex, string p_sMeterType, params double[][] p_aReadings)
 		{
-			int address = Next("PROPERTY.ZEQ_ADDRESS");
+			int address = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + address + ", '" + p_iIndex + "', 'Review St')");
 			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.RTADDR (RTADDRKEY, ROUTEKEY, ADDRKEY, POSITION, INDEXNO, SEQNO) VALUES (METERMANAGEMENT_WATER.ZEQ_RTADDR.NEXTVAL, "
 				+ p_oRoute.RouteKey + ", " + address + ", 1, " + p_iIndex + ", " + p_iIndex * 10 + ")");
-			int meter = Next("ASSETMANAGEMENT.ZEQ_COMP");
+			int meter = m_oDb.Next("ASSETMANAGEMENT.ZEQ_COMP");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.COMP (COMPKEY, COMPTYPE, UNITID, ADDRKEY) VALUES (" + meter + ", 42, 'M-" + meter + "', " + address + ")");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID, UNITTYPE, ADDRKEY, POSITION) VALUES (" + meter + ", 'M-" + meter + "', '" + p_sMeterType + "', " + address + ", 1)");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.ASSLOC (ASSLOCKEY, COMPKEY, ADDRKEY, POSITION, ASSETTYPE, INSTDT) VALUES (ASSETMANAGEMENT.ZEQ_ASSLOC.NEXTVAL, "
@@ -142,9 +140,9 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(1, defaultSetup.ReadingReviewSUKey);
 
 			string count = "SELECT COUNT(*) FROM METERMANAGEMENT_WATER.READINGREVIEWSETUP";
-			int setups = Convert.ToInt32(m_oDb.Scalar(count));
+			int setups = m_oDb.Number(count);
 			Assert.True(m_oDb.New<ReadingReviewSetup>("ReadingReviewSetup").CheckDefaultSetup().IsSuccess);
-			Assert.Equal(setups, Convert.ToInt32(m_oDb.Scalar(count)));
+			Assert.Equal(setups, m_oDb.Number(count));
 
 			Welririx.Core.Data.CDBProvider provider = m_oDb.User.GetProvider();
 			Assert.True(provider.BeginTransaction("NoDefaultSetup").IsSuccess);
@@ -153,7 +151,7 @@ namespace Welririx.MeterManagement.Water.Tests
 				m_oDb.Sql("DELETE FROM METERMANAGEMENT_WATER.READINGREVIEWSETUP WHERE RDREVIEWSUKEY = 1");
 				result = m_oDb.New<ReadingReviewSetup>("ReadingReviewSetup").CheckDefaultSetup();
 				Assert.True(result.IsSuccess, result.ToString());
-				Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar(count + " WHERE HI1PCT = 125 AND HI2PCT = 150 AND HI3PCT = 200 AND LO1PCT = 50 AND LO2PCT = 25 AND LO3PCT = 10 AND RDPROBKEY = 1 AND HI3BKG = -7864320")));
+				Assert.Equal(1, m_oDb.Number(count + " WHERE HI1PCT = 125 AND HI2PCT = 150 AND HI3PCT = 200 AND LO1PCT = 50 AND LO2PCT = 25 AND LO3PCT = 10 AND RDPROBKEY = 1 AND HI3BKG = -7864320"));
 			}
 			finally
 			{
@@ -174,12 +172,12 @@ namespace Welririx.MeterManagement.Water.Tests
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.WATERMETERTYPE (CODE, DESCRIPT) VALUES ('RVT', 'Review test')");
 			result = reloaded.CreateClonedReviewSetup("RVT");
 			Assert.True(result.IsSuccess, Text(result));
-			int clone = Convert.ToInt32(m_oDb.Scalar("SELECT RDREVIEWSUKEY FROM METERMANAGEMENT_WATER.READINGREVIEWSETUP WHERE METERTYPE = 'RVT' AND HI1PCT = 130 AND HI3BKG = -7864320"));
+			int clone = m_oDb.Number("SELECT RDREVIEWSUKEY FROM METERMANAGEMENT_WATER.READINGREVIEWSETUP WHERE METERTYPE = 'RVT' AND HI1PCT = 130 AND HI3BKG = -7864320");
 			Assert.NotEqual(setup.ReadingReviewSUKey, clone);
 
 			Assert.True(m_oDb.New<ReadingReviewSetup>("ReadingReviewSetup").Delete(clone).IsSuccess);
 			Assert.True(setup.Delete().IsSuccess);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar(count + " WHERE METERTYPE IN ('RVS', 'RVT')")));
+			Assert.Equal(0, m_oDb.Number(count + " WHERE METERTYPE IN ('RVS', 'RVT')"));
 		}
 
 		[Fact]
@@ -259,7 +257,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal("Normal", Analysis(normal, 6, WaterMeterAnalysisType.Approved)["EXCEPTION"]);
 			Assert.Equal("Y", Reading(normal, "READYFLAG"));
 			Assert.Equal("N", Reading(high, "READYFLAG"));
-			Assert.Equal(2, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE CYCLE = 'RVC1' AND ROUTEKEY = 1")));
+			Assert.Equal(2, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE CYCLE = 'RVC1' AND ROUTEKEY = 1"));
 			Assert.Contains("Total number of records analyzed 8", BatchManagerLog.Lines);
 		}
 
@@ -270,7 +268,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			List<ReadingReviewComparisonOptions> option5 = new List<ReadingReviewComparisonOptions> { ReadingReviewComparisonOptions.Option5 };
 			int offCycle = Position(NewRoute("RV-600", "RVD1"), 1, "RV9", Read(40, 100), Read(5, 300));
 			Assert.True(RunReview(new WaterMeterReadingsBatchConfig { MeterReadingCycle = "RVD1", comparisonOptions = option5 }).IsSuccess);
-			int reread = Next("ASSETMANAGEMENT_WATER.ZEQ_METERREADING");
+			int reread = m_oDb.Next("ASSETMANAGEMENT_WATER.ZEQ_METERREADING");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.METERREADING (READINGKEY, COMPKEY, READDTTM, READING, \"USAGE\", BLUSAGE, CYCLE, NOREADFLAG, READYFLAG, ESTMFLAG) VALUES ("
 				+ reread + ", " + offCycle + ", SYSDATE - 1, 1000, 100, 100, 'Y', 'N', 'N', 'N')");
 			int onCycle = Position(NewRoute("RV-601", "RVD2"), 1, "RV9", Read(40, 100), Read(5, 100));
@@ -312,8 +310,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal("Zero Usage", Analysis(stopsAtException, 5, WaterMeterAnalysisType.Exception)["EXCEPTION"]);
 			Assert.Equal("Highest Usage", Analysis(escalates, 5, WaterMeterAnalysisType.Exception)["EXCEPTION"]);
 			Assert.Equal(DBNull.Value, Analysis(ignored, 5, WaterMeterAnalysisType.Approved)["EXCEPTION"]);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERANALYSIS WHERE CURRENTCOMPKEY = " + notInRoute)));
-			Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE CYCLE = 'RVC2' AND ROUTEKEY = " + route.RouteKey)));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERANALYSIS WHERE CURRENTCOMPKEY = " + notInRoute));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE CYCLE = 'RVC2' AND ROUTEKEY = " + route.RouteKey));
 		}
 
 		[Fact]
@@ -363,7 +361,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(ResultSeverity.Warning, result.Severity);
 			Assert.Equal("At least one route has encountered an error during processing.", result.Description);
 			Assert.Equal("Highest Usage", Analysis(meter, 5, WaterMeterAnalysisType.Exception)["EXCEPTION"]);
-			Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'MeterReadingAnalysis' AND SCHEDULEKEY = " + schedule)));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'MeterReadingAnalysis' AND SCHEDULEKEY = " + schedule));
 
 			Schedule unreadable = m_oDb.New<Schedule>("Schedule", "Welririx.Core.BatchProcessing.");
 			unreadable.Task.Moniker = "Welririx.MeterManagement.Water.WaterMeterAnalysis";
@@ -374,7 +372,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			unreadable.Task.LoadByKey();
 			result = m_oDb.New<WaterMeterAnalysis>("WaterMeterAnalysis").Run(new WelririxBatchTask(unreadable));
 			Assert.False(result.IsSuccess);
-			Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'MeterReadingAnalysis' AND SCHEDULEKEY = " + unreadable.ScheduleKey)));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM WELRIRIX.PROCESSLOG WHERE PROCESSTYPE = 'MeterReadingAnalysis' AND SCHEDULEKEY = " + unreadable.ScheduleKey));
 		}
 
 		#endregion
@@ -385,7 +383,7 @@ namespace Welririx.MeterManagement.Water.Tests
 		public void ProblemAndReaderCodesGetServiceRequestsAndWorkOrders()
 		{
 			MeterTypeWithSetup("RV8");
-			int requestType = Next("CRM.ZEQ_PROBDEFN"), activity = Next("WORKMANAGEMENT.ZEQ_ACTIVITY");
+			int requestType = m_oDb.Next("CRM.ZEQ_PROBDEFN"), activity = m_oDb.Next("WORKMANAGEMENT.ZEQ_ACTIVITY");
 			m_oDb.Sql("INSERT INTO CRM.PROBDEFN (PROBKEY, REQUESTTYPE, DESCRIPT) VALUES (" + requestType + ", 'METERCHECK', 'Check the meter')");
 			m_oDb.Sql("INSERT INTO WORKMANAGEMENT.ACTIVITY (ACTKEY, ACTCODE, DESCRIPT) VALUES (" + activity + ", 'RVFIX', 'Fix the meter')");
 			foreach (string table in new[] { "METERPROBLEMCODE", "METERREADERCODE" })
@@ -414,8 +412,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			result = reader.AddReaderCodeWorkOrderRequest();
 			Assert.True(result.IsSuccess, Text(result));
 			Assert.Equal(Reading(meter, "READERCODEWO") + " Pending", Analysis(meter, 5, WaterMeterAnalysisType.ReaderCode)["WORKORDER"]);
-			Assert.Equal(2, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM WORKMANAGEMENT.HISTORY WHERE ACTKEY = " + activity + " AND COMPKEY = " + meter)));
-			Assert.Equal(2, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM CRM.CUSTPROB WHERE PROBKEY = " + requestType + " AND COMPKEY = " + meter)));
+			Assert.Equal(2, m_oDb.Number("SELECT COUNT(*) FROM WORKMANAGEMENT.HISTORY WHERE ACTKEY = " + activity + " AND COMPKEY = " + meter));
+			Assert.Equal(2, m_oDb.Number("SELECT COUNT(*) FROM CRM.CUSTPROB WHERE PROBKEY = " + requestType + " AND COMPKEY = " + meter));
 		}
 
 		#endregion
@@ -444,11 +442,11 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.True(batch.Update().IsSuccess);
 			Assert.Equal("Y", m_oDb.Scalar("SELECT EXCLUDEMETERS FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE WATERMETERREADINGBATCHKEY = " + batchKey));
 
-			int resolved = Next("CRM.ZEQ_CUSTPROB"), pending = Next("CRM.ZEQ_CUSTPROB"), workOrder = Next("WORKMANAGEMENT.ZEQ_HISTORY");
+			int resolved = m_oDb.Next("CRM.ZEQ_CUSTPROB"), pending = m_oDb.Next("CRM.ZEQ_CUSTPROB"), workOrder = m_oDb.Next("WORKMANAGEMENT.ZEQ_HISTORY");
 			m_oDb.Sql("INSERT INTO CRM.CUSTPROB (SERVNO, RESFLAG) VALUES (" + resolved + ", 'Y')");
 			m_oDb.Sql("INSERT INTO CRM.CUSTPROB (SERVNO, RESFLAG) VALUES (" + pending + ", 'N')");
 			m_oDb.Sql("INSERT INTO WORKMANAGEMENT.HISTORY (HISTKEY, COMPFLAG) VALUES (" + workOrder + ", 'Y')");
-			int inBatch = Next("METERMANAGEMENT_WATER.ZEQ_WaterMeterAnalysis"), child = Next("METERMANAGEMENT_WATER.ZEQ_WaterMeterAnalysis");
+			int inBatch = m_oDb.Next("METERMANAGEMENT_WATER.ZEQ_WaterMeterAnalysis"), child = m_oDb.Next("METERMANAGEMENT_WATER.ZEQ_WaterMeterAnalysis");
 			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.WATERMETERANALYSIS (WATERMETERANALYSISKEY, BATCHKEY, PARENTKEY, PROBLEMCODESERVICEREQUESTNO, READERCODEWORKORDERNO, REREADSERVICEREQUESTNO) VALUES ("
 				+ inBatch + ", " + batchKey + ", 1, " + resolved + ", " + workOrder + ", " + pending + ")");
 			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.WATERMETERANALYSIS (WATERMETERANALYSISKEY, BATCHKEY, PARENTKEY, READERCODESERVICEREQUESTNO) VALUES ("
@@ -467,7 +465,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(pending + " Pending", rows.Rows[1]["SERREQ"]);
 
 			Assert.True(batch.Delete().IsSuccess);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE WATERMETERREADINGBATCHKEY = " + batchKey)));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.WATERMETERREADINGBATCH WHERE WATERMETERREADINGBATCHKEY = " + batchKey));
 		}
 
 		[Fact]

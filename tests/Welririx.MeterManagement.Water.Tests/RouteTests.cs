@@ -37,7 +37,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private int Address(string p_sStreet)
 		{
-			int key = Convert.ToInt32(m_oDb.Scalar("SELECT PROPERTY.ZEQ_ADDRESS.NEXTVAL FROM DUAL"));
+			int key = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + key + ", '1', '" + p_sStreet + "')");
 			return key;
 		}
@@ -67,7 +67,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		private int Column(string p_sColumn, int p_iRouteAddressesKey)
 		{
-			return Convert.ToInt32(m_oDb.Scalar("SELECT " + p_sColumn + " FROM METERMANAGEMENT_WATER.RTADDR WHERE RTADDRKEY = " + p_iRouteAddressesKey));
+			return m_oDb.Number("SELECT " + p_sColumn + " FROM METERMANAGEMENT_WATER.RTADDR WHERE RTADDRKEY = " + p_iRouteAddressesKey);
 		}
 
 		[Fact]
@@ -85,13 +85,13 @@ namespace Welririx.MeterManagement.Water.Tests
 			bool outstanding;
 			Assert.True(route.CheckRouteOutForActity(route.RouteKey, out outstanding).IsSuccess);
 			Assert.False(outstanding);
-			int exportSchedule = Convert.ToInt32(m_oDb.Scalar("SELECT METERMANAGEMENT_WATER.ZEQ_READINGEXPORTSCHEDULE.NEXTVAL FROM DUAL"));
+			int exportSchedule = m_oDb.Next("METERMANAGEMENT_WATER.ZEQ_READINGEXPORTSCHEDULE");
 			m_oDb.Sql("INSERT INTO METERMANAGEMENT_WATER.READINGEXPORTSCHEDULE (READINGEXPORTSCHEDULEKEY, SCHEDULEKEY) VALUES (" + exportSchedule + ", 1)");
 			Result result = m_oDb.New<Route>("Route").UpdateRouteOutForActivity(route.RouteKey, exportSchedule);
 			Assert.True(result.IsSuccess, result.ToString());
 			Assert.True(m_oDb.New<Route>("Route").CheckRouteOutForActity(route.RouteKey, out outstanding).IsSuccess);
 			Assert.True(outstanding);
-			Assert.Equal(exportSchedule, Convert.ToInt32(m_oDb.Scalar("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey)));
+			Assert.Equal(exportSchedule, m_oDb.Number("SELECT LASTREADINGEXSCHDKEY FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEKEY = " + route.RouteKey));
 
 			int address = Address("Main");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID) VALUES (6001, 'M-6001')");
@@ -119,7 +119,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Result result = route.Add();
 			Assert.False(result.IsSuccess);
 			Assert.Equal(4525001, result.Code);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEID = 'R-NOCYCLE'")));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.ROUTE WHERE ROUTEID = 'R-NOCYCLE'"));
 		}
 
 		[Fact]
@@ -133,7 +133,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(10, Column("SEQNO", p1.RouteAddressesKey));
 			Assert.Equal(20, Column("SEQNO", p2.RouteAddressesKey));
 			Assert.Equal(30, Column("SEQNO", p3.RouteAddressesKey));
-			Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM ASSETMANAGEMENT.ASSLOC WHERE ADDRKEY = " + a2 + " AND POSITION = 1 AND ASSETTYPE = 42")));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM ASSETMANAGEMENT.ASSLOC WHERE ADDRKEY = " + a2 + " AND POSITION = 1 AND ASSETTYPE = 42"));
 
 			Assert.True(p2.Delete().IsSuccess);
 			Assert.Equal(1, Column("INDEXNO", p1.RouteAddressesKey));
@@ -166,8 +166,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			target.IndexNumber = 1;
 			Result result = position.TransferMeterPosition(target);
 			Assert.True(result.IsSuccess, result.ToString());
-			Assert.Equal(to.RouteKey, Convert.ToInt32(m_oDb.Scalar("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.RTADDR WHERE ADDRKEY = " + address)));
-			Assert.Equal(1, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.RTADDR WHERE ADDRKEY = " + address)));
+			Assert.Equal(to.RouteKey, m_oDb.Number("SELECT ROUTEKEY FROM METERMANAGEMENT_WATER.RTADDR WHERE ADDRKEY = " + address));
+			Assert.Equal(1, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.RTADDR WHERE ADDRKEY = " + address));
 		}
 	}
 }

@@ -69,7 +69,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			code.Description = "No code";
 			Result result = code.Add();
 			Assert.False(result.IsSuccess);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.FIELDCODE WHERE DESCRIPT = 'No code'")));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.FIELDCODE WHERE DESCRIPT = 'No code'"));
 		}
 
 		[Fact]

@@ -85,8 +85,8 @@ namespace Welririx.MeterManagement.Water.Tests
 		/// <summary>An address with a water meter installed at position 1; the meter's key.</summary>
 		private int InstalledMeter(out int p_iAddress)
 		{
-			int meter = Convert.ToInt32(m_oDb.Scalar("SELECT ASSETMANAGEMENT.ZEQ_COMP.NEXTVAL FROM DUAL"));
-			p_iAddress = Convert.ToInt32(m_oDb.Scalar("SELECT PROPERTY.ZEQ_ADDRESS.NEXTVAL FROM DUAL"));
+			int meter = m_oDb.Next("ASSETMANAGEMENT.ZEQ_COMP");
+			p_iAddress = m_oDb.Next("PROPERTY.ZEQ_ADDRESS");
 			m_oDb.Sql("INSERT INTO PROPERTY.ADDRESS (ADDRKEY, ADDRNO, STNAME) VALUES (" + p_iAddress + ", '7', 'Usage')");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT.COMP (COMPKEY, COMPTYPE, UNITID) VALUES (" + meter + ", 42, 'M-" + meter + "')");
 			m_oDb.Sql("INSERT INTO ASSETMANAGEMENT_WATER.COMPWMTR (COMPKEY, UNITID) VALUES (" + meter + ", 'M-" + meter + "')");
@@ -133,13 +133,13 @@ namespace Welririx.MeterManagement.Water.Tests
 			setup.MaximumConsecutiveEstimations = 4;
 			Assert.True(setup.Update().IsSuccess);
 			Assert.Equal("Cycle route group", m_oDb.Scalar("SELECT DESCRIPTION FROM METERMANAGEMENT_WATER.USGESTRULEGRP WHERE USGESTRULEGRPKEY = " + group.UsageEstimateRuleGroupKey));
-			Assert.Equal(5, Convert.ToInt32(m_oDb.Scalar("SELECT CALCORDER FROM METERMANAGEMENT_WATER.USGESTRULE WHERE USGESTRULEKEY = " + rule.UsageEstimateRuleKey)));
-			Assert.Equal(4, Convert.ToInt32(m_oDb.Scalar("SELECT MAXNUMBEREST FROM METERMANAGEMENT_WATER.USGESTSETUP WHERE USGESTSETUPKEY = " + setup.UsageEstimationSetupKey)));
+			Assert.Equal(5, m_oDb.Number("SELECT CALCORDER FROM METERMANAGEMENT_WATER.USGESTRULE WHERE USGESTRULEKEY = " + rule.UsageEstimateRuleKey));
+			Assert.Equal(4, m_oDb.Number("SELECT MAXNUMBEREST FROM METERMANAGEMENT_WATER.USGESTSETUP WHERE USGESTSETUPKEY = " + setup.UsageEstimationSetupKey));
 
 			Assert.True(setup.Delete().IsSuccess);
 			Assert.True(rule.Delete().IsSuccess);
 			Assert.True(group.Delete().IsSuccess);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.USGESTRULEGRP WHERE USGESTRULEGRPKEY = " + group.UsageEstimateRuleGroupKey)));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.USGESTRULEGRP WHERE USGESTRULEGRPKEY = " + group.UsageEstimateRuleGroupKey));
 		}
 
 		[Fact]
@@ -411,7 +411,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 			int meter = InstalledMeter(out int address);
 			Readings(meter, true);
-			int readingKey = Convert.ToInt32(m_oDb.Scalar("SELECT MAX(READINGKEY) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meter));
+			int readingKey = m_oDb.Number("SELECT MAX(READINGKEY) FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + meter);
 			UsageEstimateException exception = m_oDb.New<UsageEstimateException>("UsageEstimateException");
 			exception.EstimatedReading = m_oDb.New<IMeterReading>("MeterReading", "Welririx.AssetManagement.Water.");
 			exception.EstimatedReading.ReadingKey = readingKey;
@@ -422,14 +422,14 @@ namespace Welririx.MeterManagement.Water.Tests
 			exception.ExceptionDescription = "Maximum estimations reached";
 			Assert.True(exception.Update().IsSuccess);
 			Assert.Equal(1, history.UsageEstimateException_History.Load().IsSuccess ? history.UsageEstimateException_History.Count : -1);
-			Assert.Equal(3, Convert.ToInt32(m_oDb.Scalar("SELECT NUMEST FROM METERMANAGEMENT_WATER.USGESTHIST WHERE USGESTHISTKEY = " + history.UsageEstimateHistoryKey)));
+			Assert.Equal(3, m_oDb.Number("SELECT NUMEST FROM METERMANAGEMENT_WATER.USGESTHIST WHERE USGESTHISTKEY = " + history.UsageEstimateHistoryKey));
 
 			Assert.True(exception.Delete().IsSuccess);
 			Assert.True(history.Delete().IsSuccess);
 			Assert.True(early.Delete().IsSuccess);
 			Assert.True(late.Delete().IsSuccess);
 			Assert.True(group.Delete().IsSuccess);
-			Assert.Equal(0, Convert.ToInt32(m_oDb.Scalar("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.USAGEESTIMATESETUP WHERE USGESTGRP = 'RES'")));
+			Assert.Equal(0, m_oDb.Number("SELECT COUNT(*) FROM METERMANAGEMENT_WATER.USAGEESTIMATESETUP WHERE USGESTGRP = 'RES'"));
 		}
 
 		[Fact]
