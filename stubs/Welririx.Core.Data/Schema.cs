@@ -106,7 +106,7 @@ namespace Welririx.Core.Data
 		/// <summary>The column with a common ID, or null.</summary>
 		public SchemaColumn ColumnByCommonID(string p_sCommonID)
 		{
-			return Columns.FirstOrDefault(c => string.Equals(c.CommonID, p_sCommonID, StringComparison.OrdinalIgnoreCase))
+			return Columns.GetByCommonId(p_sCommonID)
 				?? Columns.FirstOrDefault(c => string.Equals(c.FKeyAsCommonID, p_sCommonID, StringComparison.OrdinalIgnoreCase))
 				?? Columns[p_sCommonID];
 		}
@@ -118,26 +118,26 @@ namespace Welririx.Core.Data
 		private static Dictionary<string, SchemaTable> s_dByCommonID;
 		private static readonly object s_oSync = new object();
 
+		/// <summary>The tables by common ID, found the first time they are asked for.</summary>
+		private static Dictionary<string, SchemaTable> Tables
+		{
+			get
+			{
+				lock (s_oSync)
+					return s_dByCommonID ?? (s_dByCommonID = Build());
+			}
+		}
+
 		public static SchemaTable Find(string p_sCommonID)
 		{
-			lock (s_oSync)
-			{
-				if (s_dByCommonID == null)
-					s_dByCommonID = Build();
-				SchemaTable table;
-				return s_dByCommonID.TryGetValue(p_sCommonID, out table) ? table : null;
-			}
+			SchemaTable table;
+			return Tables.TryGetValue(p_sCommonID, out table) ? table : null;
 		}
 
 		/// <summary>The table of a name OWNER.TABLE, or null.</summary>
 		public static SchemaTable FindByName(string p_sQualifiedName)
 		{
-			lock (s_oSync)
-			{
-				if (s_dByCommonID == null)
-					s_dByCommonID = Build();
-				return s_dByCommonID.Values.FirstOrDefault(t => string.Equals(t.QualifiedName, p_sQualifiedName, StringComparison.OrdinalIgnoreCase));
-			}
+			return Tables.Values.FirstOrDefault(t => string.Equals(t.QualifiedName, p_sQualifiedName, StringComparison.OrdinalIgnoreCase));
 		}
 
 		private static Dictionary<string, SchemaTable> Build()
