@@ -124,53 +124,17 @@ namespace Welririx.Core.BatchProcessing
 		private static readonly SchemaTable s_oTable = DefineAudited("Welririx", "SCHEDULE", "Schedule", "Welririx.Core.BatchProcessing.Schedule",
 			"SCHEDULEKEY:ScheduleKey:I", "DESCRIPT:Description:V:300", "TASKKEY:Task:I", "TIMESCHEDULEKEY:TimeSchedule:I");
 
-		private Task m_oTask;
-		private TimeSchedule m_oTimeSchedule;
-
 		public Schedule() : base(s_oTable) { }
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = s_oTable; return Result.Success; }
 
 		public int ScheduleKey { get { return Get<int>("SCHEDULEKEY"); } set { Set("SCHEDULEKEY", value); } }
 		public string Description { get { return Get<string>("DESCRIPT"); } set { Set("DESCRIPT", value); } }
 
-		/// <summary>The schedule's task (a new one when the schedule has none).</summary>
-		public ITask Task
-		{
-			get
-			{
-				int key = Get<int>("TASKKEY");
-				if (m_oTask == null || (key > 0 && m_oTask.TaskKey != key))
-					m_oTask = new Task { UserInfo = UserInfo, TaskKey = key };
-				return m_oTask;
-			}
-		}
+		/// <summary>The schedule's task (a new one when the schedule has none); its key is written to the schedule when it is saved.</summary>
+		public ITask Task { get { return Linked<ITask>("TASKKEY", "Welririx.Core.BatchProcessing.Task"); } }
 
-		/// <summary>The schedule's time schedule (a new one when the schedule has none).</summary>
-		public ITimeSchedule TimeSchedule
-		{
-			get
-			{
-				int key = Get<int>("TIMESCHEDULEKEY");
-				if (m_oTimeSchedule == null || (key > 0 && m_oTimeSchedule.TimeScheduleKey != key))
-					m_oTimeSchedule = new TimeSchedule { UserInfo = UserInfo, TimeScheduleKey = key };
-				return m_oTimeSchedule;
-			}
-		}
-
-		/// <summary>Links the task and time schedule (added before the schedule) and adds the schedule.</summary>
-		protected override Result AddInternal()
-		{
-			if (m_oTask != null && m_oTask.TaskKey > 0) Set("TASKKEY", m_oTask.TaskKey);
-			if (m_oTimeSchedule != null && m_oTimeSchedule.TimeScheduleKey > 0) Set("TIMESCHEDULEKEY", m_oTimeSchedule.TimeScheduleKey);
-			return base.AddInternal();
-		}
-
-		protected override Result UpdateInternal()
-		{
-			if (m_oTask != null && m_oTask.TaskKey > 0) Set("TASKKEY", m_oTask.TaskKey);
-			if (m_oTimeSchedule != null && m_oTimeSchedule.TimeScheduleKey > 0) Set("TIMESCHEDULEKEY", m_oTimeSchedule.TimeScheduleKey);
-			return base.UpdateInternal();
-		}
+		/// <summary>The schedule's time schedule (a new one when the schedule has none); its key is written to the schedule when it is saved.</summary>
+		public ITimeSchedule TimeSchedule { get { return Linked<ITimeSchedule>("TIMESCHEDULEKEY", "Welririx.Core.BatchProcessing.TimeSchedule"); } }
 	}
 }
 
