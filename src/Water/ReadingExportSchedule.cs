@@ -6,7 +6,6 @@ using Welririx.Core.BatchManager.BatchTasks;
 using Welririx.Core.BatchManager.Logging;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.Business;
-using Welririx.Core.ConfigurationNew.Derived.MeterManagement;
 
 namespace Welririx.MeterManagement.Water
 {
@@ -82,44 +81,16 @@ namespace Welririx.MeterManagement.Water
 		#region Public methods
 
 		/// <summary>
-		/// The files of a MeterManagement configuration element (e.g. "ExportTemplate"): one row (id, value, path) per
-		/// value that has all three.
+		/// The files of a MeterManagement configuration element (e.g. "ExportTemplate"): one row (id, value, path, PerformReadyToBillCheck) per
+		/// value that has all three, read as the import setup reads its templates (ReadingImportSetup.GetConfigItems).
 		/// </summary>
 		/// <param name="p_sNodePath">The name of the configuration element.</param>
 		/// <param name="p_dtTemplateFiles">The files.</param>
 		/// <returns></returns>
 		public Result GetTemplateFileProperties(string p_sNodePath, out DataTable p_dtTemplateFiles)
 		{
-			Result l_enmResult = Result.Success;
-
-			p_dtTemplateFiles = new DataTable();
-			p_dtTemplateFiles.Columns.Add("id", typeof(string));
-			p_dtTemplateFiles.Columns.Add("value", typeof(string));
-			p_dtTemplateFiles.Columns.Add("path", typeof(string));
-
-			try
-			{
-				MeterManagementConfig l_oConfig = (MeterManagementConfig)ConfigContext.GetConfig("MeterManagement");
-				EnumConfigElement l_oElement = l_oConfig.Config.GetEnumElement(p_sNodePath);
-				if (l_oElement != null)
-				{
-					foreach (ValueConfigElement l_oValue in l_oElement.Enums)
-					{
-						string l_sId = Converter.CastToString(l_oValue.ID);
-						string l_sValue = Converter.CastToString(l_oValue.Value);
-						string l_sPath = Converter.CastToString(l_oValue.Path);
-						if (l_sId.Trim() != NullDefault.StringDefault && l_sValue.Trim() != NullDefault.StringDefault && l_sPath.Trim() != NullDefault.StringDefault)
-						{
-							p_dtTemplateFiles.Rows.Add(new object[] { l_sId, l_sValue, l_sPath });
-						}
-					}
-				}
-			}
-			catch (Exception l_exception)
-			{
-				l_enmResult += new Result(2015L, ResultSeverity.Error, l_exception);
-			}
-			return l_enmResult;
+			ReadingImportSetup l_enmSetup = (ReadingImportSetup)ServerApplication.NewComponent("Welririx.MeterManagement.Water.ReadingImportSetup", UserInfo);
+			return l_enmSetup.GetConfigItems(p_sNodePath, out p_dtTemplateFiles);
 		}
 
 		/// <summary>
