@@ -4,7 +4,7 @@
 // Of a meter reader code also the hours a reading of the reader code is held before it is ready to bill, which
 // the ready-to-bill run of the meter reading import reads (METERREADERCODE.RDYTOBILLHRS).
 using System;
-using Welririx.AssetManagement;
+using Welririx.Core.Business;
 using Welririx.Core;
 using Welririx.Core.Data;
 
@@ -12,9 +12,9 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A meter type: register configuration, multipliers, dials and unit of measure.</summary>
 	[Serializable]
-	public partial class WaterMeterType : AssetCodeComponent, IWaterMeterType
+	public partial class WaterMeterType : CodeTableComponent, IWaterMeterType
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "WATERMETERTYPE", "WaterMeterType", "Welririx.AssetManagement.Water.WaterMeterType",
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "WATERMETERTYPE", "WaterMeterType", "Welririx.AssetManagement.Water.WaterMeterType",
 			CodeColumns("CONFIGURATION:Configuration:V:10", "LOWREGMULTIPLIER:LowRegisterMultiplier:F", "HIGHREGMULTIPLIER:HighRegisterMultiplier:F",
 				"LOWREGNUMBERDIALS:LowRegisterDials:I", "HIGHREGNUMBERDIALS:HighRegisterDials:I", "UNITOFMEASURE:UnitOfMeasure:V:15"));
 
@@ -25,9 +25,9 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A meter location code.</summary>
 	[Serializable]
-	public partial class WaterLocation : AssetCodeComponent, IWaterLocation
+	public partial class WaterLocation : CodeTableComponent, IWaterLocation
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "WATERLOCATION", "WaterLocation", "Welririx.AssetManagement.Water.WaterLocation", CodeColumns());
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "WATERLOCATION", "WaterLocation", "Welririx.AssetManagement.Water.WaterLocation", CodeColumns());
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
@@ -36,9 +36,9 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A reading source code.</summary>
 	[Serializable]
-	public partial class MeterReadingSource : AssetCodeComponent, IMeterReadingSource
+	public partial class MeterReadingSource : CodeTableComponent, IMeterReadingSource
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADINGSOURCE", "MeterReadingSource", "Welririx.AssetManagement.Water.MeterReadingSource", CodeColumns());
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "METERREADINGSOURCE", "MeterReadingSource", "Welririx.AssetManagement.Water.MeterReadingSource", CodeColumns());
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
@@ -47,7 +47,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>A reader or problem code: exception flag, the default service request type, work order activity and standard work order.</summary>
 	[Serializable]
-	public abstract partial class MeterCode : AssetCodeComponent
+	public abstract partial class MeterCode : CodeTableComponent
 	{
 		/// <summary>The columns of METERREADERCODE and METERPROBLEMCODE.</summary>
 		protected static readonly string[] s_aColumns = CodeColumns("BKGCOLOR:BackgroundColor:I", "TXTCOLOR:TextColor:I", "EXCEPTFLAG:IsException:V:1",
@@ -67,7 +67,7 @@ namespace Welririx.AssetManagement.Water
 	[Serializable]
 	public partial class MeterReaderCode : MeterCode, IMeterReaderCode
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADERCODE", "MeterReaderCode", "Welririx.AssetManagement.Water.MeterReaderCode", s_aColumns);
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "METERREADERCODE", "MeterReaderCode", "Welririx.AssetManagement.Water.MeterReaderCode", s_aColumns);
 
 		static MeterReaderCode()
 		{
@@ -86,7 +86,7 @@ namespace Welririx.AssetManagement.Water
 	[Serializable]
 	public partial class MeterProblemCode : MeterCode, IMeterProblemCode
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERPROBLEMCODE", "MeterProblemCode", "Welririx.AssetManagement.Water.MeterProblemCode", s_aColumns);
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "METERPROBLEMCODE", "MeterProblemCode", "Welririx.AssetManagement.Water.MeterProblemCode", s_aColumns);
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 

@@ -16,9 +16,9 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A reading of a water meter.</summary>
 	[Serializable]
-	public partial class MeterReading : AssetComponent, IMeterReading
+	public partial class MeterReading : TableComponent, IMeterReading
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "METERREADING", "MeterReading", "Welririx.AssetManagement.Water.MeterReading",
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "METERREADING", "MeterReading", "Welririx.AssetManagement.Water.MeterReading",
 			"READINGKEY:ReadingKey:I", "COMPKEY:WaterMeter:I", "READDTTM:ReadingDateTime:T", "READING:Reading:F", "HIGHREADING:HighReading:F",
 			"USAGE:Usage:F", "BLUSAGE:BillableUsage:F", "HIGHUSAGE:HighUsage:F", "HIGHBLUSAGE:HighBillableUsage:F",
 			"BLUSAGECUBICFT:BillableUsageInCubicFeet:F", "HIGHBLUSAGEINCUBICFEET:HighBillableUsageInCubicFeet:F",
@@ -257,7 +257,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>Meter readings.</summary>
 	[Serializable]
-	public partial class MeterReadingCollection : AssetCollection, IMeterReadingCollection
+	public partial class MeterReadingCollection : TableCollection, IMeterReadingCollection
 	{
 		private const string MR = "ASSETMANAGEMENT_WATER.METERREADING";
 

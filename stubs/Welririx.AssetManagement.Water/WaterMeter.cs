@@ -14,9 +14,9 @@ namespace Welririx.AssetManagement.Water
 {
 	/// <summary>A water meter.</summary>
 	[Serializable]
-	public partial class WaterMeter : AssetComponent, IWaterMeter
+	public partial class WaterMeter : TableComponent, IWaterMeter
 	{
-		internal static readonly SchemaTable TheTable = Table("AssetManagement_Water", "COMPWMTR", "WaterMeter", "Welririx.AssetManagement.Water.WaterMeter",
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement_Water", "COMPWMTR", "WaterMeter", "Welririx.AssetManagement.Water.WaterMeter",
 			"COMPKEY:AssetKey:I", "UNITID:ID:V:20", "UNITTYPE:UnitType:V:10", "ADDRKEY:Address:I", "POSITION:Position:I", "LOC:Location:V:10",
 			"ACCOUNTKEY:Account:I", "LASTREADINGIMSCHDKEY:LastReadingImportSchedule:I", "LASTREADINGEXSCHDKEY:LastReadingExportSchedule:I",
 			"OUTFORACTIVITYFLAG:IsOutForActivity:V:1");
@@ -137,7 +137,7 @@ namespace Welririx.AssetManagement.Water
 
 	/// <summary>Water meters.</summary>
 	[Serializable]
-	public partial class WaterMeterCollection : AssetCollection, IWaterMeterCollection
+	public partial class WaterMeterCollection : TableCollection, IWaterMeterCollection
 	{
 		public WaterMeterCollection() : base(WaterMeter.TheTable, "Welririx.AssetManagement.Water.WaterMeter") { }
 

@@ -43,7 +43,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>A row of ASSETMANAGEMENT.ASSLOC.</summary>
 	[Serializable]
-	public partial class AssetLocation : AssetComponent, IAssetLocation
+	public partial class AssetLocation : TableComponent, IAssetLocation
 	{
 		/// <summary>The columns of ASSLOC.</summary>
 		protected static readonly string[] s_aColumns =
@@ -52,7 +52,7 @@ namespace Welririx.AssetManagement
 			"ASSETTYPE:AssetType:I", "INSTDT:InstallDate:T", "REMDT:RemoveDate:T"
 		};
 
-		internal static readonly SchemaTable TheTable = Table("AssetManagement", "ASSLOC", "AssetLocation", "Welririx.AssetManagement.AssetLocation", s_aColumns);
+		internal static readonly SchemaTable TheTable = DefineAudited("AssetManagement", "ASSLOC", "AssetLocation", "Welririx.AssetManagement.AssetLocation", s_aColumns);
 
 		public static Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
@@ -82,7 +82,7 @@ namespace Welririx.AssetManagement
 	{
 		private const string Select = "SELECT L.* FROM ASSETMANAGEMENT.ASSLOC L WHERE ";
 
-		internal static new readonly SchemaTable TheTable = Table("AssetManagement", "ASSLOC", "LocationHistory", "Welririx.AssetManagement.LocationHistory", s_aColumns);
+		internal static new readonly SchemaTable TheTable = DefineAudited("AssetManagement", "ASSLOC", "LocationHistory", "Welririx.AssetManagement.LocationHistory", s_aColumns);
 
 		public static new Result GetSchemaTable(out SchemaTable oTable) { oTable = TheTable; return Result.Success; }
 
@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement
 
 	/// <summary>Rows of ASSETMANAGEMENT.ASSLOC as location history.</summary>
 	[Serializable]
-	public partial class LocationHistoryCollection : AssetCollection, ILocationHistoryCollection
+	public partial class LocationHistoryCollection : TableCollection, ILocationHistoryCollection
 	{
 		public LocationHistoryCollection() : base(LocationHistory.TheTable, "Welririx.AssetManagement.LocationHistory") { }
 
