@@ -305,9 +305,15 @@ namespace Welririx.MeterManagement.Water
                     else
                     {
                         bool blnParticipatingRouteFound = false;
+                        bool blnRouteFailed = false;
 
                         foreach (IReadingImportRoute objReadingImportRoute in m_ReadingImportSchedule.ReadingImportRoutes)
                         {
+                            if (!objResult.IsSuccess)
+                            {
+                                blnRouteFailed = true;
+                                objResult = Result.Success;
+                            }
                             ArrayList arErrorRows = new ArrayList();
                             IRouteCollection objAllRoutesInImportFile = null;
 
@@ -380,7 +386,7 @@ namespace Welririx.MeterManagement.Water
                             }
                         }
 
-                        if (!objResult.IsSuccess)
+                        if (!objResult.IsSuccess || blnRouteFailed)
                         {
                             if (blnParticipatingRouteFound)
                             {
