@@ -24,8 +24,7 @@ namespace Welririx.Core.Data
 		IsNull, IsNULL = IsNull,
 		IsNotNull,
 		IN, In = IN, ContainsIn = IN,
-		DoesNotContainIn,
-		Contains
+		DoesNotContainIn
 	}
 
 	/// <summary>How operatives are joined.</summary>

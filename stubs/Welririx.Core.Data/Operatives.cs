@@ -228,7 +228,6 @@ namespace Welririx.Core.Data
 				case ComparisonOperator.LesserThanEqual: return name + " <= " + Parameter(value);
 				case ComparisonOperator.IsNull: return IsNumber(column) ? "(" + name + " IS NULL OR " + name + " = 0)" : name + " IS NULL";
 				case ComparisonOperator.IsNotNull: return IsNumber(column) ? "(" + name + " IS NOT NULL AND " + name + " <> 0)" : name + " IS NOT NULL";
-				case ComparisonOperator.Contains: return name + " LIKE " + Parameter("%" + Convert.ToString(value) + "%");
 				case ComparisonOperator.IN:
 				case ComparisonOperator.DoesNotContainIn:
 					List<string> items = new List<string>();

@@ -221,6 +221,8 @@ namespace Welririx.MeterManagement.Water.Tests
 			type.Code = "RVN";
 			setup.MeterType = type;
 			Assert.True(setup.ValidateMeterType().IsSuccess);
+			type.Code = "RV";	// a part of an existing setup's meter type
+			Assert.True(setup.ValidateMeterType().IsSuccess);
 		}
 
 		#endregion

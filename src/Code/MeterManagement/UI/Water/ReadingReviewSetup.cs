@@ -440,7 +440,7 @@ namespace Welririx.MeterManagement.Water
             {
                 DBOperativeCollection criteriaColl = new DBOperativeCollection();
                 criteriaColl.Add(new IDOperativeByCommonID("MeterManagement.Water", "ReadingReviewSetup.MeterType.Code",
-                    ComparisonOperator.Contains, MeterType.Code));
+                    ComparisonOperator.Equal, MeterType.Code));
                 localResult += readerComponent.Load(criteriaColl);
                 if (localResult.IsSuccess && !localResult.IsNoDataFound)
                 {
