@@ -535,9 +535,9 @@ namespace Welririx.MeterManagement.Water
                                     routeBasedOnImportFile,
                                     listOfExceptionById,
                                     activeMetersInRoute,
-                                    out isParticalSuccess
+                                    out bool routePartialSuccess
                                     );
-                                if (result.IsSuccess) //Partial Success
+                                if (result.IsSuccess || routePartialSuccess) //Partial Success
                                 {
                                     isParticalSuccess = true;
                                 }
@@ -566,9 +566,9 @@ namespace Welririx.MeterManagement.Water
 																		routeBasedOnImportFile,
 																		listOfExceptionById,
 																		activeMetersInRoute,
-																		out isParticalSuccess
+																		out bool routePartialSuccess
 																		);
-								if (result.IsSuccess) //Partial Success
+								if (result.IsSuccess || routePartialSuccess) //Partial Success
 								{
 									isParticalSuccess = true;
 								}
