@@ -143,6 +143,7 @@ namespace Welririx.MeterManagement.Water
                             if (objResult.IsSuccess)
                             {
                                 objResult += objReaderCode.CommitTransaction("AddReaderCode");
+                                p_objWaterMeterInImportFile.MeterReadingFromImportFile.ReaderCode.Code = objReaderCode.Code;
                             }
                             else
                             {
@@ -330,7 +331,7 @@ namespace Welririx.MeterManagement.Water
 
                             objResult += objWMeter.BeginTransaction("WaterMeterLoc");
                             // Update the location
-                            objWMeter.Location.Code = p_objWaterMeterInImportFile.CurrentLocationFromImportFile.Code;
+                            objWMeter.Location.Code = objLocationCode.Code;
                             objWMeter.Location.Description = p_objWaterMeterInImportFile.CurrentLocationFromImportFile.Code;
                             objResult += objWMeter.Update();
                             if (objResult.IsSuccess)
@@ -400,6 +401,7 @@ namespace Welririx.MeterManagement.Water
                             if (objResult.IsSuccess)
                             {
                                 objResult += objProblemCode.CommitTransaction("AddproblemCode");
+                                p_objWaterMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code = objProblemCode.Code;
                             }
                             else
                             {
@@ -463,6 +465,7 @@ namespace Welririx.MeterManagement.Water
                             if (objResult.IsSuccess)
                             {
                                 objResult += objReadingSource.CommitTransaction("AddSource");
+                                p_objWaterMeterInImportFile.MeterReadingFromImportFile.Source.Code = objReadingSource.Code;
                             }
                             else
                             {

@@ -399,7 +399,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			InstructionCode("ISK", "SKIPRECORDIDENTIFIERFLAG");
 			Route route = NewRoute("R-100");
 			int dual = NewMeter(route, 1, "M-R01", "IMD"), exchanged = NewMeter(route, 2, "M-R02"), skipped = NewMeter(route, 3, "M-R03");
-			int resequenced = NewMeter(route, 5, "M-R05"), replaced = NewMeter(route, 6, "M-R06");
+			int resequenced = NewMeter(route, 5, "M-R05"), replaced = NewMeter(route, 6, "M-R06"), longCode = NewMeter(route, 7, "M-R07");
 			ReadingImportSchedule schedule = ImportOf(Exported(true, route), "r.txt", route);
 			WriteFile("r.txt",
 				Line("R-100", 10, "M-R01", "2100", dual: "IDR"),						// low register of a dual register meter
@@ -409,7 +409,8 @@ namespace Welririx.MeterManagement.Water.Tests
 				Line("R-100", 30, "M-R03", "1400", skip: "ISK"),						// skipped
 				Line("R-100", 40, "M-R99", "10"),										// no such meter on the route
 				Line("R-100", 55, "M-R05", "1050"),									// sequence 50 changed to 55
-				Line("R-100", 60, "M-R06", "7", problem: "INM"));						// a new meter that was not exchanged
+				Line("R-100", 60, "M-R06", "7", problem: "INM"),						// a new meter that was not exchanged
+				Line("R-100", 70, "M-R07", "1070", reader: "LONGREADER"));				// an unknown reader code, stored in its first six characters
 
 			Result result = Run(schedule.Schedule);
 			Assert.True(result.IsSuccess, Describe(result));
@@ -426,6 +427,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Contains("sequence number", m_oDb.Text("SELECT FIELDNOTES FROM ASSETMANAGEMENT_WATER.METERREADING WHERE COMPKEY = " + resequenced + " AND READDTTM >= DATE '" + Today + "'"));
 			Assert.Equal(new[] { (int)ImportMeterException.DoubleMeterWithoutExchange }, Exceptions(activity, replaced));
 			Assert.Equal(0, ReadingsToday(replaced));
+			Assert.Equal("LONGRE", m_oDb.Text("SELECT R.READERCODE FROM ASSETMANAGEMENT_WATER.METERREADING R JOIN ASSETMANAGEMENT_WATER.METERREADERCODE C ON C.CODE = R.READERCODE WHERE R.COMPKEY = " + longCode + " AND R.READDTTM >= DATE '" + Today + "'"));
 			Assert.Equal(ImportMeterStatus.ImportedWithErrors, RouteDetail(activity, route).Status);
 		}
 
