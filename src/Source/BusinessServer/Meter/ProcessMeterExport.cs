@@ -854,15 +854,15 @@ END 	)	CurrentReading
      FROM  
         
           AssetManagement_Water.MeterReading R 
-        INNER JOIN AssetManagement_Water.MeterReaderCode RDCD ON   R.ReaderCode = RDCD.Code 
+        LEFT OUTER JOIN AssetManagement_Water.MeterReaderCode RDCD ON   R.ReaderCode = RDCD.Code 
      
-        INNER JOIN AssetManagement_Water.MeterProblemCode PCD ON  R.ProblemCode   =PCD.Code 
-     
-           
-        INNER JOIN CRM.CUSTPROB SRVREQ ON   R.RDRCODESRVREQNO     = SRVREQ.SERVNO 
+        LEFT OUTER JOIN AssetManagement_Water.MeterProblemCode PCD ON  R.ProblemCode   =PCD.Code 
      
            
-        INNER JOIN Workmanagement.History WO ON   R.Histkey = WO.Histkey    
+        LEFT OUTER JOIN CRM.CUSTPROB SRVREQ ON   R.RDRCODESRVREQNO     = SRVREQ.SERVNO 
+     
+           
+        LEFT OUTER JOIN Workmanagement.History WO ON   R.Histkey = WO.Histkey    
     ) ReadingDetails 
    ON 
        CurrentReading.ReadingKey = ReadingDetails.ReadingKey ";
@@ -886,9 +886,11 @@ ON  CurrentReading.ReadingKey = BillInformation.ReadingKey ";
 	( 
 	 /* Query5: Get oldest Active account at all distinct Address and Positions for Water  
 	   which has the respective WaterMeter on an Active service. */
+	  SELECT AddrKey, Position, AccountNo, AccountKey FROM (
 	  SELECT    Distinct
 	    A.AddrKey, SP.Position, 
-	    A.AccountNumber AS AccountNo, A.ACCOUNTKEY AS AccountKey 
+	    A.AccountNumber AS AccountNo, A.ACCOUNTKEY AS AccountKey, 
+	    ROW_NUMBER() OVER (PARTITION BY A.AddrKey, SP.Position ORDER BY A.OpenDate ASC, A.AccountNumber ASC) AS AccountRank 
 	  FROM 
 	    BILLING.ACCOUNT    A 
 	    INNER JOIN BILLING.ACCOUNTSERVICE    S 
@@ -908,6 +910,7 @@ ON  CurrentReading.ReadingKey = BillInformation.ReadingKey ";
 	    ( S.StopDTTM IS NULL or S.StopDTTM > sysdate )/* Active Service */ 
 	  AND 
 	    UPPER(A.AccountStatus)	= 'A'   
+	  ) RankedAccount WHERE AccountRank = 1 
 	) 
 	OldestAccount 
 	ON   OldestAccount.AddrKey = MeterPositions.AddrKey 
