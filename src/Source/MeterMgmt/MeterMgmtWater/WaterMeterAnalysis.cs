@@ -1918,9 +1918,10 @@ namespace Welririx.MeterManagement.Water
 
                 foreach (IAddress addr in addresscol)
                 {
-                    returnResult += addr.AsString(ref address);
-                    if (returnResult.IsSuccess)
-                        addressList.Add(addr.AddressKey, address);
+                    address = string.Empty;
+                    Result addrResult = addr.AsString(ref address);
+                    returnResult += addrResult;
+                    addressList.Add(addr.AddressKey, addrResult.IsSuccess ? address : string.Empty);
                 }
             }
             return returnResult;
