@@ -149,8 +149,11 @@ namespace Welririx.MeterManagement.Water
                         functionReturn += ProcessLog.Save((int)UserExceptionSeverityCategory.Error, functionReturn, "CycleRouteAverageConsumptionRun", this.CycleRouteAverageConsumptionRunKey, UserInfo, UserExceptionProcessType.CycleRouteAvgConsumptionRun, this.Schedule.ScheduleKey);
                     }
 
-                    p_TaskRunner.Schedule.Task.RunNumber = this.CycleRouteAverageConsumptionRunKey.ToString();
-                    functionReturn += p_TaskRunner.Schedule.Task.Update();
+                    if (p_TaskRunner != null)
+                    {
+                        p_TaskRunner.Schedule.Task.RunNumber = this.CycleRouteAverageConsumptionRunKey.ToString();
+                        functionReturn += p_TaskRunner.Schedule.Task.Update();
+                    }
 
                     functionReturn += SetProcessingFlag("N");
                     functionReturn += this.LoadByKey();
