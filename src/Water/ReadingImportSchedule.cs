@@ -632,7 +632,7 @@ namespace Welririx.MeterManagement.Water
 				DirectoryInfo l_enmDirectoryInfo = new DirectoryInfo(p_sArchivedFolderPath);
 				if (!l_enmDirectoryInfo.Exists)
 				{
-					l_enmDirectoryInfo.CreateDirectory();
+					l_enmDirectoryInfo.Create();
 				}
 			}
 			catch (Exception p_ex)

@@ -216,13 +216,6 @@ namespace Welririx.Core
 			return Path.Combine(folder, p_sPath);
 		}
 	}
-
-	/// <summary>Folder helpers.</summary>
-	public static partial class DirectoryInfoExtensions
-	{
-		/// <summary>Creates the folder (and the folders above it).</summary>
-		public static void CreateDirectory(this DirectoryInfo p_oDirectory) { p_oDirectory.Create(); }
-	}
 }
 
 namespace Welririx.Core
