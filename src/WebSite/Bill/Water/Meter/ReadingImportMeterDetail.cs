@@ -144,9 +144,10 @@ namespace Welririx.MeterManagement.Water
                                         if (l_cReadingImportMeterDetail.AddedDateTime.AddHours(l_cReadingImportMeterDetail.MeterReading.ReaderCode.ReadyToBillAfterHours) < DateTime.Now)
                                         {
                                             l_cReadingImportMeterDetail.MeterReading.IsReadyToBill = true;
-                                            lr_Result += l_cReadingImportMeterDetail.MeterReading.Update();
+                                            Result lr_ReadingResult = l_cReadingImportMeterDetail.MeterReading.Update();
+                                            lr_Result += lr_ReadingResult;
 
-                                            if (lr_Result.IsSuccess)
+                                            if (lr_ReadingResult.IsSuccess)
                                             {
                                                 l_cReadingImportMeterDetail.IsReadyToBillProcessed = true;
                                                 lr_Result += l_cReadingImportMeterDetail.Update();
@@ -156,9 +157,10 @@ namespace Welririx.MeterManagement.Water
                                     else
                                     {
                                         l_cReadingImportMeterDetail.MeterReading.IsReadyToBill = true;
-                                        lr_Result += l_cReadingImportMeterDetail.MeterReading.Update();
+                                        Result lr_ReadingResult = l_cReadingImportMeterDetail.MeterReading.Update();
+                                        lr_Result += lr_ReadingResult;
 
-                                        if (lr_Result.IsSuccess)
+                                        if (lr_ReadingResult.IsSuccess)
                                         {
                                             l_cReadingImportMeterDetail.IsReadyToBillProcessed = true;
                                             lr_Result += l_cReadingImportMeterDetail.Update();
@@ -168,9 +170,10 @@ namespace Welririx.MeterManagement.Water
                                 else
                                 {
                                     l_cReadingImportMeterDetail.MeterReading.IsReadyToBill = true;
-                                    lr_Result += l_cReadingImportMeterDetail.MeterReading.Update();
+                                    Result lr_ReadingResult = l_cReadingImportMeterDetail.MeterReading.Update();
+                                    lr_Result += lr_ReadingResult;
 
-                                    if (lr_Result.IsSuccess)
+                                    if (lr_ReadingResult.IsSuccess)
                                     {
                                         l_cReadingImportMeterDetail.IsReadyToBillProcessed = true;
                                         lr_Result += l_cReadingImportMeterDetail.Update();
