@@ -86,10 +86,10 @@ namespace Welririx.MeterManagement.Water
                 {
                     if (p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code != Welririx.Core.Business.NullDefault.StringDefault)
                     {
-                        p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.Replace("#", "");
+                        string sProblemCode = p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.Replace("#", "");
                         foreach (IInstructionCode objChangedSkipCode in objChangedMeterCodes)
                         {
-                            if (objChangedSkipCode.Code.ToUpper() == p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.ToUpper())
+                            if (objChangedSkipCode.Code.ToUpper() == sProblemCode.ToUpper())
                             {
                                 p_bOldMeterRecord = true;
                             }
@@ -100,10 +100,10 @@ namespace Welririx.MeterManagement.Water
 
             if (p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code != Welririx.Core.Business.NullDefault.StringDefault)
             {
-                p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.Replace("#", "");
+                string sProblemCode = p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.Replace("#", "");
                 foreach (IInstructionCode objChangedSkipCode in objChangedMeterCodes)
                 {
-                    if (objChangedSkipCode.Code.ToUpper() == p_objCurrentMeterInImportFile.MeterReadingFromImportFile.ProblemCode.Code.ToUpper())
+                    if (objChangedSkipCode.Code.ToUpper() == sProblemCode.ToUpper())
                     {
                         p_bExchangedMeterRecord = true;
                     }
