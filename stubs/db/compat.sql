@@ -1,7 +1,6 @@
 -- Compatibility objects so that the product's Oracle-branch SQL runs on MariaDB (sql_mode=ORACLE):
 -- SYS.DUAL (bare DUAL is built in), and the Oracle/T-SQL functions MariaDB 10.11 lacks: TO_NUMBER,
 -- TO_DATE, GETDATE() (used by the metadata's "GETDATE()" column defaults and the SQL Server texts).
--- See /work/shared/reference/sql-on-mariadb.md and compat-objects.sql.
 -- Unqualified function calls resolve in the connection's default database (METERMANAGEMENT_WATER).
 -- Re-loadable; loaded by stubs/db/start.
 

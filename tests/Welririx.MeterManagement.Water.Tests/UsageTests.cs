@@ -115,7 +115,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		#endregion
 
-		#region Job 16: configuration
+		#region Configuration
 
 		[Fact]
 		public void EstimationConfigurationIsAddedUpdatedAndDeleted()
@@ -231,7 +231,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		#endregion
 
-		#region Job 17: evaluation
+		#region Evaluation
 
 		[Fact]
 		public void ReadingIsEstimatedByTheFirstRuleWhoseConditionHolds()
@@ -367,7 +367,7 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		#endregion
 
-		#region Job 18: estimate setups, groups, exceptions, history
+		#region Estimate setups, groups, exceptions, history
 
 		private UsageEstimateSetup EstimateSetup(string p_sId, int p_iOrder, IUsageEstimateGroup p_oGroup)
 		{
