@@ -64,6 +64,16 @@ namespace Welririx.MeterManagement.Water.Tests
 
 		/// <summary>The next value of a sequence (a new key).</summary>
 		public int Next(string p_sSequence) { return Number("SELECT " + p_sSequence + ".NEXTVAL FROM DUAL"); }
+
+		/// <summary>An active account at the address with an active water service at position 1.</summary>
+		public void Account(int p_iAddress, string p_sNumber, int p_iOpenDaysAgo)
+		{
+			int account = Next("BILLING.ZEQ_ACCOUNT"), option = Next("BILLING.ZEQ_SERVICEOPTIONS"), service = Next("BILLING.ZEQ_ACCOUNTSERVICE");
+			Sql("INSERT INTO BILLING.ACCOUNT (ACCOUNTKEY, ACCOUNTNUMBER, ADDRKEY, ACCOUNTSTATUS, OPENDATE) VALUES (" + account + ", '" + p_sNumber + "', " + p_iAddress + ", 'A', SYSDATE - " + p_iOpenDaysAgo + ")");
+			Sql("INSERT INTO BILLING.SERVICEOPTIONS (SERVICEOPTIONSKEY, DESCRIPT, ASSETTYPE) VALUES (" + option + ", 'Water', 42)");
+			Sql("INSERT INTO BILLING.ACCOUNTSERVICE (ACCOUNTSERVICEKEY, ACCOUNTKEY, SERVICEOPTIONSKEY, STARTDTTM) VALUES (" + service + ", " + account + ", " + option + ", SYSDATE - " + p_iOpenDaysAgo + ")");
+			Sql("INSERT INTO BILLING.ACCOUNTSERVICEPOSITION (ACCOUNTSERVICEPOSITIONKEY, ACCOUNTSERVICEKEY, ADDRKEY, POSITION, ASSETTYPE, STARTDTTM) VALUES (BILLING.ZEQ_ACCOUNTSERVICEPOSITION.NEXTVAL, " + service + ", " + p_iAddress + ", 1, 42, SYSDATE - " + p_iOpenDaysAgo + ")");
+		}
 	}
 
 	[CollectionDefinition("Database")]

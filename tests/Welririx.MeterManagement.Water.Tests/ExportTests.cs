@@ -78,20 +78,10 @@ namespace Welririx.MeterManagement.Water.Tests
 			m_oDb.Sql("UPDATE METERMANAGEMENT_WATER.RTADDR SET SEQNO = " + (p_iIndex * 10) + " WHERE RTADDRKEY = " + position.RouteAddressesKey);
 
 			if (p_bAccount)
-				Account(address, "A-" + p_sUnitId, 500);
+				m_oDb.Account(address, "A-" + p_sUnitId, 500);
 			if (p_dReading.HasValue)
 				Reading(meter, p_dReading.Value, p_dUsage, p_iReadDaysAgo);
 			return meter;
-		}
-
-		/// <summary>An active account at the address with an active water service at position 1.</summary>
-		private void Account(int p_iAddress, string p_sNumber, int p_iOpenDaysAgo)
-		{
-			int account = m_oDb.Next("BILLING.ZEQ_ACCOUNT"), option = m_oDb.Next("BILLING.ZEQ_SERVICEOPTIONS"), service = m_oDb.Next("BILLING.ZEQ_ACCOUNTSERVICE");
-			m_oDb.Sql("INSERT INTO BILLING.ACCOUNT (ACCOUNTKEY, ACCOUNTNUMBER, ADDRKEY, ACCOUNTSTATUS, OPENDATE) VALUES (" + account + ", '" + p_sNumber + "', " + p_iAddress + ", 'A', SYSDATE - " + p_iOpenDaysAgo + ")");
-			m_oDb.Sql("INSERT INTO BILLING.SERVICEOPTIONS (SERVICEOPTIONSKEY, DESCRIPT, ASSETTYPE) VALUES (" + option + ", 'Water', 42)");
-			m_oDb.Sql("INSERT INTO BILLING.ACCOUNTSERVICE (ACCOUNTSERVICEKEY, ACCOUNTKEY, SERVICEOPTIONSKEY, STARTDTTM) VALUES (" + service + ", " + account + ", " + option + ", SYSDATE - " + p_iOpenDaysAgo + ")");
-			m_oDb.Sql("INSERT INTO BILLING.ACCOUNTSERVICEPOSITION (ACCOUNTSERVICEPOSITIONKEY, ACCOUNTSERVICEKEY, ADDRKEY, POSITION, ASSETTYPE, STARTDTTM) VALUES (BILLING.ZEQ_ACCOUNTSERVICEPOSITION.NEXTVAL, " + service + ", " + p_iAddress + ", 1, 42, SYSDATE - " + p_iOpenDaysAgo + ")");
 		}
 
 		private int Reading(int p_iMeter, double p_dReading, double p_dUsage, int p_iDaysAgo, string p_sMore = "", string p_sMoreValues = "")
@@ -228,7 +218,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Route r1 = NewRoute("E-100", DateTime.Today), r2 = NewRoute("E-200", DateTime.Today);
 			int m1 = NewMeter(r1, 1, "M-101", p_dReading: 1234), m2 = NewMeter(r1, 2, "M-102");
 			int m3 = NewMeter(r2, 1, "M-201"), m4 = NewMeter(r2, 2, "M-202", p_bAccount: false);
-			Account(m_oDb.Number("SELECT ADDRKEY FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE COMPKEY = " + m1), "B-M-101", 100);	// a later account: the oldest is exported
+			m_oDb.Account(m_oDb.Number("SELECT ADDRKEY FROM ASSETMANAGEMENT_WATER.COMPWMTR WHERE COMPKEY = " + m1), "B-M-101", 100);	// a later account: the oldest is exported
 			ReadingExportSchedule schedule = NewSchedule(true, r1, r2);
 			schedule.IsFileArchivedFlag = true;
 			schedule.IsAllowOutstandingRoutes = true;
