@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Welririx.AssetManagement.Water;
 using Welririx.Core;
 using Welririx.Core.BatchManager.BatchTasks;
 using Welririx.Core.BatchProcessing;
@@ -396,6 +397,7 @@ namespace Welririx.MeterManagement.Water.Tests
 			Route route = NewRoute("R-100");
 			int dual = NewMeter(route, 1, "M-R01", "IMD"), exchanged = NewMeter(route, 2, "M-R02"), skipped = NewMeter(route, 3, "M-R03");
 			int resequenced = NewMeter(route, 5, "M-R05"), replaced = NewMeter(route, 6, "M-R06"), longCode = NewMeter(route, 7, "M-R07");
+			int dualExchanged = NewMeter(route, 8, "M-R08", "IMD");
 			ReadingImportSchedule schedule = ImportOf(Exported(true, route), "r.txt", route);
 			WriteFile("r.txt",
 				Line("R-100", 10, "M-R01", "2100", dual: "IDR"),						// low register of a dual register meter
@@ -406,7 +408,9 @@ namespace Welririx.MeterManagement.Water.Tests
 				Line("R-100", 40, "M-R99", "10"),										// no such meter on the route
 				Line("R-100", 55, "M-R05", "1050"),									// sequence 50 changed to 55
 				Line("R-100", 60, "M-R06", "7", problem: "INM"),						// a new meter that was not exchanged
-				Line("R-100", 70, "M-R07", "1070", reader: "LONGREADER"));				// an unknown reader code, stored in its first six characters
+				Line("R-100", 70, "M-R07", "1070", reader: "LONGREADER"),				// an unknown reader code, stored in its first six characters
+				Line("R-100", 80, "M-R08", "2200", problem: "ICM", dual: "IDR"),		// a dual register meter's new readings, no final reading
+				Line("R-100", 80, "M-R08", "600", problem: "ICM", dual: "IDR", high: "IHR"));
 
 			Result result = Run(schedule.Schedule);
 			Assert.True(result.IsSuccess, Describe(result));
@@ -424,6 +428,9 @@ namespace Welririx.MeterManagement.Water.Tests
 			Assert.Equal(new[] { (int)ImportMeterException.DoubleMeterWithoutExchange }, Exceptions(activity, replaced));
 			Assert.Equal(0, ReadingsToday(replaced));
 			Assert.Equal("LONGRE", m_oDb.Text("SELECT R.READERCODE FROM ASSETMANAGEMENT_WATER.METERREADING R JOIN ASSETMANAGEMENT_WATER.METERREADERCODE C ON C.CODE = R.READERCODE WHERE R.COMPKEY = " + longCode + " AND R.READDTTM >= DATE '" + Today + "'"));
+			Assert.Equal(new[] { (int)ImportMeterException.FinalReadingRequired, (int)ImportMeterException.FinalReadingRequired }, Exceptions(activity, dualExchanged));
+			Assert.Equal((int)RegisterType.Low + "|" + (int)RegisterType.High, m_oDb.Text("SELECT MAX(CASE WHEN REGREADING = 2200 THEN REGTYPE END) || '|' || MAX(CASE WHEN REGREADING = 600 THEN REGTYPE END)"
+				+ " FROM METERMANAGEMENT_WATER.READINGIMPORTMETERDETAIL WHERE READINGIMPORTACTIVITYKEY = " + activity + " AND COMPKEY = " + dualExchanged));
 			Assert.Equal(ImportMeterStatus.ImportedWithErrors, RouteDetail(activity, route).Status);
 		}
 

@@ -221,7 +221,7 @@ namespace Welririx.MeterManagement.Water
                                          lobjExistingMeterInFileExchangedLow.MeterReadingFromImportFile.ProblemCode.Code,
                                          lobjExistingMeterInFileExchangedLow.MeterReadingFromImportFile.ReaderCode.Code,
                                          lobjExistingMeterInFileExchangedLow.MeterReadingFromImportFile.Reading,
-                                         RegisterType.High,
+                                         RegisterType.Low,
                                          lstrProblemCode,
                                          lstrReaderCode);
                                 }
@@ -239,7 +239,7 @@ namespace Welririx.MeterManagement.Water
                                          lobjExistingMeterInFileExchangedHigh.MeterReadingFromImportFile.ProblemCode.Code,
                                          lobjExistingMeterInFileExchangedHigh.MeterReadingFromImportFile.ReaderCode.Code,
                                          lobjExistingMeterInFileExchangedHigh.MeterReadingFromImportFile.Reading,
-                                         RegisterType.Low,
+                                         RegisterType.High,
                                          lstrProblemCode,
                                          lstrReaderCode);
                                 }
